@@ -1,0 +1,11 @@
+using AsterNET;
+using LicenseSpot.Framework;
+using System.Windows.Forms;
+
+namespace SolmeLix
+{
+    public partial class frmSettings : Form
+    {
+        private delegate void StringArgReturningVoidDelegate3(string item);
+    }
+}
