@@ -13,7 +13,6 @@ using System.Management;
 using System.Net.Sockets;
 using System.Windows;
 using BrightIdeasSoftware;
-using LicenseSpot.Core;
 using SharpUpdate;
 using System.Data.SqlClient;
 using System.ServiceProcess;

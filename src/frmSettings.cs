@@ -6,6 +6,5 @@ namespace SolmeLix
 {
     public partial class frmSettings : Form
     {
-        private delegate void StringArgReturningVoidDelegate3(string item);
     }
 }

@@ -23,52 +23,6 @@ namespace SolmeLix
 {
     public partial class frmMain : Form, ISharpUpdatable
     {
-        private SharpUpdater updater;
-
-        private TextBox txtDialerNumber;
-
-        public ListView lvStatus;
-
-        internal ListView lvHistory;
-        private ContextMenuStrip contextStarCodes;
-
-        internal ListView lvContactsLocal;
-        private Button btnSearchCloseLDAP;
-        internal ListView lvContactsLDAP;
-        private TextBox txtSearchLDAP;
-        internal FastObjectListView olvHubSpotContacts;
-
-        private Button btnHistoryAllCancel;
-
-        private TextBox txtSearchHistoryAll;
-
-        internal System.Windows.Forms.ListView lvContactsLDAP2;
-
-        internal System.Windows.Forms.ListView lvContactsLDAP3;
-
-        internal System.Windows.Forms.ListView lvContactsLDAP4;
-
-        private System.Windows.Forms.Button btnCancelLDAP1;
-
-        private System.Windows.Forms.TextBox txtSearchLDAP1;
-
-        private System.Windows.Forms.Button btnCancelLDAP2;
-
-        private System.Windows.Forms.TextBox txtSearchLDAP2;
-
-        private System.Windows.Forms.Button btnCancelLDAP3;
-
-        private System.Windows.Forms.TextBox txtSearchLDAP3;
-
-        private System.Windows.Forms.Button btnCancelLDAP4;
-
-        private System.Windows.Forms.TextBox txtSearchLDAP4;
-
-        internal UserSettings userSettings;
-        internal String LastChannel;
-
-        internal YealinkControl YealinkIntance;
-
         private void btnSearchCloseLDAP_Click(object sender, EventArgs e)
         {
             if (userSettings.ContactsLDAP == true)
@@ -576,17 +530,6 @@ namespace SolmeLix
 
             ContactsLDAP4Full.Clear();
         }
-
-        private ListView ContactsLDAPFull;
-        private ListView ContactsLDAP1Full;
-
-        private ListView ContactsLDAP2Full;
-
-        private ListView ContactsLDAP3Full;
-
-        private ListView ContactsLDAP4Full;
-
-        private ListView HistoryAllFull;
 
         private void btnHistoryAllCancel_Click(object sender, EventArgs e)
         {

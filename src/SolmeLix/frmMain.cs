@@ -5,11 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using AsterNET.Manager.Event;
 using SolmeLix.Contacts;
-using SolmeLix.Outlook;
 using System.Net.Sockets;
 using LicenseSpot.Framework;
 using HubSpot.NET.Core.Interfaces;
-using LicenseSpot.Framework.UI;
 using SharpUpdate;
 using System.Threading;
 using AsterNET.Manager;
@@ -105,7 +103,6 @@ namespace SolmeLix
             set { _UserDialString = value; }
         }
 
-        public Form1 frm1 { get; set; }
         private Form1 form1;
         private Yeastar YeastarConnectionTest = new Yeastar();
         internal UserSettings userSettings = new UserSettings();
@@ -580,7 +577,21 @@ namespace SolmeLix
             InitializeComponent();
         }
 
+        // Mono recreates the window when ShowInTaskbar changes in Load and raises Load again; Windows raises it once
+        private bool loaded = false;
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!loaded)
+            {
+                loaded = true;
+                base.OnLoad(e);
+            }
+        }
+
         #region ListViewDelgates
+        internal delegate ListView.ListViewItemCollection GetItems(ListView lstview);
+        private delegate void RefreshListViewDelegate(ListView lvstatus);
+
         internal ListView.ListViewItemCollection getListViewItems(ListView lstview)
         {
             ListView.ListViewItemCollection localList = new ListView.ListViewItemCollection(new ListView());
@@ -616,6 +627,10 @@ namespace SolmeLix
         #endregion
 
         #region Single CrossThread bool calls
+
+        private delegate void BooleanDelegateFormMain(bool close);
+        private delegate void BooleanDelegateForm1(bool show);
+        private delegate void BooleanDelegateFrmControl(bool show);
 
         private void CrossThreadClose(bool close)
         {

@@ -81,8 +81,8 @@ namespace SolmeLix
             IniFile Preferrences = new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\CTI.ini");
             int counter = 0;
 
-            string encuser = StringCipher.Encrypt(PBXUser, "<encryption-passphrase>");
-            string encpass = StringCipher.Encrypt(PBXPass, "<encryption-passphrase>");
+            string encuser = StringCipher.Encrypt(PBXUser, "<CIPHER_PASSPHRASE>");
+            string encpass = StringCipher.Encrypt(PBXPass, "<CIPHER_PASSPHRASE>");
 
             Preferrences.Write("PBXType", PBXType);
             Preferrences.Write("PBXIP", PBXIP);

@@ -411,6 +411,8 @@ namespace SolmeLix
             }
         }
 
+        private delegate void StringArgReturningVoidDelegate32();
+
         private void olvAllRefresh()
         {
             if (olvAllContacts.InvokeRequired)

@@ -12,9 +12,7 @@ using AsterNET.Manager.Event;
 using BrightIdeasSoftware;
 using HubSpot.NET.Api.Company.Dto;
 using HubSpot.NET.Api.Contact.Dto;
-using SolmeLix.Companies;
 using SolmeLix.Contacts;
-using SolmeLix.Settings;
 using Timer = System.Timers.Timer;
 using SharpUpdate;
 using System.Reflection;
@@ -992,6 +990,9 @@ namespace SolmeLix
 
         
         #region Dial from Computer Keyboard
+        private const int WM_KEYDOWN = 0x100;
+        private const int WM_SYSKEYDOWN = 0x104;
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (!txtDialerNumber.Focused)
