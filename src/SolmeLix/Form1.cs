@@ -61,7 +61,7 @@ namespace SolmeLix
                 txtCountryCode.Text = CallerIDini.Read("CountryCode");
                 if (mode == 0)
                 {
-                    OpenMain();
+                    BeginInvoke(new MethodInvoker(OpenMain));
                     startHidden = true;
                 }
             }

@@ -75,7 +75,7 @@ namespace SolmeLix
 
                 ysWorker.RunWorkerAsync();
             }
-            else if (PBXType == "MyPBX" || PBXType == "Asterick 11") //Increadible PBX
+            else if (PBXType == "MyPBX" || PBXType == "Asterisk 11") //Increadible PBX
             {
                 clientSocket = new Socket(
                  AddressFamily.InterNetwork,
@@ -372,7 +372,7 @@ namespace SolmeLix
             {
                 Ping pingSender = new Ping();
                 SynchronizationContext.Current.Post(new SendOrPostCallback((obj) => { frm1.Hide(); }), null);
-                if (PBXType == "Yeastar")
+                if (PBXType == "Yeastar" && YeastarConnectionTest.Start(PBXIP, PBXPort, PBXUser, PBXPass, this))
                 {
 
                     ysWorker = new BackgroundWorker();
@@ -384,7 +384,7 @@ namespace SolmeLix
 
                     ysWorker.RunWorkerAsync();
                 }
-                else if (PBXType == "MyPBX" || PBXType == "Asterick 11") //Increadible PBX
+                else if (PBXType == "MyPBX" || PBXType == "Asterisk 11") //Increadible PBX
                 {
                     clientSocket = new Socket(
                      AddressFamily.InterNetwork,

@@ -594,7 +594,7 @@ namespace SolmeLix
 
         internal ListView.ListViewItemCollection getListViewItems(ListView lstview)
         {
-            ListView.ListViewItemCollection localList = new ListView.ListViewItemCollection(new ListView());
+            ListView.ListViewItemCollection localList = new ListView().Items;
 
             if (lstview.InvokeRequired == false)
             {

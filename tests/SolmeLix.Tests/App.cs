@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using AsteriskPrototype;
 
@@ -13,8 +15,14 @@ namespace SolmeLix.Tests
         public Form1 Setup;
         public frmMain Main => Setup.mainfrm;
 
-        public App()
+        readonly Pbx pbx;
+        readonly int port;
+
+        // The PBX the program is set up for: the stand-in, or a port where nothing listens
+        public App(Pbx pbx = null)
         {
+            this.pbx = pbx;
+            port = pbx != null ? pbx.Port : SolmeLix.Tests.Pbx.FreePort(20000, 32000);
             Home = Path.Combine(Path.GetTempPath(), "solmelix-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Home, "config"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
@@ -22,14 +30,14 @@ namespace SolmeLix.Tests
         }
 
         public string AppData => Path.Combine(Home, "config");
-        public string Cti => AppData + @"\TricomVOIP\CTI.ini";
+        public string CtiIni => AppData + @"\TricomVOIP\CTI.ini";
         public string UserSettingsIni => AppData + "\\SyvivikVOIP\\UserSettings.ini";
 
         // CTI.ini as the setup screen writes it, with the extension list
-        public App Pbx(string type, int port, string user = "admin", string secret = "amp111", string extension = "100", params string[] extensions)
+        public App Cti(string type, string user = "admin", string secret = "amp111", string extension = "100", params string[] extensions)
         {
             Directory.CreateDirectory(AppData + @"\TricomVOIP\");
-            var ini = new IniFile(Cti);
+            var ini = new IniFile(CtiIni);
             ini.Write("PBXType", type);
             ini.Write("PBXIP", "127.0.0.1");
             ini.Write("PBXPort", port.ToString());
@@ -59,11 +67,10 @@ namespace SolmeLix.Tests
 
         public App Start(bool waitReady = true)
         {
-            Setup = Ui.Run(() =>
+            Ui.Post(() =>
             {
-                var form = new Form1();
-                form.Show();
-                return form;
+                Setup = new Form1();
+                Setup.Show();
             });
             if (waitReady)
             {
@@ -74,35 +81,61 @@ namespace SolmeLix.Tests
 
         public T Control<T>(string name) => Ui.Get<T>(Main, name);
 
-        // Closes the message box the program shows, returning its text
+        // Closes the message box the program shows (on the thread that shows it), returning its text
         public string Dismiss(DialogResult result = DialogResult.OK, int seconds = 20)
         {
-            Ui.Until(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"), "a message box", seconds);
-            return Ui.Run(() =>
+            Form box = null;
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while ((box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) == null)
             {
-                Form box = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "MessageBoxForm");
-                string text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + " " + Ui.Get<string>(box, "msgbox_text");
+                if (DateTime.Now > end) throw new TimeoutException("No message box");
+                System.Threading.Thread.Sleep(100);
+            }
+            return (string)box.Invoke(new Func<string>(() =>
+            {
+                string text = Ui.Get<string>(box, "msgbox_text");
                 box.DialogResult = result;
-                box.Close();
                 return text;
-            });
+            }));
         }
 
+        // The program keeps running in this process after a test: its PBX connection is left silent and its windows hidden
         public void Dispose()
         {
+            if (Main != null && Main.clientSocket != null)
+            {
+                Main.clientSocket = Silent();
+            }
+            if (pbx != null) pbx.Dispose();
             Ui.Run(() =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                if (Main != null)
                 {
-                    if (f is frmMain main) main.ResetDefaults = true;
+                    Main.ResetDefaults = true;
+                    Main._timer.Stop();
+                    Main._timer2.Stop();
                 }
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    f.Dispose();
+                    f.Hide();
                 }
             });
             Environment.CurrentDirectory = Path.GetTempPath();
             try { Directory.Delete(Home, true); } catch (IOException) { }
+        }
+
+        static TcpListener silent;
+
+        static Socket Silent()
+        {
+            if (silent == null)
+            {
+                silent = new TcpListener(IPAddress.Loopback, 0);
+                silent.Start();
+            }
+            var socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            socket.Connect((IPEndPoint)silent.LocalEndpoint);
+            return socket;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace SolmeLix.Tests
         public void SetupScreenSavesTheSettingsAndOpensTheMainWindow()
         {
             using (var pbx = new Pbx())
-            using (var app = new App())
+            using (var app = new App(pbx))
             {
                 app.Start(waitReady: false);
                 Ui.Run(() =>
@@ -30,7 +30,7 @@ namespace SolmeLix.Tests
                     Ui.Get<Button>(app.Setup, "btnSave").PerformClick();
                 });
                 Ui.Until(() => app.Main != null && app.Control<Label>("lblCurrentStatus").Text == "Syvivik VoIP Ready", "the main window to be ready");
-                string cti = File.ReadAllText(app.Cti);
+                string cti = File.ReadAllText(app.CtiIni);
                 Assert.DoesNotContain("amp111", cti);
                 Ui.Run(() =>
                 {
