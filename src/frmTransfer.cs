@@ -261,9 +261,9 @@ namespace SolmeLix
         {
             if (TransferListFull.Items.Count == 0)
             {
+                TransferListFull.Items.AddRange((from ListViewItem item in lvStatus.Items select (ListViewItem)item.Clone()).ToArray());
                 txtDialerNumber.Text = "";
                 btnCloseTransferSearch.Visible = true;
-                TransferListFull.Items.AddRange((from ListViewItem item in lvStatus.Items select (ListViewItem)item.Clone()).ToArray());
                 olvContactsAllFull.ClearObjects();
                 olvContactsAllFull.SetObjects(allContactInstance.AllContactsList);
             }

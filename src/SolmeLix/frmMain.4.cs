@@ -485,9 +485,9 @@ namespace SolmeLix
                 else
                 {
                     SaveExtensionList();
-                    ResetDefaults = true;
                     SaveLocalContactList();
                     SaveSettings();
+                    ResetDefaults = true;
                     Thread.Sleep(100);
                     Application.Exit();
 

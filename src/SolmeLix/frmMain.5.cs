@@ -387,7 +387,7 @@ namespace SolmeLix
 
         private void copyMobileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(copyMobileToolStripMenuItem.Text.Replace("Copy Mob: ", ""));
+            Clipboard.SetText(copyMobileToolStripMenuItem.Text.Replace("Copy Mob: ", "").Replace("Copy Mobile: ", ""));
         }
 
         private void tsEmailCont_Click(object sender, EventArgs e)

@@ -168,7 +168,7 @@ namespace SolmeLix
                 AddContactForm.Location = new Point((Cursor.Position.X - 20), (Cursor.Position.Y - AddContactForm.Width));
                 if (AddContactForm.ShowDialog() == DialogResult.OK)
                 {
-                    ListViewItem lvi = new ListViewItem(new[] { AddContactForm.AddName, ExtraFunctions.FindSelectedNum(AddContactForm.AddOPhone, AddContactForm.AddHPhone, AddContactForm.AddMPhone), AddContactForm.AddOPhone, AddContactForm.AddHPhone, AddContactForm.AddMPhone });
+                    ListViewItem lvi = new ListViewItem(new[] { AddContactForm.AddName, ExtraFunctions.FindSelectedNum(AddContactForm.AddOPhone, AddContactForm.AddHPhone, AddContactForm.AddMPhone), AddContactForm.AddOPhone, AddContactForm.AddHPhone, AddContactForm.AddMPhone, AddContactForm.AddEmail });
                     lvi.ImageIndex = 0;
                     lvContactsLocal.Items.Add(lvi);
                     SaveLocalContactList();

@@ -162,7 +162,7 @@ namespace SolmeLix
         private string FoundinHubspotNumber = "";
         private string FoundinHubspotID = "";
         internal string LastNumber = "";
-        internal string[] MonitorPhoneNumbers;
+        internal string[] MonitorPhoneNumbers = new string[0];
         private bool dragging = false;
         private Point dragCursorPoint;
         private Point dragFormPoint;

@@ -2633,6 +2633,7 @@ namespace SolmeLix
             this.tcLDAP.Name = "tcLDAP";
             this.tcLDAP.Size = new System.Drawing.Size(472, 250);
             this.tcLDAP.TabIndex = 1;
+            this.tcLDAP.SelectedIndexChanged += new System.EventHandler(this.tabLDAP_SelectedIndexChanged);
             // 
             // tpLDAPCon1
             // 

@@ -455,7 +455,7 @@ namespace SolmeLix
             {
                 string counter = Contacts.Read("ContactCount");
                 int loop = 0;
-                while (loop != Convert.ToInt16(counter))
+                while (counter != "" && loop != Convert.ToInt16(counter))
                 {
                     try
                     {

@@ -344,7 +344,7 @@ namespace SolmeLix
             form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Width);
             if (form2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                ListViewItem newItem = new ListViewItem(new string[] { form2.AddName, ExtraFunctions.FindSelectedNum(form2.AddOPhone, form2.AddHPhone, form2.AddMPhone), form2.AddOPhone, form2.AddHPhone, form2.AddMPhone });
+                ListViewItem newItem = new ListViewItem(new string[] { form2.AddName, ExtraFunctions.FindSelectedNum(form2.AddOPhone, form2.AddHPhone, form2.AddMPhone), form2.AddOPhone, form2.AddHPhone, form2.AddMPhone, form2.AddEmail });
                 newItem.ImageIndex = 0;
                 lvContactsLocal.Items.Add(newItem);
                 SaveLocalContactList();

@@ -312,7 +312,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchLocal.Text.ToLower()))
                         {
-                            if (lvContactsLocal.FindItemWithText(item.Text) != null)
+                            if (lvContactsLocal.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text))
                             {
                                 ;
                             }

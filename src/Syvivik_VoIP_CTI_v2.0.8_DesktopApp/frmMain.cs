@@ -785,7 +785,7 @@ namespace SolmeLix
 
         private void SetLaunchOnStart(bool isChecked)
         {
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
             if (isChecked)
             { rk.SetValue("SyvivikVoIP", Application.ExecutablePath); }
             else

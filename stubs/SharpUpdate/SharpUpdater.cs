@@ -54,9 +54,12 @@ namespace SharpUpdate
         private XElement NewerUpdate()
         {
             string xml;
-            using (WebClient client = new WebClient())
+            WebRequest request = WebRequest.Create(app.UpdateXmlLocation);
+            request.Timeout = 5000;
+            using (WebResponse response = request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
             {
-                xml = client.DownloadString(app.UpdateXmlLocation);
+                xml = reader.ReadToEnd();
             }
             XElement update = XDocument.Parse(xml).Root.Elements("update").FirstOrDefault(u => (string)u.Attribute("appId") == app.ApplicationID);
             if (update == null || new Version((string)update.Element("version")) <= app.ApplicationAssembly.GetName().Version)

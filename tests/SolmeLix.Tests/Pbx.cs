@@ -62,6 +62,7 @@ namespace SolmeLix.Tests
                     }
                 }
                 catch (IOException) { }
+                catch (ObjectDisposedException) { }
             }) { IsBackground = true }.Start();
             Send("Action: Login\r\nUsername: admin\r\nSecret: amp111");
             WaitFor("Authentication accepted");

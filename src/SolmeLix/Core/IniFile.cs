@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -45,7 +46,7 @@ namespace SolmeLix
             return File.Exists(Path) ? new List<string>(File.ReadAllLines(Path)) : new List<string>();
         }
 
-        // Index of the key's line in the section, -1 when missing; end is where the section's lines stop (-1: no section)
+        // Index of the key's line in the section (names compared without case, as Windows' INI API does), -1 when missing; end is where the section's lines stop (-1: no section)
         private int Find(List<string> lines, string Key, string Section, out int end)
         {
             end = -1;
@@ -56,13 +57,13 @@ namespace SolmeLix
                 if (line.StartsWith("[") && line.EndsWith("]"))
                 {
                     if (inSection) { return -1; }
-                    inSection = line.Substring(1, line.Length - 2) == Section;
+                    inSection = string.Equals(line.Substring(1, line.Length - 2), Section, StringComparison.OrdinalIgnoreCase);
                     if (inSection) { end = i + 1; }
                 }
                 else if (inSection)
                 {
                     if (line.Length > 0) { end = i + 1; }
-                    if (line.StartsWith(Key + "=")) { return i; }
+                    if (line.StartsWith(Key + "=", StringComparison.OrdinalIgnoreCase)) { return i; }
                 }
             }
             return -1;

@@ -35,9 +35,9 @@ namespace SolmeLix
                     {
                         System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\History.ini");
                     }
-                    if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\UserSettings.ini") == true)
+                    if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SyvivikVOIP\UserSettings.ini") == true)
                     {
-                        System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\UserSettings.ini");
+                        System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SyvivikVOIP\UserSettings.ini");
                     }
                     MessageBox.Show("Please Restart SyvivikVoIP", "Reset Success", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Application.Exit();
@@ -328,9 +328,9 @@ namespace SolmeLix
                     {
                         System.IO.File.Copy(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\History.ini", folderBrowserDialog1.SelectedPath + @"\History.ini", true);
                     }
-                    if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\UserSettings.ini") == true)
+                    if (System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SyvivikVOIP\UserSettings.ini") == true)
                     {
-                        System.IO.File.Copy(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\UserSettings.ini", folderBrowserDialog1.SelectedPath + @"\UserSettings.ini", true);
+                        System.IO.File.Copy(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SyvivikVOIP\UserSettings.ini", folderBrowserDialog1.SelectedPath + @"\UserSettings.ini", true);
                     }
                 }
             }
@@ -356,7 +356,7 @@ namespace SolmeLix
                     }
                     if (System.IO.File.Exists(folderBrowserDialog1.SelectedPath + @"\UserSettings.ini") == true)
                     {
-                        System.IO.File.Copy(folderBrowserDialog1.SelectedPath + @"\UserSettings.ini", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\UserSettings.ini", true);
+                        System.IO.File.Copy(folderBrowserDialog1.SelectedPath + @"\UserSettings.ini", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SyvivikVOIP\UserSettings.ini", true);
                     }
                     MessageBox.Show("Please Restart SyvivikVoIP", "Import Success", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Application.Exit();

@@ -75,11 +75,11 @@ namespace SolmeLix
         internal void MyStatusHold()
         {
             //Call to lvMyStatus
-            if (lvMyStatus.InvokeRequired)
+            if (InvokeRequired)
             {
                 MyStatusDelegate1 
                     d = new MyStatusDelegate1(MyStatusHold);
-                lvMyStatus.Invoke(d, new object[] { });
+                Invoke(d, new object[] { });
             }
             else
             {
@@ -243,7 +243,7 @@ namespace SolmeLix
         {
             //Call to lvMyStatus
 
-            if (lvMyStatus.InvokeRequired)
+            if (InvokeRequired)
             {
                 StringArgReturningVoidDelegate3 
                     d = new StringArgReturningVoidDelegate3(MyStatusUpdate);
@@ -315,7 +315,7 @@ namespace SolmeLix
         {
             //Call to change panel visibility on left
 
-            if (pan.InvokeRequired)
+            if (InvokeRequired)
             {
                 StringArgReturningVoidDelegate6 
                     d = new StringArgReturningVoidDelegate6(ChangePanelVisiblity);
@@ -387,7 +387,7 @@ namespace SolmeLix
         {
             try
             {
-                if (lvMyStatus.InvokeRequired)
+                if (InvokeRequired)
                 {
                     StringArgReturningVoidDelegate33 
                         d = new StringArgReturningVoidDelegate33(ChangeLoadingText);
@@ -415,7 +415,7 @@ namespace SolmeLix
         delegate void StringArgReturningVoidDelegate8(string text, int item);
         private void ChangeTime(string text, int item)
         {
-            if (lvMyStatus.InvokeRequired)
+            if (InvokeRequired)
             {
                 StringArgReturningVoidDelegate8 
                     d = new StringArgReturningVoidDelegate8(ChangeTime);
@@ -474,7 +474,7 @@ namespace SolmeLix
                     HubSpotLoggerfrm.Text = ContactID;
                     HubSpotLoggerfrm.CallerDurationFormat = timetotal;
                     HubSpotLoggerfrm.CallerDuration = timemili;
-                    HubSpotLoggerfrm.lblNumber.Text = LastNumber;
+                    HubSpotLoggerfrm.lblNumber.Text = CallerIDnum;
                     HubSpotLoggerfrm.txtNotes.Text = "Notes...";
                     HubSpotLoggerfrm.WindowState = FormWindowState.Normal;
                     if (direction == "in")
@@ -840,9 +840,9 @@ namespace SolmeLix
         {
             ListViewItem item = new ListViewItem(findstr);
             FoundinLDAP = false;
-            if (ldaplist.InvokeRequired)
+            if (InvokeRequired)
             {
-                ldaplist.Invoke(new MethodInvoker(() =>
+                Invoke(new MethodInvoker(() =>
                 {
                     if (ldaplist.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0) == null)
                     {
@@ -866,9 +866,9 @@ namespace SolmeLix
             {
                 FoundinOutlook = false;
                 string item = findstr;
-                if (lvContactsOutlook.InvokeRequired)
+                if (InvokeRequired)
                 {
-                    lvContactsOutlook.Invoke(new MethodInvoker(() =>
+                    Invoke(new MethodInvoker(() =>
                     {
                         if (lvContactsOutlook.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0) == null)
                         {
@@ -895,9 +895,9 @@ namespace SolmeLix
         {
             FoundinLocal = false;
             string item = findstr;
-            if (lvContactsLocal.InvokeRequired)
+            if (InvokeRequired)
             {
-                lvContactsLocal.Invoke(new MethodInvoker(() =>
+                Invoke(new MethodInvoker(() =>
                 {
                     var count = lvContactsLocal.Items.Count;
                     if (count > 0)

@@ -1,0 +1,223 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SolmeLix.Tests
+{
+    // Jobs 3 to 5: dial, incoming call and caller ID, call control, through the main window and the PBX stand-in
+    [Collection("ui")]
+    public class CallTests
+    {
+        const string Incoming = "Action: Originate\r\nChannel: SIP/5551234\r\nExten: ";
+
+        static App Setup(Pbx pbx, string type = "Yeastar")
+        {
+            return new App(pbx).Cti(type, extensions: new[] { "101|Bob", "102|Carol" });
+        }
+
+        // Local.ini as SaveLocalContactList writes it (name|number|office|home|mobile|email), and the local source on
+        static App Contacts(App app)
+        {
+            Directory.CreateDirectory(app.AppData + @"\TricomVOIP\");
+            var ini = new IniFile(app.AppData + @"\TricomVOIP\Local.ini");
+            ini.Write("ContactCount", "2");
+            ini.Write("Contact0", "Dana|5551234|5551234|||dana@example.com");
+            ini.Write("Contact1", "Erin|5559876|5559876|||");
+            return app.Set("ContactsLocal", "True");
+        }
+
+        static void Click(App app, string button)
+        {
+            Ui.Run(() => app.Control<Button>(button).PerformClick());
+        }
+
+        static string MyStatus(App app)
+        {
+            return Ui.Run(() => string.Join("|", app.Control<ListView>("lvMyStatus").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
+        }
+
+        static string Popup()
+        {
+            Form f = Ui.Open("frmCallerID");
+            return f == null ? null : Ui.Run(() => Ui.Get<Label>(f, "lblCallerIDname").Text + "|" + Ui.Get<Label>(f, "lblCallerIDnum").Text);
+        }
+
+        // Answers an incoming call from 5551234 to 100 and waits for it in My Status
+        static void Answered(Pbx pbx, App app)
+        {
+            pbx.Send(Incoming + "100");
+            Ui.Until(() => MyStatus(app).StartsWith("Call in progress: |") && MyStatus(app).Contains("(5551234)"), "the incoming call answered");
+        }
+
+        // A key on the My Status page (the user opens the page first)
+        static void MyStatusKey(App app, string button)
+        {
+            Ui.Run(() =>
+            {
+                var page = app.Control<TabPage>("tpMystatus");
+                ((TabControl)page.Parent).SelectedTab = page;
+                app.Control<Button>(button).PerformClick();
+            });
+        }
+
+        static Form Transfer(App app)
+        {
+            MyStatusKey(app, "btnCallTransfer");
+            Ui.Until(() => Ui.Open("frmTransfer") != null, "the transfer window");
+            return Ui.Open("frmTransfer");
+        }
+
+        // Job 3: the dialer keys make the number, Dial sends the Originate, My Status and the call-control panel follow the call and its timer
+        [Fact]
+        public void DialerKeysDialAnExtensionAndMyStatusFollowsTheCall()
+        {
+            using (var pbx = new Pbx(answerAfter: 2).Listen())
+            using (var app = Setup(pbx).Start())
+            {
+                Click(app, "btnNumber1");
+                Click(app, "btnNumber0");
+                Click(app, "btnNumber1");
+                Click(app, "btnDial");
+                pbx.WaitFor("DestCallerIDNum: 101");
+                Ui.Until(() => MyStatus(app).StartsWith("Dialing|Bob(101)"), "Dialing Bob in My Status");
+                Ui.Until(() => MyStatus(app).StartsWith("Call in progress: |Bob(101)"), "the call in progress");
+                Ui.Until(() => TimeSpan.Parse(MyStatus(app).Split('|')[2]) > TimeSpan.Zero, "the timer running");
+                Ui.Run(() => Assert.True(app.Control<Panel>("panelCallControl").Visible));
+            }
+        }
+
+        // Job 3 on the MyPBX path: a pasted outside number is cleaned up and dialled, My Status shows it
+        [Fact]
+        public void PastedNumberIsDialledOnTheMyPbxPath()
+        {
+            using (var pbx = new Pbx(answerAfter: -1).Listen())
+            using (var app = Setup(pbx, "MyPBX").Start())
+            {
+                Ui.Run(() => Clipboard.SetText("(555) 98-76"));
+                Click(app, "btnPasteDialer");
+                Ui.Run(() => Assert.Equal("5559876", app.Control<TextBox>("txtDialerNumber").Text));
+                Click(app, "btnDial");
+                pbx.WaitFor("Dialstring: SIP/5559876");
+                Ui.Until(() => app.Control<ListView>("lvMyStatus").Items.Cast<ListViewItem>().Any(i => i.Text == "-> 5559876"), "the call in My Status");
+            }
+        }
+
+        // Job 4: a caller found in the local contacts is named in the popup and My Status; the popup closes when the call is answered
+        [Fact]
+        public void IncomingCallFromALocalContactShowsItsNameUntilAnswered()
+        {
+            using (var pbx = new Pbx(answerAfter: 3).Listen())
+            using (var app = Contacts(Setup(pbx)).Start())
+            {
+                pbx.Send(Incoming + "100");
+                Ui.Until(() => Popup() == "Dana|5551234", "Dana in the caller-ID popup");
+                Assert.StartsWith("Being Called By|Dana(5551234)", MyStatus(app));
+                Ui.Until(() => Popup() == null, "the popup closed on answer");
+                Ui.Until(() => MyStatus(app).StartsWith("Call in progress: |Dana(5551234)"), "the call in progress");
+            }
+        }
+
+        // A caller not in the contacts shows the number; the popup closes when the caller hangs up unanswered
+        [Fact]
+        public void UnknownCallerShowsTheNumberUntilTheCallerHangsUp()
+        {
+            using (var pbx = new Pbx(answerAfter: -1).Listen())
+            using (var app = Setup(pbx).Start())
+            {
+                pbx.Send(Incoming + "100");
+                Ui.Until(() => Popup() == "5551234|5551234", "the number in the popup");
+                pbx.Send("Action: Hangup\r\nChannel: SIP/5551234");
+                Ui.Until(() => Popup() == null, "the popup closed when the call ended");
+                Ui.Until(() => MyStatus(app) == "100|Alice|Available", "My Status available again");
+            }
+        }
+
+        // A call to a monitored number (UserSettings MonitorNumbers) pops up as well, saying whom it is for
+        [Fact]
+        public void CallToAMonitoredNumberPopsUp()
+        {
+            using (var pbx = new Pbx(answerAfter: -1).Listen())
+            using (var app = Setup(pbx).Set("MonitorNumbers", "|101").Start())
+            {
+                pbx.Send(Incoming + "101");
+                Ui.Until(() => Popup() == "5551234|5551234 to 101", "the monitored call's popup");
+                pbx.Send("Action: Hangup\r\nChannel: SIP/5551234");
+                Ui.Until(() => Popup() == null, "the popup closed");
+            }
+        }
+
+        // Job 5: an answered call is transferred from the call-control panel to an extension picked in frmTransfer
+        [Fact]
+        public void AnsweredCallIsTransferredToAnExtension()
+        {
+            using (var pbx = new Pbx(answerAfter: 1).Listen())
+            using (var app = Setup(pbx).Start())
+            {
+                Answered(pbx, app);
+                Form transfer = Transfer(app);
+                Ui.Run(() =>
+                {
+                    Ui.Get<ListView>(transfer, "lvStatus").Items.Cast<ListViewItem>().First(i => i.Text == "102").Selected = true;
+                    Ui.Get<Button>(transfer, "btnTransfer").PerformClick();
+                });
+                pbx.WaitFor("DestCallerIDNum: 102");
+                Ui.Until(() => MyStatus(app) == "100|Alice|Available", "My Status available after the transfer");
+                Assert.Null(Ui.Open("frmTransfer"));
+            }
+        }
+
+        // frmTransfer's other targets: a typed number, then a contact from the All list
+        [Fact]
+        public void CallIsTransferredToATypedNumberAndToAContact()
+        {
+            using (var pbx = new Pbx(answerAfter: 1).Listen())
+            using (var app = Contacts(Setup(pbx)).Start())
+            {
+                Answered(pbx, app);
+                Form transfer = Transfer(app);
+                Ui.Run(() =>
+                {
+                    var text = Ui.Get<TextBox>(transfer, "txtDialerNumber");
+                    text.Focus();
+                    text.Text = "5550000";
+                    Ui.Get<Button>(transfer, "btnTransfer").PerformClick();
+                });
+                pbx.WaitFor("DestCallerIDNum: 5550000");
+                pbx.Send("Action: Hangup\r\nChannel: SIP/5551234");
+                Ui.Until(() => MyStatus(app) == "100|Alice|Available", "My Status available");
+                Answered(pbx, app);
+                transfer = Transfer(app);
+                Ui.Run(() =>
+                {
+                    Ui.Get<TextBox>(transfer, "txtDialerNumber").Focus();
+                    var list = Ui.Get<ListView>(transfer, "olvAllContacts");
+                    var erin = list.Items.Cast<ListViewItem>().First(i => i.Text == "Erin");
+                    list.FocusedItem = erin;
+                    erin.Selected = true;
+                    Ui.Get<Button>(transfer, "btnTransfer").PerformClick();
+                });
+                pbx.WaitFor("DestCallerIDNum: 5559876");
+            }
+        }
+
+        // Hang up from the call-control window ends the call; the voicemail key dials the voicemail code
+        [Fact]
+        public void CallControlWindowHangsUpAndTheVoicemailKeyDialsItsCode()
+        {
+            using (var pbx = new Pbx(answerAfter: 1).Listen())
+            using (var app = Setup(pbx).Start())
+            {
+                Answered(pbx, app);
+                Form control = app.Main.CallControlfrm;
+                Ui.Until(() => control.Visible && Ui.Get<ListView>(control, "lvMyStatus").Items[0].SubItems[1].Text == "5551234(5551234)", "the call in the call-control window");
+                Ui.Run(() => Ui.Get<Button>(control, "btnCallEnd").PerformClick());
+                pbx.WaitFor("Event: Cdr");
+                Ui.Until(() => MyStatus(app) == "100|Alice|Available", "My Status available after hang up");
+                MyStatusKey(app, "btnVoiceMail");
+                pbx.WaitFor("Dialstring: SIP/*2");
+            }
+        }
+    }
+}

@@ -1,0 +1,296 @@
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SolmeLix.Tests
+{
+    // Job 12: the settings dialog opens on its page with the current settings, Save applies and writes them, a restart reads them back
+    [Collection("ui")]
+    public class SettingsTests
+    {
+        // OpenSettings shows the dialog modally: post it and return the open dialog
+        static bool settled;
+
+        static frmSettings Open(App app, int page)
+        {
+            settled = false;
+            Ui.Post(() => { app.Main.OpenSettings(page); settled = true; });
+            Ui.Until(() => Ui.Open("frmSettings") != null, "the settings dialog");
+            return (frmSettings)Ui.Open("frmSettings");
+        }
+
+        static void Click(Form form, string button)
+        {
+            Ui.Run(() => Ui.Get<Button>(form, button).PerformClick());
+        }
+
+        // A button that opens a modal dialog, and the dialog
+        static T Dialog<T>(Form owner, string button) where T : Form
+        {
+            Ui.Post(() => Ui.Get<Button>(owner, button).PerformClick());
+            Ui.Until(() => Ui.Open(typeof(T).Name) != null, typeof(T).Name);
+            return (T)Ui.Open(typeof(T).Name);
+        }
+
+        // Save closes the dialog; OpenSettings then applies and writes the settings
+        static void Save(frmSettings s)
+        {
+            Click(s, "btnSave");
+            Ui.Until(() => settled, "the settings to be applied");
+        }
+
+        static void Page(frmSettings s, string page)
+        {
+            Ui.Run(() => s.tabControlSettings.SelectedTab = Ui.Get<TabPage>(s, page));
+        }
+
+        // Closing the main window saves CTI.ini (SaveExtensionList); the next start gets both files in a new home, with a new stand-in
+        static string[] Kept(App app)
+        {
+            Ui.Run(() => Ui.Call(app.Main, "SaveExtensionList"));
+            return new[] { File.ReadAllText(app.CtiIni), File.ReadAllText(app.UserSettingsIni) };
+        }
+
+        static App Restart(string[] kept)
+        {
+            var pbx = new Pbx();
+            var app = new App(pbx);
+            File.WriteAllText(app.CtiIni, Regex.Replace(kept[0], "PBXPort=\\d+", "PBXPort=" + pbx.Port));
+            File.WriteAllText(app.UserSettingsIni, kept[1]);
+            return app.Start();
+        }
+
+        // A folder chosen in the (Mono) folder browser the dialog opens
+        static void Choose(frmSettings s, string folder)
+        {
+            Ui.Run(() => Ui.Get<FolderBrowserDialog>(s, "folderBrowserDialog1").SelectedPath = folder);
+            Ui.Until(() => Ui.Open("DialogForm") != null, "the folder browser");
+            Ui.Run(() => Ui.Open("DialogForm").DialogResult = DialogResult.OK);
+        }
+
+        // Reset and import end with Application.Exit: a form put first in Mono's form list cancels that exit, so the shared UI thread lives on
+        static ArrayList Forms() => (ArrayList)typeof(ReadOnlyCollectionBase).GetProperty("InnerList", BindingFlags.Instance | BindingFlags.NonPublic)
+            .GetValue(typeof(Application).GetField("forms", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+
+        static void UntilExit(frmSettings s, System.Action steps)
+        {
+            var stay = Ui.Run(() => new Form { Tag = false });
+            stay.FormClosing += (o, e) => { stay.Tag = e.CloseReason == CloseReason.ApplicationExitCall; e.Cancel = true; };
+            Ui.Run(() => Forms().Insert(0, stay));
+            try
+            {
+                steps();
+                Ui.Until(() => (bool)stay.Tag, "the program to exit");
+            }
+            finally
+            {
+                Ui.Run(() => { Forms().Remove(stay); stay.Dispose(); s.Close(); });
+            }
+        }
+
+        static string[] Texts(ListView lv) => Ui.Run(() => lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
+
+        [Fact]
+        public void SettingsOnSeveralPagesAreAppliedSavedAndKeptAfterRestart()
+        {
+            string[] kept;
+            using (var app = new App(new Pbx()).Cti("Yeastar").Start())
+            {
+                var s = Open(app, 5);
+                Ui.Run(() =>
+                {
+                    Assert.Same(Ui.Get<TabPage>(s, "tpRegion"), s.tabControlSettings.SelectedTab);
+                    Assert.Equal("Alice", s.txtName.Text);
+                    Assert.Equal(100m, s.NumOpac.Value);
+                    s.txtAreaCode.Text = "03";
+                    s.cbAreaCodeAdd.Checked = true;
+                    s.txtName.Text = "Alice Smith";
+                    s.NumOpac.Value = 80;
+                    s.cbAlwaysOnTop.Checked = false;
+                    s.cbDialer.Checked = false;
+                    s.lvSourceContacts.Items[0].Checked = true;
+                    s.radioLDAP.Checked = true;
+                    s.txtLDAPdisplay1.Text = "Office";
+                    s.tabControlSettings.SelectedTab = Ui.Get<TabPage>(s, "tpIntegrations");
+                    Ui.Get<Button>(s, "btnYeastar").PerformClick();
+                    s.tcLDAP.SelectedTab = s.tpAddLDAP;
+                    Assert.Contains(s.tpLDAPCon2, s.tcLDAP.TabPages.Cast<TabPage>());
+                });
+                Save(s);
+                Ui.Run(() =>
+                {
+                    Assert.Equal(0.8, app.Main.Opacity, 2);
+                    Assert.False(app.Main.TopMost);
+                    Assert.DoesNotContain(app.Control<TabPage>("tpDialer"), app.Control<TabControl>("tabControlBottom").TabPages.Cast<TabPage>());
+                    Assert.Equal(new[] { "tpLocal" }, app.Control<TabControl>("tabControlContacts").TabPages.Cast<TabPage>().Select(p => p.Name));
+                    Assert.Equal("Office", app.Control<TabPage>("tpLDAP1").Text);
+                });
+                var ini = new IniFile(app.UserSettingsIni);
+                Assert.Equal(new[] { "03", "True", "LDAP", "0.8", "True" }, new[] { "AreaCode", "AreaCodeReplace", "LookupMethod", "Opacity", "ContactsLocal" }.Select(k => ini.Read(k)));
+                kept = Kept(app);
+                Assert.Equal("Alice Smith", new IniFile(app.CtiIni).Read("UserName"));
+            }
+            using (var app = Restart(kept))
+            {
+                Ui.Run(() =>
+                {
+                    Assert.Equal(0.8, app.Main.Opacity, 2);
+                    Assert.False(app.Main.TopMost);
+                    Assert.DoesNotContain(app.Control<TabPage>("tpDialer"), app.Control<TabControl>("tabControlBottom").TabPages.Cast<TabPage>());
+                    Assert.Equal(new[] { "tpLocal" }, app.Control<TabControl>("tabControlContacts").TabPages.Cast<TabPage>().Select(p => p.Name));
+                });
+                var s = Open(app, 1);
+                Ui.Run(() =>
+                {
+                    Assert.Equal(new object[] { "Alice Smith", "03", true, 80m, false, true, true, "Office" },
+                        new object[] { s.txtName.Text, s.txtAreaCode.Text, s.cbAreaCodeAdd.Checked, s.NumOpac.Value, s.cbDialer.Checked, s.lvSourceContacts.Items[0].Checked, s.radioLDAP.Checked, s.txtLDAPdisplay1.Text });
+                    s.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void ExtensionsFromThePbxAndAddedAreSavedAndShown()
+        {
+            string[] kept;
+            using (var app = new App(new Pbx()).Cti("Yeastar").Start())
+            {
+                var s = Open(app, 0);
+                Click(s, "btnGetExt");
+                Assert.Equal(new[] { "100", "101", "102" }, Texts(s.lvStatus));
+                var add = Dialog<frmAddExt>(s, "btnAdd");
+                Ui.Run(() =>
+                {
+                    add.txtAddExten.Text = "103";
+                    add.txtAddName.Text = "Dave";
+                    add.DialogResult = DialogResult.Yes;
+                });
+                Ui.Until(() => s.lvStatus.Items.Count == 4, "the added extension");
+                Save(s);
+                Assert.Equal(new[] { "100", "101", "102", "103" }, Texts(app.Control<ListView>("lvStatus")));
+                kept = Kept(app);
+            }
+            using (var app = Restart(kept))
+            {
+                var lv = app.Control<ListView>("lvStatus");
+                Assert.Equal(new[] { "100", "101", "102", "103" }, Texts(lv));
+                Ui.Until(() => lv.Items.Cast<ListViewItem>().Take(3).All(i => i.ImageIndex == 0), "the stand-in's extensions idle");
+            }
+        }
+    
+        [Fact]
+        public void MonitoredNumbersFromFrmExtraAreSavedAndReadBack()
+        {
+            string[] kept;
+            using (var app = new App(new Pbx()).Cti("Yeastar").Start())
+            {
+                var s = Open(app, 5);
+                var extra = Dialog<frmExtra>(s, "btnEditNumbers");
+                Ui.Run(() =>
+                {
+                    extra.txtNumber.Text = "095551234";
+                    Ui.Get<Button>(extra, "btnAdd").PerformClick();
+                    Ui.Get<Button>(extra, "btnOK").PerformClick();
+                });
+                Ui.Until(() => !extra.Visible, "frmExtra to close");
+                Save(s);
+                Assert.Contains("095551234", new IniFile(app.UserSettingsIni).Read("MonitorNumbers"));
+                kept = Kept(app);
+            }
+            using (var app = Restart(kept))
+            {
+                Assert.Contains("095551234", Ui.Run(() => app.Main.MonitorPhoneNumbers));
+                var s = Open(app, 5);
+                var extra = Dialog<frmExtra>(s, "btnEditNumbers");
+                Ui.Run(() =>
+                {
+                    Assert.Equal(new[] { "095551234" }, extra.lbNumbers.Items.Cast<string>());
+                    extra.Close();
+                    s.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void ExportAndImportCopyTheIniFilesAndAskForARestart()
+        {
+            using (var app = new App(new Pbx()).Cti("Yeastar").Set("LookupMethod", "LDAP").Start())
+            {
+                string backup = Path.Combine(app.Home, "backup");
+                var s = Open(app, 0);
+                Page(s, "tpDefaults");
+                Ui.Post(() => Ui.Get<Button>(s, "btnExport").PerformClick());
+                Assert.Contains("export", app.Dismiss());
+                Choose(s, backup);
+                Ui.Until(() => File.Exists(backup + "\\UserSettings.ini"), "the exported settings");
+                Assert.Equal(File.ReadAllText(app.CtiIni), File.ReadAllText(backup + "\\CTI.ini"));
+                new IniFile(backup + "\\UserSettings.ini").Write("LookupMethod", "Outlook");
+                UntilExit(s, () =>
+                {
+                    Ui.Post(() => Ui.Get<Button>(s, "btnImport").PerformClick());
+                    Assert.Contains("import", app.Dismiss());
+                    Choose(s, backup);
+                    Assert.Equal("Please Restart SyvivikVoIP", app.Dismiss());
+                });
+                Assert.Equal("Outlook", new IniFile(app.UserSettingsIni).Read("LookupMethod"));
+            }
+        }
+
+        [Fact]
+        public void ResetDeletesTheIniFilesAndAsksForARestart()
+        {
+            using (var app = new App(new Pbx()).Cti("Yeastar").Set("LookupMethod", "LDAP").Start())
+            {
+                var s = Open(app, 0);
+                Page(s, "tpDefaults");
+                UntilExit(s, () =>
+                {
+                    Ui.Post(() => Ui.Get<Button>(s, "btnReset").PerformClick());
+                    Assert.Contains("reset SyvivikVoIP to defaults", app.Dismiss());
+                    Assert.Equal("Please Restart SyvivikVoIP", app.Dismiss());
+                });
+                Assert.False(File.Exists(app.CtiIni) || File.Exists(app.UserSettingsIni));
+                Assert.True(app.Main.ResetDefaults);
+            }
+        }
+
+        [Fact]
+        public void DebugLogShowsWhatThePbxSendsBetweenStartAndStop()
+        {
+            using (var pbx = new Pbx(answerAfter: 30).Listen())
+            using (var app = new App(pbx).Cti("Yeastar", extensions: new[] { "101|Bob", "102|Carol" }).Start())
+            {
+                var s = Open(app, 0);
+                Page(s, "tpIntegrations");
+                var log = Ui.Get<TextBox>(s, "txtDebugger");
+                Ui.Run(() =>
+                {
+                    Ui.Get<Button>(s, "btnDebugger").PerformClick();
+                    s.btnStartStop.PerformClick();
+                    Assert.Equal("Stop", s.btnStartStop.Text);
+                });
+                Ui.Until(() => log.Text.Contains("Authentication accepted"), "the debug log's login");
+                pbx.Send("Action: Originate\r\nChannel: SIP/101\r\nExten: 102");
+                Ui.Until(() => log.Text.Contains("Event: DialBegin"), "the call's events in the log");
+                Ui.Run(() =>
+                {
+                    s.btnStartStop.PerformClick();
+                    Ui.Get<Button>(s, "btnResetLog").PerformClick();
+                    Assert.Equal("Start", s.btnStartStop.Text);
+                    Assert.False(app.Main.isDeugging);
+                });
+                pbx.Send("Action: Hangup\r\nChannel: SIP/101");
+                Ui.Until(() => app.Control<ListView>("lvStatus").Items.Cast<ListViewItem>().All(i => i.ImageIndex == 0), "the hangup seen by the main window");
+                Ui.Run(() =>
+                {
+                    Assert.Equal("", log.Text);
+                    s.Close();
+                });
+            }
+        }
+    }
+}
