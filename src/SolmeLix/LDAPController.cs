@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.DirectoryServices;
 using System.Windows.Forms;
 
@@ -6,6 +7,9 @@ namespace SolmeLix
     // Reads the people of an LDAP directory into frmMain's LDAP lists
     class LDAPController
     {
+        // Mono's LDAP connection throws from its finalizer once the server has gone, which ends the program: the searchers (and their entries) stay referenced
+        private static readonly List<DirectorySearcher> Searchers = new List<DirectorySearcher>();
+
         internal void AllLDAPContacts(int LDAPNumber, frmMain Mainfrm, string IP, string User, string Pass, string DN)
         {
             try
@@ -42,6 +46,7 @@ namespace SolmeLix
         {
             DirectoryEntry entry = new DirectoryEntry("LDAP://" + IP + "/" + DN, User, Pass);
             DirectorySearcher searcher = new DirectorySearcher(entry, "(objectClass=person)");
+            lock (Searchers) { Searchers.Add(searcher); }
             return searcher.FindAll();
         }
 

@@ -57,7 +57,7 @@ namespace SolmeLix.Tests
         static Host Outlook()
         {
             var h = new Host();
-            File.Copy("/usr/bin/mono-sgen", Path.Combine(h.Dir, "OUTLOOK"));
+            File.Copy(Process.GetCurrentProcess().MainModule.FileName, Path.Combine(h.Dir, "OUTLOOK"));
             h.Process = Process.Start(new ProcessStartInfo(Path.Combine(h.Dir, "OUTLOOK"), Path.Combine(Path.GetDirectoryName(typeof(ContactTests).Assembly.Location), "OUTLOOK.exe")) { UseShellExecute = false });
             Ui.Until(() => Process.GetProcessesByName("OUTLOOK").Any(), "a process named OUTLOOK");
             return h;

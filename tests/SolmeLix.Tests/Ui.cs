@@ -13,8 +13,6 @@ namespace SolmeLix.Tests
 
         static Control Start()
         {
-            // The program's synchronous web requests wait on pool threads, and the windows of earlier tests keep some busy
-            ThreadPool.SetMinThreads(64, 64);
             Control control = null;
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -25,19 +26,30 @@ namespace SolmeLix.Tests
         sealed class Phone : IDisposable
         {
             public readonly int Port = Pbx.FreePort(20000, 32000);
-            readonly HttpListener http = new HttpListener();
+            readonly TcpListener tcp;
             readonly List<string> heard = new List<string>();
 
             public Phone()
             {
-                http.Prefixes.Add("http://127.0.0.1:" + Port + "/");
-                http.Start();
+                tcp = new TcpListener(IPAddress.Loopback, Port);
+                tcp.Start();
                 new Thread(() =>
                 {
                     try
                     {
-                        for (HttpListenerContext c; (c = http.GetContext()) != null; c.Response.Close())
-                            lock (heard) heard.Add(c.Request.QueryString["key"] + " " + c.Request.Headers["Authorization"]);
+                        while (true)
+                        {
+                            using (TcpClient client = tcp.AcceptTcpClient())
+                            {
+                                var reader = new StreamReader(client.GetStream());
+                                string path = reader.ReadLine().Split(' ')[1], auth = "";
+                                for (string h; !string.IsNullOrEmpty(h = reader.ReadLine());)
+                                    if (h.StartsWith("Authorization: ")) auth = h.Substring(15);
+                                lock (heard) heard.Add(Uri.UnescapeDataString(path.Substring(path.IndexOf("key=") + 4)) + " " + auth);
+                                byte[] ok = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                                client.GetStream().Write(ok, 0, ok.Length);
+                            }
+                        }
                     }
                     catch (Exception) { }
                 }) { IsBackground = true }.Start();
@@ -50,7 +62,7 @@ namespace SolmeLix.Tests
                 lock (heard) return heard.Select(h => h == h.Split(' ')[0] + " " + Auth ? h.Split(' ')[0] : h).ToArray();
             }
 
-            public void Dispose() => http.Close();
+            public void Dispose() => tcp.Stop();
         }
 
         static App Yealink(App app, int port, bool on = true) =>
