@@ -104,6 +104,31 @@ namespace SolmeLix.Tests
             }
         }
 
+        // Job 3: a double-clicked extension is dialled, and so is a code picked from the star-codes menu
+        [Fact]
+        public void DoubleClickedExtensionAndStarCodeFromTheMenuAreDialled()
+        {
+            using (var pbx = new Pbx(answerAfter: -1).Listen())
+            using (var app = Setup(pbx).Start())
+            {
+                Ui.Run(() =>
+                {
+                    var lv = app.Control<ListView>("lvStatus");
+                    lv.Items.Cast<ListViewItem>().First(i => i.Text == "102").Selected = true;
+                    Ui.Call(app.Main, "lvStatus_DoubleClick", lv, EventArgs.Empty);
+                });
+                pbx.WaitFor("Dialstring: SIP/102");
+                Ui.Run(() =>
+                {
+                    Ui.Call(app.Main, "btnStarCodes_Click", null, EventArgs.Empty);
+                    var menu = app.Control<ContextMenuStrip>("contextStarCodes");
+                    menu.Hide();
+                    Ui.Call(app.Main, "contextStarCodes_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => i.Text.Contains("(*74)"))));
+                });
+                pbx.WaitFor("Dialstring: SIP/*74");
+            }
+        }
+
         // Job 4: a caller found in the local contacts is named in the popup and My Status; the popup closes when the call is answered
         [Fact]
         public void IncomingCallFromALocalContactShowsItsNameUntilAnswered()
