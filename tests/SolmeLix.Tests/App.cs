@@ -65,6 +65,19 @@ namespace SolmeLix.Tests
             return this;
         }
 
+        // Local.ini as SaveLocalContactList writes it (name|number|office|home|mobile|email), and the local source on
+        public App Local(params string[] contacts)
+        {
+            Directory.CreateDirectory(AppData + @"\TricomVOIP\");
+            var ini = new IniFile(AppData + @"\TricomVOIP\Local.ini");
+            ini.Write("ContactCount", contacts.Length.ToString());
+            for (int i = 0; i < contacts.Length; i++)
+            {
+                ini.Write("Contact" + i, contacts[i]);
+            }
+            return Set("ContactsLocal", "True");
+        }
+
         public App Start(bool waitReady = true)
         {
             Ui.Post(() =>

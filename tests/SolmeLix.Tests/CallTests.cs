@@ -17,15 +17,10 @@ namespace SolmeLix.Tests
             return new App(pbx).Cti(type, extensions: new[] { "101|Bob", "102|Carol" });
         }
 
-        // Local.ini as SaveLocalContactList writes it (name|number|office|home|mobile|email), and the local source on
+        // Two local contacts (name|number|office|home|mobile|email)
         static App Contacts(App app)
         {
-            Directory.CreateDirectory(app.AppData + @"\TricomVOIP\");
-            var ini = new IniFile(app.AppData + @"\TricomVOIP\Local.ini");
-            ini.Write("ContactCount", "2");
-            ini.Write("Contact0", "Dana|5551234|5551234|||dana@example.com");
-            ini.Write("Contact1", "Erin|5559876|5559876|||");
-            return app.Set("ContactsLocal", "True");
+            return app.Local("Dana|5551234|5551234|||dana@example.com", "Erin|5559876|5559876|||");
         }
 
         static void Click(App app, string button)

@@ -77,16 +77,6 @@ namespace SolmeLix.Tests
                 .Set("LDAPDN", Dn).Set("LDAPUser", Admin).Set("LDAPPass", "secret");
         }
 
-        // Local.ini as SaveLocalContactList writes it
-        static App Local(App app, params string[] contacts)
-        {
-            Directory.CreateDirectory(app.AppData + @"\TricomVOIP\");
-            var ini = new IniFile(app.AppData + @"\TricomVOIP\Local.ini");
-            ini.Write("ContactCount", contacts.Length.ToString());
-            for (int i = 0; i < contacts.Length; i++) ini.Write("Contact" + i, contacts[i]);
-            return app.Set("ContactsLocal", "True");
-        }
-
         static void Type(App app, string box, string text)
         {
             Ui.Run(() => app.Control<TextBox>(box).Text = text);
@@ -197,7 +187,7 @@ namespace SolmeLix.Tests
                 pbx.WaitFor("Dialstring: SIP/0215551234");
                 saved = File.ReadAllText(app.AppData + @"\TricomVOIP\Local.ini");
             }
-            using (var app = Local(new App(new Pbx()).Cti("Yeastar")))
+            using (var app = new App(new Pbx()).Cti("Yeastar").Local())
             {
                 File.WriteAllText(app.AppData + @"\TricomVOIP\Local.ini", saved);
                 app.Start();
@@ -266,7 +256,7 @@ namespace SolmeLix.Tests
             using (var slapd = Slapd())
             using (var outlook = Outlook())
             using (var pbx = new Pbx().Listen())
-            using (var app = Local(Csv(Ldap(new App(pbx).Cti("Yeastar", extensions: new[] { "101|Bob" }), slapd.Port), "Gus Hart,09 555 6000,,,"), "Ann Lee|0215551234|||0215551234|ann@example.com").Set("ContactsAll", "True").Start())
+            using (var app = Csv(Ldap(new App(pbx).Cti("Yeastar", extensions: new[] { "101|Bob" }), slapd.Port), "Gus Hart,09 555 6000,,,").Local("Ann Lee|0215551234|||0215551234|ann@example.com").Set("ContactsAll", "True").Start())
             {
                 string[] all = { "Ann Lee", "Bob", "Dana Fox", "Eli Moss", "Fay Lin", "Gus Hart" };
                 var lv = app.Control<ListView>("olvAllContacts");
@@ -302,7 +292,7 @@ namespace SolmeLix.Tests
         [Fact]
         public void LocalSearchFiltersByNameAndClearingRestoresTheList()
         {
-            using (var app = Local(new App(new Pbx()).Cti("Yeastar"), "Anna Bell|095550001|095550001|||", "Ann|095550002|095550002|||", "Joe Zed|095550003|095550003|||").Start())
+            using (var app = new App(new Pbx()).Cti("Yeastar").Local("Anna Bell|095550001|095550001|||", "Ann|095550002|095550002|||", "Joe Zed|095550003|095550003|||").Start())
             {
                 var lv = app.Control<ListView>("lvContactsLocal");
                 var box = app.Control<TextBox>("txtSearchLocal");

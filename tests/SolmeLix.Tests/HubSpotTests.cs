@@ -42,9 +42,7 @@ namespace SolmeLix.Tests
         // Opens a modal dialog with the action, fills its text boxes and clicks its button
         static void Dialog(Action open, string form, string button, params string[] boxValues)
         {
-            Ui.Post(open);
-            Ui.Until(() => Ui.Open(form) != null, form);
-            Form f = Ui.Open(form);
+            Form f = Ui.Modal(form, open);
             Ui.Run(() =>
             {
                 for (int i = 0; i < boxValues.Length; i += 2) Ui.Get<TextBox>(f, boxValues[i]).Text = boxValues[i + 1];

@@ -1,7 +1,5 @@
-using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -18,9 +16,7 @@ namespace SolmeLix.Tests
         static frmSettings Open(App app, int page)
         {
             settled = false;
-            Ui.Post(() => { app.Main.OpenSettings(page); settled = true; });
-            Ui.Until(() => Ui.Open("frmSettings") != null, "the settings dialog");
-            return (frmSettings)Ui.Open("frmSettings");
+            return (frmSettings)Ui.Modal("frmSettings", () => { app.Main.OpenSettings(page); settled = true; });
         }
 
         static void Click(Form form, string button)
@@ -31,9 +27,7 @@ namespace SolmeLix.Tests
         // A button that opens a modal dialog, and the dialog
         static T Dialog<T>(Form owner, string button) where T : Form
         {
-            Ui.Post(() => Ui.Get<Button>(owner, button).PerformClick());
-            Ui.Until(() => Ui.Open(typeof(T).Name) != null, typeof(T).Name);
-            return (T)Ui.Open(typeof(T).Name);
+            return (T)Ui.Modal(typeof(T).Name, () => Ui.Get<Button>(owner, button).PerformClick());
         }
 
         // Save closes the dialog; OpenSettings then applies and writes the settings
@@ -72,23 +66,16 @@ namespace SolmeLix.Tests
             Ui.Run(() => Ui.Open("DialogForm").DialogResult = DialogResult.OK);
         }
 
-        // Reset and import end with Application.Exit: a form put first in Mono's form list cancels that exit, so the shared UI thread lives on
-        static ArrayList Forms() => (ArrayList)typeof(ReadOnlyCollectionBase).GetProperty("InnerList", BindingFlags.Instance | BindingFlags.NonPublic)
-            .GetValue(typeof(Application).GetField("forms", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
-
+        // Reset and import end with Application.Exit, which the shared UI thread must outlive
         static void UntilExit(frmSettings s, System.Action steps)
         {
-            var stay = Ui.Run(() => new Form { Tag = false });
-            stay.FormClosing += (o, e) => { stay.Tag = e.CloseReason == CloseReason.ApplicationExitCall; e.Cancel = true; };
-            Ui.Run(() => Forms().Insert(0, stay));
             try
             {
-                steps();
-                Ui.Until(() => (bool)stay.Tag, "the program to exit");
+                Ui.UntilExit(steps);
             }
             finally
             {
-                Ui.Run(() => { Forms().Remove(stay); stay.Dispose(); s.Close(); });
+                Ui.Run(() => s.Close());
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -64,6 +65,36 @@ namespace SolmeLix.Tests
         public static Form Open(string typeName)
         {
             return Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible));
+        }
+
+        // Starts what opens a modal dialog and returns the dialog once it shows
+        public static Form Modal(string typeName, Action open)
+        {
+            Post(open);
+            Until(() => Open(typeName) != null, typeName);
+            return Open(typeName);
+        }
+
+        // Application.Exit would end the shared UI thread: a form put first among the open forms refuses it and notes the call
+        public static void UntilExit(Action steps)
+        {
+            Form guard = Run(() =>
+            {
+                var form = new Form { ShowInTaskbar = false };
+                form.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.ApplicationExitCall) { form.Tag = "exit"; e.Cancel = true; } };
+                form.Show();
+                form.Hide();
+                var forms = (ArrayList)typeof(ReadOnlyCollectionBase).GetProperty("InnerList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Application.OpenForms);
+                forms.Remove(form);
+                forms.Insert(0, form);
+                return form;
+            });
+            try
+            {
+                steps();
+                Until(() => (string)guard.Tag == "exit", "Application.Exit");
+            }
+            finally { Run(() => guard.Dispose()); }
         }
 
         public static T Get<T>(object owner, string name)

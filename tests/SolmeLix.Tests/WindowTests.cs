@@ -94,36 +94,11 @@ namespace SolmeLix.Tests
             Raise(c, "OnMouseUp", e);
         }
 
-        // Starts what opens a modal dialog and returns the dialog
-        static Form Dialog(string type, Action open)
-        {
-            Ui.Post(open);
-            Ui.Until(() => Ui.Open(type) != null, type);
-            return Ui.Open(type);
-        }
-
-        // Application.Exit would end the shared UI thread: a form put first among the open forms refuses it and notes the call.
-        // The code also kills the processes named SolmeLix: none may run beside the tests.
+        // The code also kills the processes named SolmeLix: none may run beside the tests
         static void Exiting(Action test)
         {
             Assert.Empty(Process.GetProcessesByName("SolmeLix"));
-            Form guard = Ui.Run(() =>
-            {
-                var form = new Form { ShowInTaskbar = false };
-                form.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.ApplicationExitCall) { form.Tag = "exit"; e.Cancel = true; } };
-                form.Show();
-                form.Hide();
-                var forms = (ArrayList)typeof(ReadOnlyCollectionBase).GetProperty("InnerList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Application.OpenForms);
-                forms.Remove(form);
-                forms.Insert(0, form);
-                return form;
-            });
-            try
-            {
-                test();
-                Ui.Until(() => (string)guard.Tag == "exit", "Application.Exit");
-            }
-            finally { Ui.Run(() => guard.Dispose()); }
+            Ui.UntilExit(test);
         }
 
         // Job 13
@@ -155,7 +130,7 @@ namespace SolmeLix.Tests
             using (var app = Yealink(new App(pbx), phone.Port, on: false).Cti("Yeastar").Start())
             {
                 Press(app, "btnNumber1");
-                Form settings = Dialog("frmSettings", () => app.Main.OpenSettings(0));
+                Form settings = Ui.Modal("frmSettings", () => app.Main.OpenSettings(0));
                 Ui.Run(() =>
                 {
                     Assert.Equal("127.0.0.1:" + phone.Port, Ui.Get<TextBox>(settings, "txtYealinkIPAddress").Text);
@@ -196,7 +171,7 @@ namespace SolmeLix.Tests
                 Exiting(() =>
                 {
                     Ui.Run(() => app.Control<TabControl>("tabControlTop").SelectedTab = app.Control<TabPage>("tabPage7"));
-                    Form activate = Dialog("frmActivate", () => app.Control<Button>("btnActivate").PerformClick());
+                    Form activate = Ui.Modal("frmActivate", () => app.Control<Button>("btnActivate").PerformClick());
                     Ui.Run(() =>
                     {
                         Ui.Get<TextBox>(activate, "txtSerialNumber").Text = "ABCD-1234-EFGH-5678";
@@ -296,7 +271,7 @@ namespace SolmeLix.Tests
                     string run = Path.Combine(app.Home, "registry", "CurrentUser", "software", "microsoft", "windows", "currentversion", "run", "values.xml");
                     foreach (bool on in new[] { true, false })
                     {
-                        Form settings = Dialog("frmSettings", () => app.Main.OpenSettings(0));
+                        Form settings = Ui.Modal("frmSettings", () => app.Main.OpenSettings(0));
                         Ui.Run(() =>
                         {
                             Ui.Get<CheckBox>(settings, "cbLaunchonStart").Checked = on;
