@@ -506,7 +506,7 @@ namespace SolmeLix
                 txtSearchOutlook.Text = "Search...";
                 btnLocalCloseOutlook.Visible = false;
                 lvContactsOutlook.Items.Clear();
-                lvContactsOutlook.Items.AddRange(ContactsOutlookFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsOutlook.Items.AddRange(ContactsOutlookFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
                 ContactsOutlookFull.Clear();
             }
         }

@@ -52,7 +52,7 @@ namespace SolmeLix
             this.lvStatus.Items.Clear();
             foreach (ListViewItem lvi in this.mainfrm.lvStatus.Items)
             {
-                ListViewItem obj = (ListViewItem)lvi.Clone();
+                ListViewItem obj = lvi.CopyItem();
                 if (obj.Text == this.mainfrm.UserExtension)
                 {
                 }
@@ -164,7 +164,7 @@ namespace SolmeLix
 
                 txtDialerNumber.SelectionStart = txtDialerNumber.Text.Length;
                 btnCloseTransferSearch.Visible = true;
-                TransferListFull.Items.AddRange((from ListViewItem item in lvStatus.Items select (ListViewItem)item.Clone()).ToArray());
+                TransferListFull.Items.AddRange((from ListViewItem item in lvStatus.Items select item.CopyItem()).ToArray());
             }
 
             if (this.txtDialerNumber.Text != null
@@ -187,7 +187,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvStatus.Items.Add((ListViewItem)transfer.Clone());
+                                lvStatus.Items.Add(transfer.CopyItem());
                             }
                         }
                     }
@@ -261,7 +261,7 @@ namespace SolmeLix
         {
             if (TransferListFull.Items.Count == 0)
             {
-                TransferListFull.Items.AddRange((from ListViewItem item in lvStatus.Items select (ListViewItem)item.Clone()).ToArray());
+                TransferListFull.Items.AddRange((from ListViewItem item in lvStatus.Items select item.CopyItem()).ToArray());
                 txtDialerNumber.Text = "";
                 btnCloseTransferSearch.Visible = true;
                 olvContactsAllFull.ClearObjects();
@@ -277,7 +277,7 @@ namespace SolmeLix
                 btnCloseTransferSearch.Visible = false;
                 lvStatus.Items.Clear();
 
-                lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select (ListViewItem)item.Clone()).ToArray());
+                lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select item.CopyItem()).ToArray());
                 TransferListFull.Clear();
                 olvAllRefresh();
                 olvContactsAllFull.Clear();
@@ -292,7 +292,7 @@ namespace SolmeLix
                 btnCloseTransferSearch.Visible = false;
                 lvStatus.Items.Clear();
 
-                lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select (ListViewItem)item.Clone()).ToArray());
+                lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select item.CopyItem()).ToArray());
                 TransferListFull.Clear();
                 olvAllRefresh();
             }
@@ -472,7 +472,7 @@ namespace SolmeLix
                                     btnCloseTransferSearch.Visible = false;
                                     lvStatus.Items.Clear();
 
-                                    lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select (ListViewItem)item.Clone()).ToArray());
+                                    lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select item.CopyItem()).ToArray());
                                     TransferListFull.Clear();
                                 }
                                 SelectFirstItem();
@@ -508,7 +508,7 @@ namespace SolmeLix
                 btnCloseTransferSearch.Visible = false;
                 lvStatus.Items.Clear();
 
-                lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select (ListViewItem)item.Clone()).ToArray());
+                lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select item.CopyItem()).ToArray());
                 TransferListFull.Clear();
 
                 CloseThis();
@@ -540,7 +540,7 @@ namespace SolmeLix
             btnCloseTransferSearch.Visible = false;
             lvStatus.Items.Clear();
 
-            lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select (ListViewItem)item.Clone()).ToArray());
+            lvStatus.Items.AddRange((from ListViewItem item in TransferListFull.Items select item.CopyItem()).ToArray());
             TransferListFull.Clear();
 
 

@@ -420,7 +420,7 @@ namespace SolmeLix
                 lvContactsLocal.Items.Clear();
                 lvContactsLocal.Items.AddRange(
                    (from ListViewItem item in ContactsLocalFull.Items
-                    select (ListViewItem)item.Clone()).ToArray());
+                    select item.CopyItem()).ToArray());
 
                 ContactsLocalFull.Clear();
 

@@ -236,7 +236,7 @@ namespace SolmeLix
 
 
                 lvContactsOutlook.Items.Clear();
-                lvContactsOutlook.Items.AddRange(ContactsOutlookFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsOutlook.Items.AddRange(ContactsOutlookFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
 
                 ContactsOutlookFull.Clear();
@@ -531,7 +531,7 @@ namespace SolmeLix
         {
             txtSearchExt.Text = "";
             btnCloseSearchExt.Visible = true;
-            ExtFull.Items.AddRange(lvStatus.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            ExtFull.Items.AddRange(lvStatus.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void txtSearchExt_Leave(object sender, EventArgs e)
@@ -543,7 +543,7 @@ namespace SolmeLix
 
 
                 lvStatus.Items.Clear();
-                lvStatus.Items.AddRange(ExtFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvStatus.Items.AddRange(ExtFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
 
                 ExtFull.Clear();
@@ -557,7 +557,7 @@ namespace SolmeLix
                 txtSearchExt.Text = txtSearchExt.Text.Replace("Search...", "");
                 txtSearchExt.SelectionStart = txtSearchExt.Text.Length;
                 btnCloseSearchExt.Visible = true;
-                ExtFull.Items.AddRange(lvStatus.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                ExtFull.Items.AddRange(lvStatus.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
 
             }
@@ -575,7 +575,7 @@ namespace SolmeLix
                         {
                             if (ExtFull.FindItemWithText(item.Text, true, 0) != null)
                             {
-                                lvStatus.Items.Add((ListViewItem)item.Clone());
+                                lvStatus.Items.Add(item.CopyItem());
                             }
                         }
                     }
@@ -590,7 +590,7 @@ namespace SolmeLix
 
 
             lvStatus.Items.Clear();
-            lvStatus.Items.AddRange(ExtFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            lvStatus.Items.AddRange(ExtFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
 
             ExtFull.Clear();
@@ -605,7 +605,7 @@ namespace SolmeLix
 
 
                 lvStatus.Items.Clear();
-                lvStatus.Items.AddRange(ExtFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvStatus.Items.AddRange(ExtFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
 
                 ExtFull.Clear();
@@ -652,7 +652,7 @@ namespace SolmeLix
                 txtSearchLDAP.Text = txtSearchLDAP.Text.Replace("Search...", "");
                 txtSearchLDAP.SelectionStart = txtSearchLDAP.Text.Length;
                 btnSearchCloseLDAP.Visible = true;
-                ContactsLDAPFull.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                ContactsLDAPFull.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
 
             }
@@ -670,7 +670,7 @@ namespace SolmeLix
                         {
                             if (lvContactsLDAP.FindItemWithText(item.Text) == null)
                             {
-                                lvContactsLDAP.Items.Add((ListViewItem)item.Clone());
+                                lvContactsLDAP.Items.Add(item.CopyItem());
                             }
                         }
                     }
@@ -691,7 +691,7 @@ namespace SolmeLix
 
 
                     lvContactsLDAP.Items.Clear();
-                    lvContactsLDAP.Items.AddRange(ContactsLDAPFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    lvContactsLDAP.Items.AddRange(ContactsLDAPFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
 
                     ContactsLDAPFull.Clear();
@@ -705,7 +705,7 @@ namespace SolmeLix
             {
                 txtSearchLDAP.Text = "";
                 btnSearchCloseLDAP.Visible = true;
-                ContactsLDAPFull.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                ContactsLDAPFull.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
             }
         }
@@ -719,7 +719,7 @@ namespace SolmeLix
 
 
                 lvContactsLDAP.Items.Clear();
-                lvContactsLDAP.Items.AddRange(ContactsLDAPFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP.Items.AddRange(ContactsLDAPFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
 
                 ContactsLDAPFull.Clear();

@@ -31,7 +31,7 @@ namespace SolmeLix
                 btnSearchCloseLDAP.Visible = false;
                 lvContactsLDAP.Items.Clear();
 
-                lvContactsLDAP.Items.AddRange(ContactsLDAPFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP.Items.AddRange(ContactsLDAPFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAPFull.Clear();
             }
@@ -201,7 +201,7 @@ namespace SolmeLix
                 txtSearchLDAP1.SelectionStart = txtSearchLDAP1.Text.Length;
 
                 btnCancelLDAP1.Visible = true;
-                ContactsLDAP1Full.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                ContactsLDAP1Full.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             }
 
             if (txtSearchLDAP1.Text != null && txtSearchLDAP1.Text != "" && txtSearchLDAP1.Text != "Search...")
@@ -218,7 +218,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvContactsLDAP.Items.Add((ListViewItem)item.Clone());
+                                lvContactsLDAP.Items.Add(item.CopyItem());
                             }
                         }
                     }
@@ -235,7 +235,7 @@ namespace SolmeLix
                 btnCancelLDAP1.Visible = false;
                 lvContactsLDAP.Items.Clear();
 
-                lvContactsLDAP.Items.AddRange(ContactsLDAP1Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP.Items.AddRange(ContactsLDAP1Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAP1Full.Clear();
             }
@@ -245,7 +245,7 @@ namespace SolmeLix
         {
             txtSearchLDAP1.Text = "";
             btnCancelLDAP1.Visible = true;
-            ContactsLDAP1Full.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            ContactsLDAP1Full.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void txtSearchLDAP1_MouseDown(object sender, MouseEventArgs e)
@@ -260,7 +260,7 @@ namespace SolmeLix
                 btnCancelLDAP1.Visible = false;
                 lvContactsLDAP.Items.Clear();
 
-                lvContactsLDAP.Items.AddRange(ContactsLDAP1Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP.Items.AddRange(ContactsLDAP1Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAP1Full.Clear();
             }
@@ -273,7 +273,7 @@ namespace SolmeLix
             btnCancelLDAP1.Visible = false;
             lvContactsLDAP.Items.Clear();
 
-            lvContactsLDAP.Items.AddRange(ContactsLDAP1Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            lvContactsLDAP.Items.AddRange(ContactsLDAP1Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
             ContactsLDAP1Full.Clear();
         }
@@ -286,7 +286,7 @@ namespace SolmeLix
                 txtSearchLDAP2.SelectionStart = txtSearchLDAP2.Text.Length;
 
                 btnCancelLDAP2.Visible = true;
-                ContactsLDAP2Full.Items.AddRange(lvContactsLDAP2.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                ContactsLDAP2Full.Items.AddRange(lvContactsLDAP2.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             }
 
             if (txtSearchLDAP2.Text != null && txtSearchLDAP2.Text != "" && txtSearchLDAP2.Text != "Search...")
@@ -303,7 +303,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvContactsLDAP2.Items.Add((ListViewItem)item.Clone());
+                                lvContactsLDAP2.Items.Add(item.CopyItem());
                             }
                         }
                     }
@@ -320,7 +320,7 @@ namespace SolmeLix
                 btnCancelLDAP2.Visible = false;
                 lvContactsLDAP2.Items.Clear();
 
-                lvContactsLDAP2.Items.AddRange(ContactsLDAP2Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP2.Items.AddRange(ContactsLDAP2Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAP2Full.Clear();
             }
@@ -330,7 +330,7 @@ namespace SolmeLix
         {
             txtSearchLDAP2.Text = "";
             btnCancelLDAP2.Visible = true;
-            ContactsLDAP2Full.Items.AddRange(lvContactsLDAP2.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            ContactsLDAP2Full.Items.AddRange(lvContactsLDAP2.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
       
@@ -343,7 +343,7 @@ namespace SolmeLix
                 btnCancelLDAP2.Visible = false;
                 lvContactsLDAP2.Items.Clear();
 
-                lvContactsLDAP2.Items.AddRange(ContactsLDAP2Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP2.Items.AddRange(ContactsLDAP2Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAP2Full.Clear();
             }
@@ -360,7 +360,7 @@ namespace SolmeLix
                 txtSearchLDAP3.Text = txtSearchLDAP3.Text.Replace("Search...", "");
                 txtSearchLDAP3.SelectionStart = txtSearchLDAP3.Text.Length;
                 btnCancelLDAP3.Visible = true;
-                ContactsLDAP3Full.Items.AddRange(lvContactsLDAP3.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                ContactsLDAP3Full.Items.AddRange(lvContactsLDAP3.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             }
 
             if (txtSearchLDAP3.Text != null && txtSearchLDAP3.Text != "" && txtSearchLDAP3.Text != "Search...")
@@ -377,7 +377,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvContactsLDAP3.Items.Add((ListViewItem)item.Clone());
+                                lvContactsLDAP3.Items.Add(item.CopyItem());
                             }
                         }
                     }
@@ -394,7 +394,7 @@ namespace SolmeLix
                 btnCancelLDAP3.Visible = false;
                 lvContactsLDAP3.Items.Clear();
 
-                lvContactsLDAP3.Items.AddRange(ContactsLDAP3Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP3.Items.AddRange(ContactsLDAP3Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAP3Full.Clear();
             }
@@ -404,7 +404,7 @@ namespace SolmeLix
         {
             txtSearchLDAP3.Text = "";
             btnCancelLDAP3.Visible = true;
-            ContactsLDAP3Full.Items.AddRange(lvContactsLDAP3.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            ContactsLDAP3Full.Items.AddRange(lvContactsLDAP3.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void txtSearchLDAP3_KeyDown(object sender, KeyEventArgs e)
@@ -415,7 +415,7 @@ namespace SolmeLix
                 btnCancelLDAP3.Visible = false;
                 lvContactsLDAP3.Items.Clear();
 
-                lvContactsLDAP3.Items.AddRange(ContactsLDAP3Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP3.Items.AddRange(ContactsLDAP3Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAP3Full.Clear();
             }
@@ -437,7 +437,7 @@ namespace SolmeLix
                 txtSearchLDAP4.SelectionStart = txtSearchLDAP4.Text.Length;
 
                 btnCancelLDAP4.Visible = true;
-                ContactsLDAP4Full.Items.AddRange(lvContactsLDAP4.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                ContactsLDAP4Full.Items.AddRange(lvContactsLDAP4.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             }
 
             if (txtSearchLDAP4.Text != null && txtSearchLDAP4.Text != "" && txtSearchLDAP4.Text != "Search...")
@@ -454,7 +454,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvContactsLDAP4.Items.Add((ListViewItem)item.Clone());
+                                lvContactsLDAP4.Items.Add(item.CopyItem());
                             }
                         }
                     }
@@ -470,7 +470,7 @@ namespace SolmeLix
                 btnCancelLDAP4.Visible = false;
                 lvContactsLDAP4.Items.Clear();
 
-                lvContactsLDAP4.Items.AddRange(ContactsLDAP4Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP4.Items.AddRange(ContactsLDAP4Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAP4Full.Clear();
             }
@@ -485,7 +485,7 @@ namespace SolmeLix
                 btnCancelLDAP4.Visible = false;
                 lvContactsLDAP4.Items.Clear();
 
-                lvContactsLDAP4.Items.AddRange(ContactsLDAP4Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                lvContactsLDAP4.Items.AddRange(ContactsLDAP4Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
                 ContactsLDAP4Full.Clear();
             }
@@ -495,7 +495,7 @@ namespace SolmeLix
         {
             txtSearchLDAP4.Text = "";
             btnCancelLDAP4.Visible = true;
-            ContactsLDAP4Full.Items.AddRange(lvContactsLDAP4.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            ContactsLDAP4Full.Items.AddRange(lvContactsLDAP4.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void btnCancelLDAP2_Click(object sender, EventArgs e)
@@ -504,7 +504,7 @@ namespace SolmeLix
             btnCancelLDAP2.Visible = false;
             lvContactsLDAP2.Items.Clear();
 
-            lvContactsLDAP2.Items.AddRange(ContactsLDAP2Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            lvContactsLDAP2.Items.AddRange(ContactsLDAP2Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
             ContactsLDAP2Full.Clear();
         }
@@ -515,7 +515,7 @@ namespace SolmeLix
             btnCancelLDAP3.Visible = false;
             lvContactsLDAP3.Items.Clear();
 
-            lvContactsLDAP3.Items.AddRange(ContactsLDAP3Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            lvContactsLDAP3.Items.AddRange(ContactsLDAP3Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
             ContactsLDAP3Full.Clear();
         }
@@ -526,7 +526,7 @@ namespace SolmeLix
             btnCancelLDAP4.Visible = false;
             lvContactsLDAP4.Items.Clear();
 
-            lvContactsLDAP4.Items.AddRange(ContactsLDAP4Full.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            lvContactsLDAP4.Items.AddRange(ContactsLDAP4Full.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
             ContactsLDAP4Full.Clear();
         }
@@ -537,7 +537,7 @@ namespace SolmeLix
             btnHistoryAllCancel.Visible = false;
             lvHistory.Items.Clear();
 
-            lvHistory.Items.AddRange(HistoryAllFull.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+            lvHistory.Items.AddRange(HistoryAllFull.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
             HistoryAllFull.Clear();
         }
@@ -551,7 +551,7 @@ namespace SolmeLix
                 txtSearchHistoryAll.Text = txtSearchHistoryAll.Text.Replace("Search...", "");
                 txtSearchHistoryAll.SelectionStart = txtSearchHistoryAll.Text.Length;
                 btnHistoryAllCancel.Visible = true;
-                HistoryAllFull.Items.AddRange(lvHistory.Items.Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                HistoryAllFull.Items.AddRange(lvHistory.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             }
 
             if (txtSearchHistoryAll.Text != null && txtSearchHistoryAll.Text != "" && txtSearchHistoryAll.Text != "Search...")
@@ -568,7 +568,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvHistory.Items.Add((ListViewItem)item.Clone());
+                                lvHistory.Items.Add(item.CopyItem());
                             }
                         }
                         else if (item.SubItems[1].Text.ToLower().Contains(txtSearchHistoryAll.Text.ToLower()))
@@ -578,7 +578,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvHistory.Items.Add((ListViewItem)item.Clone());
+                                lvHistory.Items.Add(item.CopyItem());
                             }
                         }
                     }

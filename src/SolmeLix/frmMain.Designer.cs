@@ -304,6 +304,7 @@ namespace SolmeLix
             this.btnActivate = new System.Windows.Forms.Button();
             this.btnAdvRefresh = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
+            this.btnAdvSettings = new System.Windows.Forms.Button();
             this.button5 = new System.Windows.Forms.Button();
             this.btnAdvance = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
@@ -3278,6 +3279,7 @@ namespace SolmeLix
             this.tabPage7.Controls.Add(this.btnActivate);
             this.tabPage7.Controls.Add(this.btnAdvRefresh);
             this.tabPage7.Controls.Add(this.btnEdit);
+            this.tabPage7.Controls.Add(this.btnAdvSettings);
             this.tabPage7.Controls.Add(this.button5);
             this.tabPage7.Controls.Add(this.btnAdvance);
             this.tabPage7.Controls.Add(this.button4);
@@ -3390,6 +3392,16 @@ namespace SolmeLix
             this.btnEdit.Text = "Edit Setup";
             this.btnEdit.UseVisualStyleBackColor = true;
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnAdvSettings
+            // 
+            this.btnAdvSettings.Location = new System.Drawing.Point(8, 210);
+            this.btnAdvSettings.Name = "btnAdvSettings";
+            this.btnAdvSettings.Size = new System.Drawing.Size(180, 28);
+            this.btnAdvSettings.TabIndex = 18;
+            this.btnAdvSettings.Text = "Settings";
+            this.btnAdvSettings.UseVisualStyleBackColor = true;
+            this.btnAdvSettings.Click += new System.EventHandler(this.btnAdvSettings_Click);
             // 
             // button5
             // 
@@ -3707,7 +3719,7 @@ namespace SolmeLix
             this.TrayIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("TrayIcon.Icon")));
             this.TrayIcon.Text = "Syvivik VoIP";
             this.TrayIcon.Visible = true;
-            this.TrayIcon.Click += new System.EventHandler(this.TrayIcon_Click);
+            this.TrayIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.TrayIcon_Click);
             this.TrayIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.TrayIcon_MouseDoubleClick);
             // 
             // frmMain
@@ -3811,5 +3823,7 @@ namespace SolmeLix
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        internal System.Windows.Forms.Button btnAdvSettings;
     }
 }

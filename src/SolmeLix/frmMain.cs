@@ -599,7 +599,7 @@ namespace SolmeLix
             if (lstview.InvokeRequired == false)
             {
                 foreach (ListViewItem clone in lstview.Items)
-                    localList.Add((ListViewItem)clone.Clone());
+                    localList.Add(clone.CopyItem());
 
                 return localList;
             }

@@ -19,7 +19,7 @@ namespace SolmeLix
                 btnHistoryAllCancel.Visible = false;
                 lvHistory.Items.Clear();
                 lvHistory.Items.AddRange(HistoryAllFull.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
                 HistoryAllFull.Clear();
             }
         }
@@ -32,7 +32,7 @@ namespace SolmeLix
                 btnHistoryAllCancel.Visible = false;
                 lvHistory.Items.Clear();
                 lvHistory.Items.AddRange(HistoryAllFull.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
                 HistoryAllFull.Clear();
             }
         }
@@ -42,7 +42,7 @@ namespace SolmeLix
             txtSearchHistoryAll.Text = "";
             btnHistoryAllCancel.Visible = true;
             HistoryAllFull.Items.AddRange(lvHistory.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
 
@@ -482,7 +482,7 @@ namespace SolmeLix
             btnHistoryMissedCancel.Visible = false;
             lvHistoryMissed.Items.Clear();
             lvHistoryMissed.Items.AddRange(HistoryMissedFull.Items
-                .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             HistoryMissedFull.Clear();
         }
 
@@ -492,7 +492,7 @@ namespace SolmeLix
             btnHistoryInCancel.Visible = false;
             lvHistopryIn.Items.Clear();
             lvHistopryIn.Items.AddRange(HistoryInFull.Items
-                .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             HistoryInFull.Clear();
         }
 
@@ -502,7 +502,7 @@ namespace SolmeLix
             btnHistoryOutCancel.Visible = false;
             lvHistoryOut.Items.Clear();
             lvHistoryOut.Items.AddRange(HistoryOutFull.Items
-                .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             HistoryOutFull.Clear();
         }
 
@@ -514,7 +514,7 @@ namespace SolmeLix
                 txtSearchHistoryMissed.SelectionStart = txtSearchHistoryMissed.Text.Length;
                 btnHistoryMissedCancel.Visible = true;
                 HistoryMissedFull.Items.AddRange(lvHistoryMissed.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
             }
             if (txtSearchHistoryMissed.Text != null && txtSearchHistoryMissed.Text != "" && txtSearchHistoryMissed.Text != "Search...")
@@ -532,7 +532,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvHistoryMissed.Items.Add((ListViewItem)item.Clone());
+                                lvHistoryMissed.Items.Add(item.CopyItem());
                             }
                         }
                         else if (item.SubItems[1].Text.ToLower().Contains(txtSearchHistoryMissed.Text.ToLower()))
@@ -543,7 +543,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvHistoryMissed.Items.Add((ListViewItem)item.Clone());
+                                lvHistoryMissed.Items.Add(item.CopyItem());
                             }
                         }
 
@@ -557,7 +557,7 @@ namespace SolmeLix
             txtSearchHistoryMissed.Text = "";
             btnHistoryMissedCancel.Visible = true;
             HistoryMissedFull.Items.AddRange(lvHistoryMissed.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void txtSearchHistoryMissed_Leave(object sender, EventArgs e)
@@ -568,7 +568,7 @@ namespace SolmeLix
                 btnHistoryMissedCancel.Visible = false;
                 lvHistoryMissed.Items.Clear();
                 lvHistoryMissed.Items.AddRange(HistoryMissedFull.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
                 HistoryMissedFull.Clear();
             }
 
@@ -582,7 +582,7 @@ namespace SolmeLix
                 btnHistoryMissedCancel.Visible = false;
                 lvHistoryMissed.Items.Clear();
                 lvHistoryMissed.Items.AddRange(HistoryMissedFull.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
                 HistoryMissedFull.Clear();
             }
         }
@@ -595,7 +595,7 @@ namespace SolmeLix
                 txtSearchHistoryIn.SelectionStart = txtSearchHistoryIn.Text.Length;
                 btnHistoryInCancel.Visible = true;
                 HistoryInFull.Items.AddRange(lvHistopryIn.Items
-                .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
             }
             if (txtSearchHistoryIn.Text != null && txtSearchHistoryIn.Text != "" && txtSearchHistoryIn.Text != "Search...")
             {
@@ -612,7 +612,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvHistopryIn.Items.Add((ListViewItem)item.Clone());
+                                lvHistopryIn.Items.Add(item.CopyItem());
                             }
                         }
                         else if (item.SubItems[1].Text.ToLower().Contains(txtSearchHistoryIn.Text.ToLower()))
@@ -623,7 +623,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvHistopryIn.Items.Add((ListViewItem)item.Clone());
+                                lvHistopryIn.Items.Add(item.CopyItem());
                             }
                         }
 
@@ -641,7 +641,7 @@ namespace SolmeLix
                 btnHistoryInCancel.Visible = false;
                 lvHistopryIn.Items.Clear();
                 lvHistopryIn.Items.AddRange(HistoryInFull.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
                 HistoryInFull.Clear();
             }
 
@@ -652,7 +652,7 @@ namespace SolmeLix
             txtSearchHistoryIn.Text = "";
             btnHistoryInCancel.Visible = true;
             HistoryInFull.Items.AddRange(lvHistopryIn.Items
-                    .Cast<ListViewItem>().Select(item => (ListViewItem)item.Clone()).ToArray());
+                    .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
 

@@ -301,7 +301,7 @@ namespace SolmeLix
                 txtSearchLocal.Text = txtSearchLocal.Text.Replace("Search...", "");
                 txtSearchLocal.SelectionStart = txtSearchLocal.Text.Length;
                 btnLocalClose.Visible = true;
-                ContactsLocalFull.Items.AddRange((from ListViewItem item in lvContactsLocal.Items select (ListViewItem)item.Clone()).ToArray());
+                ContactsLocalFull.Items.AddRange((from ListViewItem item in lvContactsLocal.Items select item.CopyItem()).ToArray());
             }
             if (txtSearchLocal.Text != null && txtSearchLocal.Text != "" && txtSearchLocal.Text != "Search...")
             {
@@ -318,7 +318,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvContactsLocal.Items.Add((ListViewItem)item.Clone());
+                                lvContactsLocal.Items.Add(item.CopyItem());
                             }
                         }
                     }
@@ -335,7 +335,7 @@ namespace SolmeLix
                     txtSearchLocal.Text = "Search...";
                     btnLocalClose.Visible = false;
                     lvContactsLocal.Items.Clear();
-                    lvContactsLocal.Items.AddRange((from ListViewItem item in ContactsLocalFull.Items select (ListViewItem)item.Clone()).ToArray());
+                    lvContactsLocal.Items.AddRange((from ListViewItem item in ContactsLocalFull.Items select item.CopyItem()).ToArray());
                     ContactsLocalFull.Clear();
                 }
             }
@@ -347,7 +347,7 @@ namespace SolmeLix
             {
                 txtSearchLocal.Text = "";
                 btnLocalClose.Visible = true;
-                ContactsLocalFull.Items.AddRange((from ListViewItem item in lvContactsLocal.Items select (ListViewItem)item.Clone()).ToArray());
+                ContactsLocalFull.Items.AddRange((from ListViewItem item in lvContactsLocal.Items select item.CopyItem()).ToArray());
             }
         }
 
@@ -358,7 +358,7 @@ namespace SolmeLix
                 txtSearchLocal.Text = "Search...";
                 btnLocalClose.Visible = false;
                 lvContactsLocal.Items.Clear();
-                lvContactsLocal.Items.AddRange((from ListViewItem item in ContactsLocalFull.Items select (ListViewItem)item.Clone()).ToArray());
+                lvContactsLocal.Items.AddRange((from ListViewItem item in ContactsLocalFull.Items select item.CopyItem()).ToArray());
                 ContactsLocalFull.Clear();
             }
         }
@@ -370,7 +370,7 @@ namespace SolmeLix
                 txtSearchOutlook.Text = "Search...";
                 btnSearchCloseOutlook.Visible = false;
                 lvContactsOutlook.Items.Clear();
-                lvContactsOutlook.Items.AddRange((from ListViewItem item in ContactsOutlookFull.Items select (ListViewItem)item.Clone()).ToArray());
+                lvContactsOutlook.Items.AddRange((from ListViewItem item in ContactsOutlookFull.Items select item.CopyItem()).ToArray());
                 ContactsOutlookFull.Clear();
             }
         }
@@ -382,7 +382,7 @@ namespace SolmeLix
                 txtSearchOutlook.Text = "";
                 btnSearchCloseOutlook.Visible = true;
                 btnLocalCloseOutlook.Visible = true;
-                ContactsOutlookFull.Items.AddRange((from ListViewItem item in lvContactsOutlook.Items select (ListViewItem)item.Clone()).ToArray());
+                ContactsOutlookFull.Items.AddRange((from ListViewItem item in lvContactsOutlook.Items select item.CopyItem()).ToArray());
             }
         }
 
@@ -396,7 +396,7 @@ namespace SolmeLix
                     btnSearchCloseOutlook.Visible = false;
                     btnLocalCloseOutlook.Visible = false;
                     lvContactsOutlook.Items.Clear();
-                    lvContactsOutlook.Items.AddRange((from ListViewItem item in ContactsOutlookFull.Items select (ListViewItem)item.Clone()).ToArray());
+                    lvContactsOutlook.Items.AddRange((from ListViewItem item in ContactsOutlookFull.Items select item.CopyItem()).ToArray());
                     ContactsOutlookFull.Clear();
                 }
             }
@@ -409,7 +409,7 @@ namespace SolmeLix
                 txtSearchOutlook.Text = txtSearchOutlook.Text.Replace("Search...", "");
                 txtSearchOutlook.SelectionStart = txtSearchOutlook.Text.Length;
                 btnLocalCloseOutlook.Visible = true;
-                ContactsOutlookFull.Items.AddRange((from ListViewItem item in lvContactsOutlook.Items select (ListViewItem)item.Clone()).ToArray());
+                ContactsOutlookFull.Items.AddRange((from ListViewItem item in lvContactsOutlook.Items select item.CopyItem()).ToArray());
             }
             if (txtSearchOutlook.Text != null && txtSearchOutlook.Text != "" && txtSearchOutlook.Text != "Search...")
             {
@@ -426,7 +426,7 @@ namespace SolmeLix
                             }
                             else
                             {
-                                lvContactsOutlook.Items.Add((ListViewItem)item.Clone());
+                                lvContactsOutlook.Items.Add(item.CopyItem());
                             }
                         }
                     }

@@ -79,7 +79,7 @@ namespace SolmeLix
                 {
                     foreach (ListViewItem item in this.lvStatus.Items)
                     {
-                        SetSettings.lvStatus.Items.Add((ListViewItem)item.Clone());
+                        SetSettings.lvStatus.Items.Add(item.CopyItem());
                     }
                 }
                 catch
@@ -307,7 +307,7 @@ namespace SolmeLix
 
                             foreach (ListViewItem item in SetSettings.lvStatus.Items)
                             {
-                                lvStatus.Items.Add((ListViewItem)item.Clone());
+                                lvStatus.Items.Add(item.CopyItem());
                             }
                         }
                         catch

@@ -13,10 +13,20 @@ namespace SolmeLix.Tests
         // OpenSettings shows the dialog modally: post it and return the open dialog
         static bool settled;
 
+        // Page 0 is the one the More tab's Settings button opens
         static frmSettings Open(App app, int page)
         {
             settled = false;
-            return (frmSettings)Ui.Modal("frmSettings", () => { app.Main.OpenSettings(page); settled = true; });
+            return (frmSettings)Ui.Modal("frmSettings", () =>
+            {
+                if (page == 0)
+                {
+                    app.Control<TabControl>("tabControlTop").SelectedTab = app.Control<TabPage>("tabPage7");
+                    app.Control<Button>("btnAdvSettings").PerformClick();
+                }
+                else app.Main.OpenSettings(page);
+                settled = true;
+            });
         }
 
         static void Click(Form form, string button)
@@ -80,6 +90,11 @@ namespace SolmeLix.Tests
         }
 
         static string[] Texts(ListView lv) => Ui.Run(() => lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
+
+        // Each row's extension and name, when each of its sub-items belongs to it (Mono draws a sub-item on its owner's row)
+        static string[] Rows(ListView lv) => Ui.Run(() => lv.Items.Cast<ListViewItem>()
+            .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().All(c => Ui.Get<ListViewItem>(c, "owner") == i) ? i.Text + " " + i.SubItems[1].Text : "not its own")
+            .OrderBy(t => t).ToArray());
 
         [Fact]
         public void SettingsOnSeveralPagesAreAppliedSavedAndKeptAfterRestart()
@@ -158,7 +173,16 @@ namespace SolmeLix.Tests
                 });
                 Ui.Until(() => s.lvStatus.Items.Count == 4, "the added extension");
                 Save(s);
-                Assert.Equal(new[] { "100", "101", "102", "103" }, Texts(app.Control<ListView>("lvStatus")));
+                var lv = app.Control<ListView>("lvStatus");
+                Assert.Equal(new[] { "100 Alice", "101 Bob", "102 Carol", "103 Dave" }, Rows(lv));
+                Ui.Run(() =>
+                {
+                    app.Control<TabControl>("tabControlTop").SelectedTab = app.Control<TabPage>("tpStatus");
+                    app.Control<TextBox>("txtSearchExt").Text = "Search...b";
+                });
+                Assert.Equal(new[] { "101 Bob" }, Rows(lv));
+                Ui.Run(() => app.Control<Button>("btnCloseSearchExt").PerformClick());
+                Assert.Equal(new[] { "100 Alice", "101 Bob", "102 Carol", "103 Dave" }, Rows(lv));
                 kept = Kept(app);
             }
             using (var app = Restart(kept))

@@ -199,6 +199,9 @@ namespace SolmeLix.Tests
                     Ui.Call(app.Control<NotifyIcon>("TrayIcon"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                     Assert.True(main.Visible);
                     main.Hide();
+                    Ui.Call(app.Control<NotifyIcon>("TrayIcon"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)); // Mono's click
+                    Assert.True(main.Visible);
+                    main.Hide();
                     app.Control<ToolStripMenuItem>("openToolStripMenuItem").PerformClick();
                     Assert.True(main.Visible);
                     height = main.Height;

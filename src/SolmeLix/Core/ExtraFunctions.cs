@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 
 namespace SolmeLix
 {
@@ -49,6 +51,20 @@ namespace SolmeLix
         internal static string FindSelectedNum(string office, string home, string mobile)
         {
             return new[] { office, home, mobile }.FirstOrDefault(n => !string.IsNullOrEmpty(n)) ?? "";
+        }
+
+        // Copies a list row as ListViewItem.Clone() does, with the sub-items owned by the copy: Mono's Clone leaves them
+        // owned by the original, and draws them on the original's row
+        internal static ListViewItem CopyItem(this ListViewItem item)
+        {
+            ListViewItem copy = (ListViewItem)item.Clone();
+            BindingFlags field = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(ListViewItem.ListViewSubItemCollection).GetField("owner", field)?.SetValue(copy.SubItems, copy);
+            foreach (ListViewItem.ListViewSubItem subItem in copy.SubItems)
+            {
+                typeof(ListViewItem.ListViewSubItem).GetField("owner", field)?.SetValue(subItem, copy);
+            }
+            return copy;
         }
 
         internal static string GetLocalIPAddress()

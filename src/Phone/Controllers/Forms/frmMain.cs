@@ -30,7 +30,7 @@ namespace SolmeLix
                 txtSearchHistoryIn.Text = "Search...";
                 btnHistoryInCancel.Visible = false;
                 lvHistopryIn.Items.Clear();
-                lvHistopryIn.Items.AddRange((from ListViewItem item in HistoryInFull.Items select (ListViewItem) item.Clone()).ToArray());
+                lvHistopryIn.Items.AddRange((from ListViewItem item in HistoryInFull.Items select item.CopyItem()).ToArray());
                 HistoryInFull.Clear();
             }
         }
@@ -42,7 +42,7 @@ namespace SolmeLix
                 txtSearchHistoryOut.Text = txtSearchHistoryOut.Text.Replace("Search...", "");
                 txtSearchHistoryOut.SelectionStart = txtSearchHistoryOut.Text.Length;
                 btnHistoryOutCancel.Visible = true;
-                HistoryOutFull.Items.AddRange((from ListViewItem item in lvHistoryOut.Items select (ListViewItem) item.Clone()).ToArray());
+                HistoryOutFull.Items.AddRange((from ListViewItem item in lvHistoryOut.Items select item.CopyItem()).ToArray());
             }
             if (txtSearchHistoryOut.Text != null && txtSearchHistoryOut.Text != "" && txtSearchHistoryOut.Text != "Search...")
             {
@@ -54,12 +54,12 @@ namespace SolmeLix
                         if (listitem.Text.ToLower().Contains(txtSearchHistoryOut.Text.ToLower()))
                         {
                             if (lvHistoryOut.FindItemWithText(listitem.Text) == null)
-                                lvHistoryOut.Items.Add((ListViewItem) listitem.Clone());
+                                lvHistoryOut.Items.Add(listitem.CopyItem());
                         }
                         else if (listitem.SubItems[1].Text.ToLower().Contains(txtSearchHistoryOut.Text.ToLower()))
                         {
                             if (lvHistoryOut.FindItemWithText(listitem.Text) == null)
-                                lvHistoryOut.Items.Add((ListViewItem) listitem.Clone());
+                                lvHistoryOut.Items.Add(listitem.CopyItem());
                         }
                     }
                 }
@@ -73,7 +73,7 @@ namespace SolmeLix
                 txtSearchHistoryOut.Text = "Search...";
                 btnHistoryOutCancel.Visible = false;
                 lvHistoryOut.Items.Clear();
-                lvHistoryOut.Items.AddRange((from ListViewItem item in HistoryOutFull.Items select (ListViewItem) item.Clone()).ToArray());
+                lvHistoryOut.Items.AddRange((from ListViewItem item in HistoryOutFull.Items select item.CopyItem()).ToArray());
                 HistoryOutFull.Clear();
             }
         }
@@ -82,7 +82,7 @@ namespace SolmeLix
         {
             txtSearchHistoryOut.Text = "";
             btnHistoryOutCancel.Visible = true;
-            HistoryOutFull.Items.AddRange((from ListViewItem item in lvHistoryOut.Items select (ListViewItem) item.Clone()).ToArray());
+            HistoryOutFull.Items.AddRange((from ListViewItem item in lvHistoryOut.Items select item.CopyItem()).ToArray());
         }
 
         private void txtSearchHistoryOut_KeyDown(object sender, KeyEventArgs e)
@@ -92,7 +92,7 @@ namespace SolmeLix
                 txtSearchHistoryOut.Text = "Search...";
                 btnHistoryOutCancel.Visible = false;
                 lvHistoryOut.Items.Clear();
-                lvHistoryOut.Items.AddRange((from ListViewItem item in HistoryOutFull.Items select (ListViewItem) item.Clone()).ToArray());
+                lvHistoryOut.Items.AddRange((from ListViewItem item in HistoryOutFull.Items select item.CopyItem()).ToArray());
                 HistoryOutFull.Clear();
             }
         }
@@ -147,7 +147,7 @@ namespace SolmeLix
                 txtSearchLocal.Text = "Search...";
                 btnLocalClose.Visible = false;
                 lvContactsLocal.Items.Clear();
-                lvContactsLocal.Items.AddRange((from ListViewItem item in ContactsLocalFull.Items select (ListViewItem) item.Clone()).ToArray());
+                lvContactsLocal.Items.AddRange((from ListViewItem item in ContactsLocalFull.Items select item.CopyItem()).ToArray());
                 ContactsLocalFull.Clear();
             }
         }
