@@ -320,8 +320,8 @@ namespace SolmeLix
                         api.Contact.Delete(conid);
                         if (olvHubSpotContacts.SelectedItem != null)
                         {
-                            olvHubSpotContacts.RemoveObject(olvHubSpotContacts.SelectedObject);
                             HubSpotContacts.RemoveContact((Contacts.HubSpotContact)olvHubSpotContacts.SelectedObject);
+                            olvHubSpotContacts.RemoveObject(olvHubSpotContacts.SelectedObject);
                         }
                     }
                     catch

@@ -71,6 +71,8 @@ namespace SolmeLix
         {
             frmMain main = new frmMain("");
             main.frm1 = this;
+            main.AreaCode = txtAreaCode.Text;
+            main.CountryCode = txtCountryCode.Text;
             mainfrm = main;
             main.Show();
         }

@@ -38,7 +38,15 @@ namespace SharpUpdate
 
         public void DoUpdate()
         {
-            XElement update = NewerUpdate();
+            XElement update;
+            try
+            {
+                update = NewerUpdate();
+            }
+            catch (WebException)
+            {
+                return; // the update XML cannot be read: there is no update to do
+            }
             if (update == null)
             {
                 return;

@@ -77,6 +77,7 @@ namespace SolmeLix.Tests
                 Ui.Post(() => app.Control<Button>("btnHubSpotContDel").PerformClick());
                 Ui.Until(() => !Names(app).Contains("Cat"), "Cat gone from the list");
                 Assert.DoesNotContain(Saved(app, "contacts"), c => (long)c["id"] == 3);
+                Assert.DoesNotContain(Ui.Run(() => app.Main.HubSpotContacts.AllContacts()), c => c.ID == 3);
 
                 var settings = Ui.Get<Form>(app.Main, "SetSettings");
                 Ui.Run(() => Ui.Call(settings, "btnGetOwners_Click", null, EventArgs.Empty));

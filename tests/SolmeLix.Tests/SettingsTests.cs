@@ -248,6 +248,7 @@ namespace SolmeLix.Tests
                     Assert.Equal("Please Restart SyvivikVoIP", app.Dismiss());
                 });
                 Assert.Equal("Outlook", new IniFile(app.UserSettingsIni).Read("LookupMethod"));
+                Assert.True(app.Main.ResetDefaults);
             }
         }
 

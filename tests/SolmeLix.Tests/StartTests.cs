@@ -27,6 +27,8 @@ namespace SolmeLix.Tests
                     Ui.Get<TextBox>(app.Setup, "txtUserExtension").Text = "100";
                     Ui.Get<TextBox>(app.Setup, "txtUserName").Text = "Alice";
                     Ui.Get<TextBox>(app.Setup, "txtDialString").Text = "SIP/100";
+                    Ui.Get<TextBox>(app.Setup, "txtAreaCode").Text = "09";
+                    Ui.Get<TextBox>(app.Setup, "txtCountryCode").Text = "64";
                     Ui.Get<Button>(app.Setup, "btnSave").PerformClick();
                 });
                 Ui.Until(() => app.Main != null && app.Control<Label>("lblCurrentStatus").Text == "Syvivik VoIP Ready", "the main window to be ready");
@@ -38,6 +40,7 @@ namespace SolmeLix.Tests
                     Assert.Equal("100", app.Main.UserExtension);
                     Assert.Equal("amp111", app.Main.PBXPass);
                     Assert.Equal("Yeastar", app.Main.PBXType);
+                    Assert.Equal("09 64", app.Main.userSettings.AreaCode + " " + app.Main.userSettings.CountryCode);
                 });
             }
         }

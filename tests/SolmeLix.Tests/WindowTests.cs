@@ -145,7 +145,7 @@ namespace SolmeLix.Tests
             }
         }
 
-        // Job 14: the update server cannot be reached from here; the code's catch leaves the labels as they were
+        // Job 14: the update server cannot be reached from here; the code's catch leaves the labels as they were, and so does the Update button
         [Fact]
         public void UnreachableUpdateServerLeavesTheVersionLabels()
         {
@@ -157,6 +157,9 @@ namespace SolmeLix.Tests
                     Assert.Equal("updates.example", app.Main.UpdateXmlLocation.Host);
                     Assert.Equal("Version Checking for updates", app.Control<Label>("lblver").Text + " " + app.Control<Label>("lblUpdate").Text);
                     Assert.False(app.Control<PictureBox>("pbUpdateAv").Visible);
+                    app.Control<TabControl>("tabControlTop").SelectedTab = app.Control<TabPage>("tabPage7");
+                    app.Control<Button>("btnUpdateCheck").PerformClick();
+                    Assert.Equal("Version Checking for updates", app.Control<Label>("lblver").Text + " " + app.Control<Label>("lblUpdate").Text);
                 });
             }
         }

@@ -359,6 +359,7 @@ namespace SolmeLix
                         System.IO.File.Copy(folderBrowserDialog1.SelectedPath + @"\UserSettings.ini", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SyvivikVOIP\UserSettings.ini", true);
                     }
                     MessageBox.Show("Please Restart SyvivikVoIP", "Import Success", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    mainfrm.ResetDefaults = true;
                     Application.Exit();
                 }
             }
