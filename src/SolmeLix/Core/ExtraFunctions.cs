@@ -53,16 +53,18 @@ namespace SolmeLix
             return new[] { office, home, mobile }.FirstOrDefault(n => !string.IsNullOrEmpty(n)) ?? "";
         }
 
+        private static readonly FieldInfo subItemsOwner = typeof(ListViewItem.ListViewSubItemCollection).GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo subItemOwner = typeof(ListViewItem.ListViewSubItem).GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+
         // Copies a list row as ListViewItem.Clone() does, with the sub-items owned by the copy: Mono's Clone leaves them
         // owned by the original, and draws them on the original's row
         internal static ListViewItem CopyItem(this ListViewItem item)
         {
             ListViewItem copy = (ListViewItem)item.Clone();
-            BindingFlags field = BindingFlags.Instance | BindingFlags.NonPublic;
-            typeof(ListViewItem.ListViewSubItemCollection).GetField("owner", field)?.SetValue(copy.SubItems, copy);
+            subItemsOwner?.SetValue(copy.SubItems, copy);
             foreach (ListViewItem.ListViewSubItem subItem in copy.SubItems)
             {
-                typeof(ListViewItem.ListViewSubItem).GetField("owner", field)?.SetValue(subItem, copy);
+                subItemOwner?.SetValue(subItem, copy);
             }
             return copy;
         }
