@@ -21,6 +21,12 @@ namespace SolmeLix.Tests
             return Ui.Run(() => app.Control<ListView>(list).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "|" + i.ImageIndex).ToArray());
         }
 
+        // "date|rows" for each row of a history list: its date group, and the number of rows in that group (Mono's height of it)
+        static string[] Groups(App app, string list)
+        {
+            return Ui.Run(() => app.Control<ListView>(list).Items.Cast<ListViewItem>().Select(i => i.Group?.Header + "|" + i.Group?.Items.Count).ToArray());
+        }
+
         // The program follows calls once the loading bar is gone, just after "Ready"
         static void Loaded(App app) => Ui.Until(() => !app.Control<ProgressBar>("progressBar1").Visible, "the loading bar gone");
 
@@ -122,7 +128,7 @@ namespace SolmeLix.Tests
                 Ui.Run(() => app.Control<TabControl>("tabControlTop").SelectedTab = app.Control<TabPage>("tpHistory"));
                 foreach (var tab in new[] { new[] { "lvHistory", "All", "5" }, new[] { "lvHistoryOut", "Out", "b" }, new[] { "lvHistopryIn", "In", "d" }, new[] { "lvHistoryMissed", "Missed", "5" } })
                 {
-                    string[] all = Rows(app, tab[0]);
+                    string[] all = Rows(app, tab[0]), groups = Groups(app, tab[0]);
                     Ui.Run(() =>
                     {
                         app.Control<TabControl>("tcHistory").SelectedTab = app.Control<TabPage>("tpHistory" + tab[1]);
@@ -135,6 +141,7 @@ namespace SolmeLix.Tests
                         Assert.Equal("Search...", box.Text);
                     });
                     Assert.Equal(all, Rows(app, tab[0]));
+                    Assert.Equal(groups, Groups(app, tab[0]));
                 }
                 Assert.Equal(3, Rows(app, "lvHistory").Length);
             }

@@ -55,12 +55,17 @@ namespace SolmeLix
 
         private static readonly FieldInfo subItemsOwner = typeof(ListViewItem.ListViewSubItemCollection).GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
         private static readonly FieldInfo subItemOwner = typeof(ListViewItem.ListViewSubItem).GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo itemGroup = typeof(ListViewItem).GetField("group", BindingFlags.Instance | BindingFlags.NonPublic);
 
         // Copies a list row as ListViewItem.Clone() does, with the sub-items owned by the copy: Mono's Clone leaves them
-        // owned by the original, and draws them on the original's row
+        // owned by the original, and draws them on the original's row. Mono's Clone also drops the row's group, which
+        // Windows' keeps. Mono sizes a group by all the rows that joined it, so a copy taken out of the group's own list
+        // (into a search's full list) keeps the group without joining it, and joins it when it is copied back
         internal static ListViewItem CopyItem(this ListViewItem item)
         {
             ListViewItem copy = (ListViewItem)item.Clone();
+            if (item.Group != null && item.ListView == item.Group.ListView) { itemGroup?.SetValue(copy, item.Group); }
+            else { copy.Group = item.Group; }
             subItemsOwner?.SetValue(copy.SubItems, copy);
             foreach (ListViewItem.ListViewSubItem subItem in copy.SubItems)
             {
