@@ -77,8 +77,8 @@ namespace SolmeLix
                                     addContact.txtOPhone.Text != olvHubSpotContacts.SelectedItem.SubItems[2].Text || addContact.txtMPhone.Text != olvHubSpotContacts.SelectedItem.SubItems[3].Text || addContact.txtEmail.Text != olvHubSpotContacts.SelectedItem.SubItems[4].Text)
                                 {
                                     api.Contact.Update<HubSpot.NET.Api.Contact.Dto.ContactHubSpotModel>(contact);
-                                    olvHubSpotContacts.RemoveObject(olvHubSpotContacts.SelectedObject);
                                     HubSpotContacts.RemoveContact((Contacts.HubSpotContact)olvHubSpotContacts.SelectedObject);
+                                    olvHubSpotContacts.RemoveObject(olvHubSpotContacts.SelectedObject);
 
                                     Contacts.HubSpotContact c = new Contacts.HubSpotContact(addContact.txtName.Text, addContact.txtLast.Text, addContact.txtOPhone.Text, addContact.txtMPhone.Text, addContact.txtEmail.Text,conID);
                                     olvHubSpotContacts.AddObject(c);
@@ -140,8 +140,8 @@ namespace SolmeLix
                                 addContact.txtOPhone.Text != olvHubSpotContacts.SelectedItem.SubItems[2].Text || addContact.txtMPhone.Text != olvHubSpotContacts.SelectedItem.SubItems[3].Text || addContact.txtEmail.Text != olvHubSpotContacts.SelectedItem.SubItems[4].Text)
                                 {
                                     api.Contact.Update<HubSpot.NET.Api.Contact.Dto.ContactHubSpotModel>(contact);
-                                    olvHubSpotContacts.RemoveObject(olvHubSpotContacts.SelectedObject);
                                     HubSpotContacts.RemoveContact((Contacts.HubSpotContact)olvHubSpotContacts.SelectedObject);
+                                    olvHubSpotContacts.RemoveObject(olvHubSpotContacts.SelectedObject);
 
                                     Contacts.HubSpotContact c = new Contacts.HubSpotContact(addContact.txtName.Text, addContact.txtLast.Text, addContact.txtOPhone.Text, addContact.txtMPhone.Text, addContact.txtEmail.Text,conID);
                                     olvHubSpotContacts.AddObject(c);
@@ -197,8 +197,8 @@ namespace SolmeLix
                                 addContact.txtOPhone.Text != olvHubSpotContacts.SelectedItem.SubItems[2].Text || addContact.txtMPhone.Text != olvHubSpotContacts.SelectedItem.SubItems[3].Text || addContact.txtEmail.Text != olvHubSpotContacts.SelectedItem.SubItems[4].Text)
                             {
                                 api.Contact.Update<HubSpot.NET.Api.Contact.Dto.ContactHubSpotModel>(contact);
-                                olvHubSpotContacts.RemoveObject(olvHubSpotContacts.SelectedObject);
                                 HubSpotContacts.RemoveContact((Contacts.HubSpotContact)olvHubSpotContacts.SelectedObject);
+                                olvHubSpotContacts.RemoveObject(olvHubSpotContacts.SelectedObject);
 
                                 Contacts.HubSpotContact c = new Contacts.HubSpotContact(addContact.txtName.Text, addContact.txtLast.Text, addContact.txtOPhone.Text, addContact.txtMPhone.Text, addContact.txtEmail.Text,conID);
                                 olvHubSpotContacts.AddObject(c);
@@ -281,7 +281,7 @@ namespace SolmeLix
             {
                 if (olvHubSpotContacts.SelectedItems.Count > 0)
                 {
-                    txtDialerNumber.Text = olvHubSpotContacts.SelectedItem.SubItems[1].Text;
+                    txtDialerNumber.Text = olvHubSpotContacts.SelectedItem.SubItems[2].Text;
                 }
             }
             catch

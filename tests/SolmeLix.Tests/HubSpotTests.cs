@@ -73,7 +73,16 @@ namespace SolmeLix.Tests
                 Ui.Until(() => List(app).Items.Cast<ListViewItem>().Any(i => i.SubItems[2].Text == "094445555"), "Ben's new phone in the list");
                 Assert.Equal("094445555", (string)Saved(app, "contacts").Single(c => (long)c["id"] == 2)["phone"]);
 
+                // The list's right-click menu: Ben has no e-mail, so its entry reads "Add Email" and edits him in place
+                Select(app, "Ben");
+                var menu = app.Control<ContextMenuStrip>("contextHubCont");
+                Ui.Run(() => Ui.Call(app.Main, "contextHubCont_Opening", menu, new System.ComponentModel.CancelEventArgs()));
+                Dialog(() => Ui.Call(app.Main, "contextHubCont_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items[2])), "frmAddHubContact", "btnSave", "txtEmail", "ben@b.nz");
+                Assert.Equal("ben@b.nz", Ui.Run(() => app.Main.HubSpotContacts.AllContacts()).Single(c => c.ID == 2).Email);
+                Assert.Equal("ben@b.nz", (string)Saved(app, "contacts").Single(c => (long)c["id"] == 2)["email"]);
+
                 Select(app, "Cat");
+                Ui.Run(() => Assert.Equal("", app.Control<TextBox>("txtDialerNumber").Text)); // Cat has no number: the dial box holds no name
                 Ui.Post(() => app.Control<Button>("btnHubSpotContDel").PerformClick());
                 Ui.Until(() => !Names(app).Contains("Cat"), "Cat gone from the list");
                 Assert.DoesNotContain(Saved(app, "contacts"), c => (long)c["id"] == 3);
