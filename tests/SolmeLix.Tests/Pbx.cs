@@ -93,7 +93,8 @@ namespace SolmeLix.Tests
         public void Dispose()
         {
             if (client != null) client.Close();
-            try { process.Kill(); } catch (InvalidOperationException) { }
+            // App.Dispose and the test's using both come here: once the first has waited for the end, the second finds it ended
+            try { process.Kill(); process.WaitForExit(); } catch (InvalidOperationException) { }
         }
     }
 }
