@@ -336,9 +336,11 @@ namespace SolmeLix
         }
         private void LoadHistoryList()
         {
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\History.ini"))
+            // The global file when global settings are on, as SaveHistoryList writes it
+            string file = userSettings.GlobalSettings ? @"C:\ProgramData\SyvivikVOIP\History.ini" : Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\History.ini";
+            if (File.Exists(file))
             {
-                IniFile HistoryINI = new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\History.ini");
+                IniFile HistoryINI = new IniFile(file);
                 string HistoryCount = HistoryINI.Read("HistoryCount", null);
                 int count = 0;
 

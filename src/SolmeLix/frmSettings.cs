@@ -751,7 +751,7 @@ namespace SolmeLix
                 {
                     if(cbEnableHubSpot.CheckState == CheckState.Unchecked)
                     {
-                        lvSourceContacts.Items[4].Checked = false;
+                        e.NewValue = CheckState.Unchecked;
                         MessageBox.Show("To use HubSpot enable to Intergration in the Addons tab");
                         tabControlSettings.SelectedIndex = 7;
                     }
@@ -847,7 +847,11 @@ namespace SolmeLix
                                 this.HubspotOwnerID = nums[1];
                                 this.DialogResult = DialogResult.Yes;
                             }
-                            catch { }
+                            catch
+                            {
+                                MessageBox.Show("You have enabled HubSpot but set no owner");
+                                return;
+                            }
                             this.Close();
                         }
                     }

@@ -73,12 +73,14 @@ namespace SolmeLix
             {
                 System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\");
             }
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\CTI.ini"))
+            // The global file when global settings are on, as the load reads it
+            string file = userSettings.GlobalSettings ? @"C:\ProgramData\SyvivikVOIP\CTI.ini" : Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\CTI.ini";
+            if (File.Exists(file))
             {
-                File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\CTI.ini");
+                File.Delete(file);
             }
 
-            IniFile Preferrences = new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\CTI.ini");
+            IniFile Preferrences = new IniFile(file);
             int counter = 0;
 
             string encuser = StringCipher.Encrypt(PBXUser, "<CIPHER_PASSPHRASE>");
@@ -119,12 +121,14 @@ namespace SolmeLix
             {
                 System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\");
             }
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\Local.ini"))
+            // The global file when global settings are on, as the load reads it
+            string file = userSettings.GlobalSettings ? @"C:\ProgramData\SyvivikVOIP\Local.ini" : Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\Local.ini";
+            if (File.Exists(file))
             {
-                File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\Local.ini");
+                File.Delete(file);
             }
 
-            IniFile Preferrences = new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TricomVOIP\Local.ini");
+            IniFile Preferrences = new IniFile(file);
             Preferrences.Write("ContactCount", lvContactsLocal.Items.Count.ToString());
 
             int counter = 0;
@@ -217,16 +221,16 @@ namespace SolmeLix
 
                             if (contact.Phone != null)
                             {
-                                if (contact.Phone.Contains(userSettings.CountryCode))
+                                if (contact.Phone.StartsWith(userSettings.CountryCode) || contact.Phone.StartsWith("+" + userSettings.CountryCode))
                                 {
-                                    phone = phone.Replace(userSettings.CountryCode, "");
+                                    phone = phone.Remove(phone.IndexOf(userSettings.CountryCode), userSettings.CountryCode.Length);
                                 }
                             }
                             if (contact.MobilePhone != null)
                             {
-                                if (contact.MobilePhone.Contains(userSettings.CountryCode))
+                                if (contact.MobilePhone.StartsWith(userSettings.CountryCode) || contact.MobilePhone.StartsWith("+" + userSettings.CountryCode))
                                 {
-                                    mobile = mobile.Replace(userSettings.CountryCode, "");
+                                    mobile = mobile.Remove(mobile.IndexOf(userSettings.CountryCode), userSettings.CountryCode.Length);
                                 }
                             }
                             HubSpotContact cont = new HubSpotContact(contact.FirstName, contact.LastName, phone, mobile, contact.Email, Convert.ToInt64(contact.Id));

@@ -1290,6 +1290,10 @@ namespace SolmeLix
             if (!this.globalsettings)
             {
                 iniFile = new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\UserSettings.ini");
+                if (File.Exists("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini"))
+                {
+                    new IniFile("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini").Write("GlobalSettings", "False");
+                }
             }
             else
             {
@@ -1300,9 +1304,10 @@ namespace SolmeLix
                 iniFile = new IniFile("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini");
             }
 
+            // The API key and the passwords are kept encrypted, as CTI.ini keeps the AMI login
             try
             {
-                iniFile.Write("HubSpotAPI", this.HubSpotAPI);
+                iniFile.Write("HubSpotAPI", StringCipher.Encrypt(this.HubSpotAPI, "<CIPHER_PASSPHRASE>"));
             }
             catch
             {
@@ -1673,7 +1678,7 @@ namespace SolmeLix
             }
             try
             {
-                iniFile.Write("YealinkPass", this.yealinkpass.ToString());
+                iniFile.Write("YealinkPass", StringCipher.Encrypt(this.yealinkpass.ToString(), "<CIPHER_PASSPHRASE>"));
             }
             catch
             {
@@ -1708,7 +1713,7 @@ namespace SolmeLix
             }
             try
             {
-                iniFile.Write("LDAPPass", this.ldapPass1.ToString());
+                iniFile.Write("LDAPPass", StringCipher.Encrypt(this.ldapPass1.ToString(), "<CIPHER_PASSPHRASE>"));
             }
             catch
             {
@@ -1750,7 +1755,7 @@ namespace SolmeLix
             }
             try
             {
-                iniFile.Write("LDAPPass2", this.ldapPass2.ToString());
+                iniFile.Write("LDAPPass2", StringCipher.Encrypt(this.ldapPass2.ToString(), "<CIPHER_PASSPHRASE>"));
             }
             catch
             {
@@ -1792,7 +1797,7 @@ namespace SolmeLix
             }
             try
             {
-                iniFile.Write("LDAPPass3", this.ldapPass3.ToString());
+                iniFile.Write("LDAPPass3", StringCipher.Encrypt(this.ldapPass3.ToString(), "<CIPHER_PASSPHRASE>"));
             }
             catch
             {
@@ -1834,7 +1839,7 @@ namespace SolmeLix
             }
             try
             {
-                iniFile.Write("LDAPPass4", this.ldapPass4.ToString());
+                iniFile.Write("LDAPPass4", StringCipher.Encrypt(this.ldapPass4.ToString(), "<CIPHER_PASSPHRASE>"));
             }
             catch
             {
@@ -1874,11 +1879,12 @@ namespace SolmeLix
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\");
             }
             IniFile iniFile = null;
-            if (File.Exists("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini"))
+            // The global file, unless global settings were turned off
+            if (File.Exists("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini") && new IniFile("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini").Read("GlobalSettings") != "False")
             {
                 iniFile = new IniFile("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini");
             }
-            else if (!File.Exists("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini") && File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\UserSettings.ini"))
+            else if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\UserSettings.ini"))
             {
                 iniFile = new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\UserSettings.ini");
             }
@@ -2109,10 +2115,12 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.hubSpotAPI = iniFile.Read("HubSpotAPI");
+                    this.hubSpotAPI = StringCipher.Decrypt(iniFile.Read("HubSpotAPI"), "<CIPHER_PASSPHRASE>");
                 }
                 catch
                 {
+                    // one saved before it was encrypted
+                    this.hubSpotAPI = iniFile.Read("HubSpotAPI");
                 }
                 try
                 {
@@ -2269,10 +2277,11 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.yealinkpass = iniFile.Read("YealinkPass");
+                    this.yealinkpass = StringCipher.Decrypt(iniFile.Read("YealinkPass"), "<CIPHER_PASSPHRASE>");
                 }
                 catch
                 {
+                    this.yealinkpass = iniFile.Read("YealinkPass");
                 }
                 try
                 {
@@ -2300,11 +2309,12 @@ namespace SolmeLix
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\");
             }
             IniFile iniFile = null;
-            if (File.Exists("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini"))
+            // The global file, unless global settings were turned off
+            if (File.Exists("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini") && new IniFile("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini").Read("GlobalSettings") != "False")
             {
                 iniFile = new IniFile("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini");
             }
-            else if (!File.Exists("C:\\ProgramData\\SyvivikVOIP\\UserSettings.ini") && File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\UserSettings.ini"))
+            else if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\UserSettings.ini"))
             {
                 iniFile = new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SyvivikVOIP\\UserSettings.ini");
             }
@@ -2536,10 +2546,11 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.hubSpotAPI = iniFile.Read("HubSpotAPI");
+                    this.hubSpotAPI = StringCipher.Decrypt(iniFile.Read("HubSpotAPI"), "<CIPHER_PASSPHRASE>");
                 }
                 catch
                 {
+                    this.hubSpotAPI = iniFile.Read("HubSpotAPI");
                 }
                 try
                 {
@@ -2698,10 +2709,11 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.yealinkpass = iniFile.Read("YealinkPass");
+                    this.yealinkpass = StringCipher.Decrypt(iniFile.Read("YealinkPass"), "<CIPHER_PASSPHRASE>");
                 }
                 catch
                 {
+                    this.yealinkpass = iniFile.Read("YealinkPass");
                 }
                 try
                 {
@@ -2741,10 +2753,11 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.ldapPass1 = iniFile.Read("LDAPPass");
+                    this.ldapPass1 = StringCipher.Decrypt(iniFile.Read("LDAPPass"), "<CIPHER_PASSPHRASE>");
                 }
                 catch
                 {
+                    this.ldapPass1 = iniFile.Read("LDAPPass");
                 }
                 try
                 {
@@ -2784,10 +2797,11 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.ldapPass2 = iniFile.Read("LDAPPass2");
+                    this.ldapPass2 = StringCipher.Decrypt(iniFile.Read("LDAPPass2"), "<CIPHER_PASSPHRASE>");
                 }
                 catch
                 {
+                    this.ldapPass2 = iniFile.Read("LDAPPass2");
                 }
                 try
                 {
@@ -2827,10 +2841,11 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.ldapPass3 = iniFile.Read("LDAPPass3");
+                    this.ldapPass3 = StringCipher.Decrypt(iniFile.Read("LDAPPass3"), "<CIPHER_PASSPHRASE>");
                 }
                 catch
                 {
+                    this.ldapPass3 = iniFile.Read("LDAPPass3");
                 }
                 try
                 {
@@ -2870,10 +2885,11 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.ldapPass4 = iniFile.Read("LDAPPass4");
+                    this.ldapPass4 = StringCipher.Decrypt(iniFile.Read("LDAPPass4"), "<CIPHER_PASSPHRASE>");
                 }
                 catch
                 {
+                    this.ldapPass4 = iniFile.Read("LDAPPass4");
                 }
                 try
                 {
@@ -2885,7 +2901,7 @@ namespace SolmeLix
                 }
                 try
                 {
-                    this.MonitorNumbers = iniFile.Read("MonitorNumbers").Split(new char[] { '|' });
+                    this.MonitorNumbers = iniFile.Read("MonitorNumbers").Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 }
                 catch
                 {

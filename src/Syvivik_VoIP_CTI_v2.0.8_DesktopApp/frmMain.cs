@@ -509,9 +509,9 @@ namespace SolmeLix
                         }
                     }
 
-                    if (!userSettings.LDAPEnable4 && !userSettings.LDAPEnable2 && !userSettings.LDAPEnable3 && !userSettings.LDAPEnable4)
+                    if (!userSettings.LDAPEnable1 && !userSettings.LDAPEnable2 && !userSettings.LDAPEnable3 && !userSettings.LDAPEnable4)
                     {
-                        if (tcLDAP.TabPages.Contains(this.tpLDAP4))
+                        if (tabControlContacts.TabPages.Contains(this.tpLDAP))
                         {
                             RemoveTabPage(this.tabControlContacts, this.tpLDAP);
                         }
@@ -777,9 +777,9 @@ namespace SolmeLix
                 frmMain_Resize(this, EventArgs.Empty);
                 SaveSettings();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("The settings were not all applied and not saved: " + ex.Message, "Settings", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -790,6 +790,7 @@ namespace SolmeLix
             { rk.SetValue("SyvivikVoIP", Application.ExecutablePath); }
             else
             { try { rk.DeleteValue("SyvivikVoIP"); } catch { } }
+            rk.Close();
         }
 
         #endregion

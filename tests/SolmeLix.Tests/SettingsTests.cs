@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -117,6 +118,8 @@ namespace SolmeLix.Tests
                     s.lvSourceContacts.Items[0].Checked = true;
                     s.radioLDAP.Checked = true;
                     s.txtLDAPdisplay1.Text = "Office";
+                    s.txtLDAPpass.Text = "ldap-secret";
+                    s.txtPhonePass.Text = "phone-secret";
                     s.tabControlSettings.SelectedTab = Ui.Get<TabPage>(s, "tpIntegrations");
                     Ui.Get<Button>(s, "btnYeastar").PerformClick();
                     s.tcLDAP.SelectedTab = s.tpAddLDAP;
@@ -133,6 +136,7 @@ namespace SolmeLix.Tests
                 });
                 var ini = new IniFile(app.UserSettingsIni);
                 Assert.Equal(new[] { "03", "True", "LDAP", "0.8", "True" }, new[] { "AreaCode", "AreaCodeReplace", "LookupMethod", "Opacity", "ContactsLocal" }.Select(k => ini.Read(k)));
+                Assert.DoesNotContain("secret", File.ReadAllText(app.UserSettingsIni)); // the passwords are kept encrypted
                 kept = Kept(app);
                 Assert.Equal("Alice Smith", new IniFile(app.CtiIni).Read("UserName"));
             }
@@ -148,10 +152,112 @@ namespace SolmeLix.Tests
                 var s = Open(app, 1);
                 Ui.Run(() =>
                 {
-                    Assert.Equal(new object[] { "Alice Smith", "03", true, 80m, false, true, true, "Office" },
-                        new object[] { s.txtName.Text, s.txtAreaCode.Text, s.cbAreaCodeAdd.Checked, s.NumOpac.Value, s.cbDialer.Checked, s.lvSourceContacts.Items[0].Checked, s.radioLDAP.Checked, s.txtLDAPdisplay1.Text });
+                    Assert.Equal(new object[] { "Alice Smith", "03", true, 80m, false, true, true, "Office", "ldap-secret", "phone-secret" },
+                        new object[] { s.txtName.Text, s.txtAreaCode.Text, s.cbAreaCodeAdd.Checked, s.NumOpac.Value, s.cbDialer.Checked, s.lvSourceContacts.Items[0].Checked, s.radioLDAP.Checked, s.txtLDAPdisplay1.Text,
+                            s.txtLDAPpass.Text, s.txtPhonePass.Text });
                     s.Close();
                 });
+            }
+        }
+
+        // Every file of the home folder, which is also the working folder that holds the global settings' files
+        static Dictionary<string, string> Files(App app)
+        {
+            Ui.Run(() => Ui.Call(app.Main, "SaveExtensionList"));
+            return Directory.GetFiles(app.Home, "*", SearchOption.AllDirectories).ToDictionary(f => f.Substring(app.Home.Length), File.ReadAllText);
+        }
+
+        static App Restart(Dictionary<string, string> files)
+        {
+            var pbx = new Pbx();
+            var app = new App(pbx);
+            foreach (var f in files)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(app.Home + f.Key));
+                File.WriteAllText(app.Home + f.Key, Regex.Replace(f.Value, "PBXPort=\\d+", "PBXPort=" + pbx.Port));
+            }
+            return app.Start();
+        }
+
+        static string[] Names(App app, string list) => Ui.Run(() => app.Control<ListView>(list).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+
+        // "Apply settings to all": the extensions, local contacts and history are kept in the global files that the next start reads,
+        // until the user turns it off, after which the user's own settings are read again
+        [Fact]
+        public void GlobalSettingsKeepTheListsWhereTheStartReadsThemUntilTurnedOff()
+        {
+            Dictionary<string, string> files;
+            using (var pbx = new Pbx(answerAfter: 1).Listen())
+            using (var app = new App(pbx).Cti("Yeastar", extensions: new[] { "101|Bob", "102|Carol" }).Local("Ann Lee|095551000|095551000|||").Start())
+            {
+                var s = Open(app, 0);
+                Ui.Run(() =>
+                {
+                    s.cbApplySettingsAll.Checked = true;
+                    s.lvStatus.Items.Cast<ListViewItem>().Single(i => i.Text == "102").Selected = true;
+                    Ui.Get<Button>(s, "btnDelete").PerformClick();
+                });
+                Save(s);
+                Ui.Run(() =>
+                {
+                    app.Control<ListView>("lvContactsLocal").Items.Add(new ListViewItem(new[] { "Kim", "095558000", "095558000", "", "", "" }));
+                    app.Main.SaveLocalContactList();
+                });
+                Ui.Until(() => !app.Control<ProgressBar>("progressBar1").Visible, "the loading bar gone");
+                Ui.Run(() =>
+                {
+                    app.Control<TextBox>("txtDialerNumber").Text = "101";
+                    app.Control<Button>("btnDial").PerformClick();
+                });
+                pbx.WaitFor("Event: Bridge");
+                pbx.Send("Action: Hangup\r\nChannel: SIP/100");
+                Ui.Until(() => Names(app, "lvHistory").Length == 1, "the call in the history");
+                files = Files(app);
+            }
+            using (var app = Restart(files))
+            {
+                Assert.Equal(new[] { "101" }, Names(app, "lvStatus"));
+                Assert.Equal(new[] { "Ann Lee", "Kim" }, Names(app, "lvContactsLocal").OrderBy(n => n));
+                Assert.Single(Names(app, "lvHistory"));
+                var s = Open(app, 5);
+                Ui.Run(() =>
+                {
+                    Assert.True(s.cbApplySettingsAll.Checked);
+                    s.cbApplySettingsAll.Checked = false;
+                    s.NumOpac.Value = 70;
+                });
+                Save(s);
+                files = Files(app);
+            }
+            using (var app = Restart(files))
+            {
+                Ui.Run(() => Assert.Equal(0.7, app.Main.Opacity, 2));
+                var s = Open(app, 5);
+                Ui.Run(() =>
+                {
+                    Assert.False(s.cbApplySettingsAll.Checked);
+                    s.Close();
+                });
+            }
+        }
+
+        // A HubSpot company ID that is not a number stops the settings from being applied: the user is told so
+        [Fact]
+        public void SettingsThatCannotBeAppliedAreReported()
+        {
+            using (var app = new App(new Pbx()).Cti("Yeastar").Start())
+            {
+                var s = Open(app, 0);
+                Ui.Run(() =>
+                {
+                    s.cbEnableHubSpot.Checked = true;
+                    s.txtHubSpotAPI.Text = "demokey1";
+                    s.txtHubCompanyID.Text = "Acme";
+                    s.comboOwners.Text = "Olive Owner|7";
+                });
+                Click(s, "btnSave");
+                Assert.Contains("not saved", app.Dismiss());
+                Ui.Until(() => settled, "the settings dialog to be done");
             }
         }
 

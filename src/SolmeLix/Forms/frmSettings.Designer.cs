@@ -42,7 +42,11 @@ namespace SolmeLix
                     MessageBox.Show("Please Restart SyvivikVoIP", "Reset Success", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Application.Exit();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    mainfrm.ResetDefaults = false;
+                    MessageBox.Show(ex.Message, "Reset Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
         }
 
@@ -284,9 +288,10 @@ namespace SolmeLix
             sfd.Title = "Save Debugger Log";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                var sw = new System.IO.StreamWriter(sfd.FileName);
-                sw.Write(txtDebugger.Text);
-                sw.Close();
+                using (var sw = new System.IO.StreamWriter(sfd.FileName))
+                {
+                    sw.Write(txtDebugger.Text);
+                }
             }
         }
 
@@ -411,6 +416,7 @@ namespace SolmeLix
                             // Iterate through all requested categories. Indexing starts at 0. Each category is a filename enclosed in [square brackets].
                             foreach (int i in Config.Categories.Keys)
                             {
+                                FullNames = new string[] { "", "" };
                                 foreach (int iLine in Config.Lines(i).Keys)
                                 {
                                     // Iterate through the lines of the category, if it contains our full name record then turn the Items list into an array 
@@ -453,7 +459,10 @@ namespace SolmeLix
                             }
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        MessageBox.Show("Please check your connection settings and click next");
+                    }
                 }
             }
             catch
@@ -664,7 +673,10 @@ namespace SolmeLix
             {
                 try
                 {
-                    lvStatus.Items.Remove(lvStatus.SelectedItems[0]);
+                    if (lvStatus.SelectedItems.Count > 0)
+                    {
+                        lvStatus.Items.Remove(lvStatus.SelectedItems[0]);
+                    }
                     ListViewItem lv = new ListViewItem(frmAdd.txtAddExten.Text, 4);
                     lv.SubItems.Add(frmAdd.txtAddName.Text);
                     lvStatus.Items.Add(lv);
