@@ -531,7 +531,8 @@ namespace SolmeLix
         {
             txtSearchExt.Text = "";
             btnCloseSearchExt.Visible = true;
-            ExtFull.Items.AddRange(lvStatus.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
+            if (ExtFull.Items.Count == 0)
+                ExtFull.Items.AddRange(lvStatus.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void txtSearchExt_Leave(object sender, EventArgs e)
@@ -668,7 +669,7 @@ namespace SolmeLix
 
                         if (item.Text.ToLower().Contains(txtSearchLDAP.Text.ToLower()))
                         {
-                            if (lvContactsLDAP.FindItemWithText(item.Text) == null)
+                            if (!lvContactsLDAP.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text))
                             {
                                 lvContactsLDAP.Items.Add(item.CopyItem());
                             }
@@ -705,7 +706,8 @@ namespace SolmeLix
             {
                 txtSearchLDAP.Text = "";
                 btnSearchCloseLDAP.Visible = true;
-                ContactsLDAPFull.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
+                if (ContactsLDAPFull.Items.Count == 0)
+                    ContactsLDAPFull.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
 
             }
         }

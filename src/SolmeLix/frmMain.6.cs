@@ -213,7 +213,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchLDAP1.Text.ToLower()))
                         {
-                            if (lvContactsLDAP.FindItemWithText(item.Text) != null)
+                            if (lvContactsLDAP.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text))
                             {
                             }
                             else
@@ -245,7 +245,8 @@ namespace SolmeLix
         {
             txtSearchLDAP1.Text = "";
             btnCancelLDAP1.Visible = true;
-            ContactsLDAP1Full.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
+            if (ContactsLDAP1Full.Items.Count == 0)
+                ContactsLDAP1Full.Items.AddRange(lvContactsLDAP.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void txtSearchLDAP1_MouseDown(object sender, MouseEventArgs e)
@@ -298,7 +299,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchLDAP2.Text.ToLower()))
                         {
-                            if (lvContactsLDAP2.FindItemWithText(item.Text) != null)
+                            if (lvContactsLDAP2.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text))
                             {
                             }
                             else
@@ -330,7 +331,8 @@ namespace SolmeLix
         {
             txtSearchLDAP2.Text = "";
             btnCancelLDAP2.Visible = true;
-            ContactsLDAP2Full.Items.AddRange(lvContactsLDAP2.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
+            if (ContactsLDAP2Full.Items.Count == 0)
+                ContactsLDAP2Full.Items.AddRange(lvContactsLDAP2.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
       
@@ -372,7 +374,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchLDAP3.Text.ToLower()))
                         {
-                            if (lvContactsLDAP3.FindItemWithText(item.Text) != null)
+                            if (lvContactsLDAP3.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text))
                             {
                             }
                             else
@@ -404,7 +406,8 @@ namespace SolmeLix
         {
             txtSearchLDAP3.Text = "";
             btnCancelLDAP3.Visible = true;
-            ContactsLDAP3Full.Items.AddRange(lvContactsLDAP3.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
+            if (ContactsLDAP3Full.Items.Count == 0)
+                ContactsLDAP3Full.Items.AddRange(lvContactsLDAP3.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void txtSearchLDAP3_KeyDown(object sender, KeyEventArgs e)
@@ -449,7 +452,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchLDAP4.Text.ToLower()))
                         {
-                            if (lvContactsLDAP4.FindItemWithText(item.Text) != null)
+                            if (lvContactsLDAP4.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text))
                             {
                             }
                             else
@@ -495,7 +498,8 @@ namespace SolmeLix
         {
             txtSearchLDAP4.Text = "";
             btnCancelLDAP4.Visible = true;
-            ContactsLDAP4Full.Items.AddRange(lvContactsLDAP4.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
+            if (ContactsLDAP4Full.Items.Count == 0)
+                ContactsLDAP4Full.Items.AddRange(lvContactsLDAP4.Items.Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
         private void btnCancelLDAP2_Click(object sender, EventArgs e)
@@ -563,7 +567,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchHistoryAll.Text.ToLower()))
                         {
-                            if (lvHistory.FindItemWithText(item.Text) != null)
+                            if (lvHistory.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
                             }
                             else
@@ -573,7 +577,7 @@ namespace SolmeLix
                         }
                         else if (item.SubItems[1].Text.ToLower().Contains(txtSearchHistoryAll.Text.ToLower()))
                         {
-                            if (lvHistory.FindItemWithText(item.Text) != null)
+                            if (lvHistory.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
                             }
                             else

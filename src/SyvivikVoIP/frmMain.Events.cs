@@ -41,7 +41,8 @@ namespace SolmeLix
         {
             txtSearchHistoryAll.Text = "";
             btnHistoryAllCancel.Visible = true;
-            HistoryAllFull.Items.AddRange(lvHistory.Items
+            if (HistoryAllFull.Items.Count == 0)
+                HistoryAllFull.Items.AddRange(lvHistory.Items
                     .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
@@ -526,7 +527,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchHistoryMissed.Text.ToLower()))
                         {
-                            if (lvHistoryMissed.FindItemWithText(item.Text) != null)
+                            if (lvHistoryMissed.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
 
                             }
@@ -537,7 +538,7 @@ namespace SolmeLix
                         }
                         else if (item.SubItems[1].Text.ToLower().Contains(txtSearchHistoryMissed.Text.ToLower()))
                         {
-                            if (lvHistoryMissed.FindItemWithText(item.Text) != null)
+                            if (lvHistoryMissed.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
 
                             }
@@ -556,7 +557,8 @@ namespace SolmeLix
         {
             txtSearchHistoryMissed.Text = "";
             btnHistoryMissedCancel.Visible = true;
-            HistoryMissedFull.Items.AddRange(lvHistoryMissed.Items
+            if (HistoryMissedFull.Items.Count == 0)
+                HistoryMissedFull.Items.AddRange(lvHistoryMissed.Items
                     .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
@@ -606,7 +608,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchHistoryIn.Text.ToLower()))
                         {
-                            if (lvHistopryIn.FindItemWithText(item.Text) != null)
+                            if (lvHistopryIn.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
 
                             }
@@ -617,7 +619,7 @@ namespace SolmeLix
                         }
                         else if (item.SubItems[1].Text.ToLower().Contains(txtSearchHistoryIn.Text.ToLower()))
                         {
-                            if (lvHistopryIn.FindItemWithText(item.Text) != null)
+                            if (lvHistopryIn.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
 
                             }
@@ -651,7 +653,8 @@ namespace SolmeLix
         {
             txtSearchHistoryIn.Text = "";
             btnHistoryInCancel.Visible = true;
-            HistoryInFull.Items.AddRange(lvHistopryIn.Items
+            if (HistoryInFull.Items.Count == 0)
+                HistoryInFull.Items.AddRange(lvHistopryIn.Items
                     .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 

@@ -347,7 +347,8 @@ namespace SolmeLix
             {
                 txtSearchLocal.Text = "";
                 btnLocalClose.Visible = true;
-                ContactsLocalFull.Items.AddRange((from ListViewItem item in lvContactsLocal.Items select item.CopyItem()).ToArray());
+                if (ContactsLocalFull.Items.Count == 0)
+                    ContactsLocalFull.Items.AddRange((from ListViewItem item in lvContactsLocal.Items select item.CopyItem()).ToArray());
             }
         }
 
@@ -382,7 +383,8 @@ namespace SolmeLix
                 txtSearchOutlook.Text = "";
                 btnSearchCloseOutlook.Visible = true;
                 btnLocalCloseOutlook.Visible = true;
-                ContactsOutlookFull.Items.AddRange((from ListViewItem item in lvContactsOutlook.Items select item.CopyItem()).ToArray());
+                if (ContactsOutlookFull.Items.Count == 0)
+                    ContactsOutlookFull.Items.AddRange((from ListViewItem item in lvContactsOutlook.Items select item.CopyItem()).ToArray());
             }
         }
 
@@ -420,7 +422,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchOutlook.Text.ToLower()))
                         {
-                            if (lvContactsOutlook.FindItemWithText(item.Text) != null)
+                            if (lvContactsOutlook.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text))
                             {
                                 ;
                             }

@@ -25,6 +25,20 @@ namespace SolmeLix.Tests
                 Ui.Until(() => Icon(app, "101") == 1 && Icon(app, "102") == 8, "101 in use and 102 ringing");
                 pbx.Send("Action: Hangup\r\nChannel: SIP/101");
                 Ui.Until(() => Icon(app, "101") == 0 && Icon(app, "102") == 0, "both idle again");
+                // the extension search: leaving the box with the search and coming back, then leaving it empty, lists each extension once
+                Ui.Run(() =>
+                {
+                    var lv = app.Control<ListView>("lvStatus");
+                    var box = app.Control<TextBox>("txtSearchExt");
+                    app.Control<TabControl>("tabControlTop").SelectedTab = app.Control<TabPage>("tpStatus");
+                    app.Main.ActiveControl = box;
+                    box.Text = "bob";
+                    Assert.Equal(new[] { "101" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    app.Main.ActiveControl = lv;
+                    app.Main.ActiveControl = box;
+                    app.Main.ActiveControl = lv;
+                    Assert.Equal(new[] { "101", "102" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
+                });
             }
         }
 

@@ -34,14 +34,14 @@ namespace SolmeLix.Tests
             return "\ndn: cn=" + name + "," + Dn + "\nobjectClass: inetOrgPerson\ncn: " + name + "\nsn: " + name.Split(' ')[1] + "\ndisplayName: " + name + "\n" + attributes + "\n";
         }
 
-        // slapd from a temporary configuration on a free loopback port, with three people loaded by ldapadd
-        static Host Slapd()
+        // slapd from a temporary configuration on a free loopback port, with three people (and any more given) loaded by ldapadd
+        static Host Slapd(string more = "")
         {
             var h = new Host();
             File.WriteAllText(Path.Combine(h.Dir, "slapd.conf"), "include /etc/ldap/schema/core.schema\ninclude /etc/ldap/schema/cosine.schema\ninclude /etc/ldap/schema/inetorgperson.schema\n"
                 + "modulepath /usr/lib/ldap\nmoduleload back_mdb\ndatabase mdb\nsuffix \"" + Dn + "\"\nrootdn \"" + Admin + "\"\nrootpw secret\ndirectory " + Path.Combine(h.Dir, "db") + "\n");
             File.WriteAllText(Path.Combine(h.Dir, "people.ldif"), "dn: " + Dn + "\nobjectClass: dcObject\nobjectClass: organization\no: Example\ndc: example\n"
-                + Person("Dana Fox", "telephoneNumber: 09 555 3000\nmobile: 021 555 3001\nmail: dana@example.com") + Person("Eli Moss", "mobile: 021 555 4001") + Person("Fay Lin", "homePhone: 09 555 5002"));
+                + Person("Dana Fox", "telephoneNumber: 09 555 3000\nmobile: 021 555 3001\nmail: dana@example.com") + Person("Eli Moss", "mobile: 021 555 4001") + Person("Fay Lin", "homePhone: 09 555 5002") + more);
             h.Process = Process.Start(new ProcessStartInfo("/usr/sbin/slapd", "-f " + Path.Combine(h.Dir, "slapd.conf") + " -h ldap://127.0.0.1:" + h.Port + "/ -d 0") { UseShellExecute = false, RedirectStandardError = true });
             for (int i = 0; ; i++)
             {
@@ -198,23 +198,33 @@ namespace SolmeLix.Tests
         [Fact]
         public void LdapPeopleAreListedSearchedAndCalled()
         {
-            using (var slapd = Slapd())
+            using (var slapd = Slapd(Person("Jo Rayner", "mobile: 021 555 6001") + Person("Jo Ray", "mobile: 021 555 6002")))
             using (var pbx = new Pbx().Listen())
             using (var app = Ldap(new App(pbx).Cti("Yeastar"), slapd.Port).Start())
             {
                 var lv = app.Control<ListView>("lvContactsLDAP");
                 Show(app, "tpLDAP");
-                Assert.Equal(new[] { "Dana Fox|095553000|095553000||0215553001|dana@example.com", "Eli Moss|0215554001|||0215554001|", "Fay Lin|095555002||095555002||" }, Rows(lv).OrderBy(r => r).ToArray());
+                Assert.Equal(new[] { "Dana Fox|095553000|095553000||0215553001|dana@example.com", "Eli Moss|0215554001|||0215554001|", "Fay Lin|095555002||095555002||",
+                    "Jo Ray|0215556002|||0215556002|", "Jo Rayner|0215556001|||0215556001|" }, Rows(lv).OrderBy(r => r).ToArray());
                 Assert.Equal("Office", Ui.Run(() => app.Control<TabPage>("tpLDAP1").Text));
-                Ui.Run(() => app.Main.ActiveControl = app.Control<TextBox>("txtSearchLDAP1"));
+                var box = app.Control<TextBox>("txtSearchLDAP1");
+                Ui.Run(() => app.Main.ActiveControl = box);
                 Type(app, "txtSearchLDAP1", "mo");
                 Assert.Equal(new[] { "Eli Moss" }, Names(lv));
                 Select(lv, "Eli Moss");
                 Ui.Run(() => Ui.Call(app.Main, "lvContactsLDAP_MouseDoubleClick", lv, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
                 pbx.WaitFor("Dialstring: SIP/0215554001");
                 Ui.Run(() => app.Control<Button>("btnCancelLDAP1").PerformClick());
-                Assert.Equal(3, Rows(lv).Length);
-                Assert.Equal("Success, found 3 contacts", TestButton(app, slapd.Port));
+                Assert.Equal(5, Rows(lv).Length);
+                // a name that begins another listed name is found too; leaving the box with the search and coming back keeps the list whole
+                Ui.Run(() => app.Main.ActiveControl = box);
+                Type(app, "txtSearchLDAP1", "jo");
+                Assert.Equal(new[] { "Jo Ray", "Jo Rayner" }, Names(lv));
+                Ui.Run(() => app.Main.ActiveControl = lv);
+                Ui.Run(() => app.Main.ActiveControl = box);
+                Ui.Run(() => app.Control<Button>("btnCancelLDAP1").PerformClick());
+                Assert.Equal(5, Rows(lv).Length);
+                Assert.Equal("Success, found 5 contacts", TestButton(app, slapd.Port));
             }
         }
     
@@ -308,6 +318,9 @@ namespace SolmeLix.Tests
                 Ui.Run(() => box.Text += "z");
                 Ui.Run(() => box.Text = "zed");
                 Assert.Equal(new[] { "Joe Zed" }, Names(lv));
+                // leaving the box with the search and coming back keeps the list whole
+                Ui.Run(() => app.Main.ActiveControl = app.Control<Button>("btnLocalAdd"));
+                Ui.Run(() => app.Main.ActiveControl = box);
                 Ui.Run(() => { box.Text = ""; app.Main.ActiveControl = app.Control<Button>("btnLocalAdd"); });
                 Assert.Equal(new[] { "Ann", "Anna Bell", "Joe Zed" }, Names(lv));
             }

@@ -122,11 +122,13 @@ namespace SolmeLix.Tests
         [Fact]
         public void SearchFiltersEachListAndClearingRestoresIt()
         {
+            // two callers missed in the same second: both are calls of their own
             using (var pbx = new Pbx())
-            using (var app = ThreeSavedCalls(new App(pbx).Cti("Yeastar")).Start())
+            using (var app = Saved(new App(pbx).Cti("Yeastar"), "2026-03-02 10:00:00|(Bob)101|00:01:00|0", "2026-03-02 11:00:00|(Dana)5551234|00:02:00|1",
+                "2026-03-01 12:00:00|(<unknown>)5559999|00:00:00|2", "2026-03-01 12:00:00|(Eve)5558888|00:00:00|2").Start())
             {
                 Ui.Run(() => app.Control<TabControl>("tabControlTop").SelectedTab = app.Control<TabPage>("tpHistory"));
-                foreach (var tab in new[] { new[] { "lvHistory", "All", "5" }, new[] { "lvHistoryOut", "Out", "b" }, new[] { "lvHistopryIn", "In", "d" }, new[] { "lvHistoryMissed", "Missed", "5" } })
+                foreach (var tab in new[] { new[] { "lvHistory", "All", "5", "5" }, new[] { "lvHistoryOut", "Out", "b", "b" }, new[] { "lvHistopryIn", "In", "d", "5" }, new[] { "lvHistoryMissed", "Missed", "5", "5" } })
                 {
                     string[] all = Rows(app, tab[0]), groups = Groups(app, tab[0]);
                     Ui.Run(() =>
@@ -142,8 +144,20 @@ namespace SolmeLix.Tests
                     });
                     Assert.Equal(all, Rows(app, tab[0]));
                     Assert.Equal(groups, Groups(app, tab[0]));
+                    // leaving the box with the search and coming back, then leaving it empty, brings back each row once
+                    Ui.Run(() =>
+                    {
+                        var box = app.Control<TextBox>("txtSearchHistory" + tab[1]);
+                        app.Main.ActiveControl = box;
+                        box.Text = tab[3];
+                        Assert.Equal(all.Where(r => r.ToLower().Contains(tab[3])), Rows(app, tab[0]));
+                        app.Main.ActiveControl = app.Control<TabControl>("tcHistory");
+                        app.Main.ActiveControl = box;
+                        app.Main.ActiveControl = app.Control<TabControl>("tcHistory");
+                    });
+                    Assert.Equal(all, Rows(app, tab[0]));
                 }
-                Assert.Equal(3, Rows(app, "lvHistory").Length);
+                Assert.Equal(4, Rows(app, "lvHistory").Length);
             }
         }
 

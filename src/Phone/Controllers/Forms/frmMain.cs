@@ -53,12 +53,12 @@ namespace SolmeLix
                     {
                         if (listitem.Text.ToLower().Contains(txtSearchHistoryOut.Text.ToLower()))
                         {
-                            if (lvHistoryOut.FindItemWithText(listitem.Text) == null)
+                            if (!lvHistoryOut.Items.Cast<ListViewItem>().Any(i => i.Text == listitem.Text && i.SubItems[1].Text == listitem.SubItems[1].Text))
                                 lvHistoryOut.Items.Add(listitem.CopyItem());
                         }
                         else if (listitem.SubItems[1].Text.ToLower().Contains(txtSearchHistoryOut.Text.ToLower()))
                         {
-                            if (lvHistoryOut.FindItemWithText(listitem.Text) == null)
+                            if (!lvHistoryOut.Items.Cast<ListViewItem>().Any(i => i.Text == listitem.Text && i.SubItems[1].Text == listitem.SubItems[1].Text))
                                 lvHistoryOut.Items.Add(listitem.CopyItem());
                         }
                     }
@@ -82,7 +82,8 @@ namespace SolmeLix
         {
             txtSearchHistoryOut.Text = "";
             btnHistoryOutCancel.Visible = true;
-            HistoryOutFull.Items.AddRange((from ListViewItem item in lvHistoryOut.Items select item.CopyItem()).ToArray());
+            if (HistoryOutFull.Items.Count == 0)
+                HistoryOutFull.Items.AddRange((from ListViewItem item in lvHistoryOut.Items select item.CopyItem()).ToArray());
         }
 
         private void txtSearchHistoryOut_KeyDown(object sender, KeyEventArgs e)
