@@ -14,7 +14,7 @@ namespace SolmeLix.Tests
         const string Dn = "dc=example,dc=com", Admin = "cn=admin,dc=example,dc=com";
 
         // A process the test starts in a temporary folder of its own, killed at the end
-        sealed class Host : IDisposable
+        internal sealed class Host : IDisposable
         {
             public readonly string Dir = Path.Combine(Path.GetTempPath(), "contacts-" + Guid.NewGuid().ToString("N"));
             public readonly int Port = Pbx.FreePort(33000, 34000);
@@ -54,7 +54,7 @@ namespace SolmeLix.Tests
         }
 
         // The Outlook host stand-in: a copy of mono named OUTLOOK running OUTLOOK.exe, so the process is named OUTLOOK
-        static Host Outlook()
+        internal static Host Outlook()
         {
             var h = new Host();
             File.Copy(Process.GetCurrentProcess().MainModule.FileName, Path.Combine(h.Dir, "OUTLOOK"));
@@ -64,7 +64,7 @@ namespace SolmeLix.Tests
         }
 
         // The default Contacts folder the interop replacement reads
-        static App Csv(App app, params string[] lines)
+        internal static App Csv(App app, params string[] lines)
         {
             Directory.CreateDirectory(Path.Combine(app.AppData, "OutlookStandIn"));
             File.WriteAllLines(Path.Combine(app.AppData, "OutlookStandIn", "contacts.csv"), new[] { "FileAs,BusinessTelephoneNumber,HomeTelephoneNumber,MobileTelephoneNumber,Email1Address" }.Concat(lines));
@@ -331,9 +331,14 @@ namespace SolmeLix.Tests
         public void LdapDirectoryThatCannotBeReachedLeavesAnEmptyListAndFailsTheTest()
         {
             int port = Pbx.FreePort(33000, 34000);
-            using (var app = Ldap(new App(new Pbx()).Cti("Yeastar"), port).Start())
+            using (var pbx = new Pbx(answerAfter: -1).Listen())
+            using (var app = Ldap(new App(pbx).Cti("Yeastar"), port).Start())
             {
                 Assert.Empty(Rows(app.Control<ListView>("lvContactsLDAP")));
+                // a caller is still shown, by number, when the directory's list is empty
+                pbx.Send("Action: Originate\r\nChannel: SIP/5551234\r\nExten: 100");
+                Ui.Until(() => Ui.Open("frmCallerID") != null && Ui.Get<Label>(Ui.Open("frmCallerID"), "lblCallerIDname").Text == "5551234", "the caller in the caller-ID popup");
+                pbx.Send("Action: Hangup\r\nChannel: SIP/5551234");
                 Assert.StartsWith("Unsuccessful Test", TestButton(app, port));
             }
         }

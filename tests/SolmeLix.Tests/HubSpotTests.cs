@@ -125,13 +125,15 @@ namespace SolmeLix.Tests
             pbx.Send("Action: Hangup\r\nChannel: SIP/" + from);
         }
 
+        // Outlook runs too, with another contact: a caller it does not know is looked up in HubSpot next
         [Fact]
         public void AfterACallFromAHubSpotContactTheLoggerLogsAnEngagement()
         {
+            using (var outlook = ContactTests.Outlook())
             using (var pbx = new Pbx().Listen())
-            using (var app = HubSpot(pbx, type: "MyPBX").Start())
+            using (var app = ContactTests.Csv(HubSpot(pbx, type: "MyPBX"), "Gus Hart,09 555 6000,,,").Start())
             {
-                Ui.Until(() => Names(app).Length == 3, "the contacts");
+                Ui.Until(() => Names(app).Length == 3 && app.Control<ListView>("lvContactsOutlook").Items.Count == 1, "the contacts");
                 Call(pbx, "095551111");
                 Ui.Until(() => Ui.Open("frmHubSpotLogger") != null, "the call logger");
                 Form logger = Ui.Open("frmHubSpotLogger");

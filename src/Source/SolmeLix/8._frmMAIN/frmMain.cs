@@ -844,17 +844,17 @@ namespace SolmeLix
             {
                 Invoke(new MethodInvoker(() =>
                 {
-                    if (ldaplist.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0) == null)
+                    if (ldaplist.Items.Count == 0 || ldaplist.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0) == null)
                     {
                         item = new ListViewItem(findstr);
                     }
                     else
                     {
                         item = ldaplist.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0);
+                        FoundinLDAP = true;
                     }
 
                     LastLDAPContact = item;
-                    FoundinLDAP = true;
                 }));
             }
             return item;
@@ -877,9 +877,8 @@ namespace SolmeLix
                         else
                         {
                             item = lvContactsOutlook.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0).Text;
+                            FoundinOutlook = true;
                         }
-
-                        FoundinOutlook = true;
                     }));
                 }
 
