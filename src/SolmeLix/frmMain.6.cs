@@ -165,7 +165,7 @@ namespace SolmeLix
                 AddContactForm.txtName.Text = lvStatus.SelectedItems[0].SubItems[1].Text;
                 AddContactForm.txtOPhone.Text = lvStatus.SelectedItems[0].Text;
                 AddContactForm.StartPosition = FormStartPosition.Manual;
-                AddContactForm.Location = new Point((Cursor.Position.X - 20), (Cursor.Position.Y - AddContactForm.Width));
+                AddContactForm.Location = new Point((Cursor.Position.X - 20), (Cursor.Position.Y - AddContactForm.Height));
                 if (AddContactForm.ShowDialog() == DialogResult.OK)
                 {
                     ListViewItem lvi = new ListViewItem(new[] { AddContactForm.AddName, ExtraFunctions.FindSelectedNum(AddContactForm.AddOPhone, AddContactForm.AddHPhone, AddContactForm.AddMPhone), AddContactForm.AddOPhone, AddContactForm.AddHPhone, AddContactForm.AddMPhone, AddContactForm.AddEmail });

@@ -321,7 +321,7 @@ namespace SolmeLix
             form2.txtName.Text = _controlList.FocusedItem.Text;
 
 
-            if (_controlList.FocusedItem.SubItems[1].Text != "")
+            if (_controlList.FocusedItem.SubItems[2].Text != "")
             {
                 form2.txtOPhone.Text = _controlList.FocusedItem.SubItems[2].Text;
 
@@ -342,7 +342,7 @@ namespace SolmeLix
 
             }
             form2.StartPosition = FormStartPosition.Manual;
-            form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Width);
+            form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Height);
             if (form2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 ListViewItem newItem = new ListViewItem(new string[] { form2.AddName, ExtraFunctions.FindSelectedNum(form2.AddOPhone, form2.AddHPhone, form2.AddMPhone), form2.AddOPhone, form2.AddHPhone, form2.AddMPhone, form2.AddEmail });
@@ -382,7 +382,7 @@ namespace SolmeLix
             form2.txtName.Text = tempOnly;
             form2.txtOPhone.Text = tempEdit;
             form2.StartPosition = FormStartPosition.Manual;
-            form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Width);
+            form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Height);
             if (form2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 ListViewItem newItem = new ListViewItem(new string[] { form2.AddName, ExtraFunctions.FindSelectedNum(form2.AddOPhone, form2.AddHPhone, form2.AddMPhone), form2.AddOPhone, form2.AddHPhone, form2.AddMPhone });

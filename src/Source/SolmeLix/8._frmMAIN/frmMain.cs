@@ -465,8 +465,6 @@ namespace SolmeLix
 
                     HubSpotLoggerfrm.HubSpotOwner = userSettings.HubSpotOwner;
                     HubSpotLoggerfrm.HubSpotAPI = userSettings.HubSpotAPI;
-                    HubSpotLoggerfrm.Left = area.WorkingArea.Right - HubSpotLoggerfrm.Width;
-                    HubSpotLoggerfrm.Top = (area.WorkingArea.Bottom - HubSpotLoggerfrm.Height);
                     HubSpotLoggerfrm.TopLevel = true;
                     HubSpotLoggerfrm.TopMost = true;
                     HubSpotLoggerfrm.lbName.Text = CallerIDname;
