@@ -41,7 +41,8 @@ namespace SolmeLix
         {
             txtSearchHistoryAll.Text = "";
             btnHistoryAllCancel.Visible = true;
-            HistoryAllFull.Items.AddRange(lvHistory.Items
+            if (HistoryAllFull.Items.Count == 0)
+                HistoryAllFull.Items.AddRange(lvHistory.Items
                     .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
@@ -320,7 +321,7 @@ namespace SolmeLix
             form2.txtName.Text = _controlList.FocusedItem.Text;
 
 
-            if (_controlList.FocusedItem.SubItems[1].Text != "")
+            if (_controlList.FocusedItem.SubItems[2].Text != "")
             {
                 form2.txtOPhone.Text = _controlList.FocusedItem.SubItems[2].Text;
 
@@ -341,7 +342,7 @@ namespace SolmeLix
 
             }
             form2.StartPosition = FormStartPosition.Manual;
-            form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Width);
+            form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Height);
             if (form2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 ListViewItem newItem = new ListViewItem(new string[] { form2.AddName, ExtraFunctions.FindSelectedNum(form2.AddOPhone, form2.AddHPhone, form2.AddMPhone), form2.AddOPhone, form2.AddHPhone, form2.AddMPhone, form2.AddEmail });
@@ -381,7 +382,7 @@ namespace SolmeLix
             form2.txtName.Text = tempOnly;
             form2.txtOPhone.Text = tempEdit;
             form2.StartPosition = FormStartPosition.Manual;
-            form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Width);
+            form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Height);
             if (form2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 ListViewItem newItem = new ListViewItem(new string[] { form2.AddName, ExtraFunctions.FindSelectedNum(form2.AddOPhone, form2.AddHPhone, form2.AddMPhone), form2.AddOPhone, form2.AddHPhone, form2.AddMPhone });
@@ -526,7 +527,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchHistoryMissed.Text.ToLower()))
                         {
-                            if (lvHistoryMissed.FindItemWithText(item.Text) != null)
+                            if (lvHistoryMissed.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
 
                             }
@@ -537,7 +538,7 @@ namespace SolmeLix
                         }
                         else if (item.SubItems[1].Text.ToLower().Contains(txtSearchHistoryMissed.Text.ToLower()))
                         {
-                            if (lvHistoryMissed.FindItemWithText(item.Text) != null)
+                            if (lvHistoryMissed.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
 
                             }
@@ -556,7 +557,8 @@ namespace SolmeLix
         {
             txtSearchHistoryMissed.Text = "";
             btnHistoryMissedCancel.Visible = true;
-            HistoryMissedFull.Items.AddRange(lvHistoryMissed.Items
+            if (HistoryMissedFull.Items.Count == 0)
+                HistoryMissedFull.Items.AddRange(lvHistoryMissed.Items
                     .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 
@@ -606,7 +608,7 @@ namespace SolmeLix
                     {
                         if (item.Text.ToLower().Contains(txtSearchHistoryIn.Text.ToLower()))
                         {
-                            if (lvHistopryIn.FindItemWithText(item.Text) != null)
+                            if (lvHistopryIn.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
 
                             }
@@ -617,7 +619,7 @@ namespace SolmeLix
                         }
                         else if (item.SubItems[1].Text.ToLower().Contains(txtSearchHistoryIn.Text.ToLower()))
                         {
-                            if (lvHistopryIn.FindItemWithText(item.Text) != null)
+                            if (lvHistopryIn.Items.Cast<ListViewItem>().Any(i => i.Text == item.Text && i.SubItems[1].Text == item.SubItems[1].Text))
                             {
 
                             }
@@ -651,7 +653,8 @@ namespace SolmeLix
         {
             txtSearchHistoryIn.Text = "";
             btnHistoryInCancel.Visible = true;
-            HistoryInFull.Items.AddRange(lvHistopryIn.Items
+            if (HistoryInFull.Items.Count == 0)
+                HistoryInFull.Items.AddRange(lvHistopryIn.Items
                     .Cast<ListViewItem>().Select(item => item.CopyItem()).ToArray());
         }
 

@@ -465,8 +465,6 @@ namespace SolmeLix
 
                     HubSpotLoggerfrm.HubSpotOwner = userSettings.HubSpotOwner;
                     HubSpotLoggerfrm.HubSpotAPI = userSettings.HubSpotAPI;
-                    HubSpotLoggerfrm.Left = area.WorkingArea.Right - HubSpotLoggerfrm.Width;
-                    HubSpotLoggerfrm.Top = (area.WorkingArea.Bottom - HubSpotLoggerfrm.Height);
                     HubSpotLoggerfrm.TopLevel = true;
                     HubSpotLoggerfrm.TopMost = true;
                     HubSpotLoggerfrm.lbName.Text = CallerIDname;
@@ -844,17 +842,17 @@ namespace SolmeLix
             {
                 Invoke(new MethodInvoker(() =>
                 {
-                    if (ldaplist.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0) == null)
+                    if (ldaplist.Items.Count == 0 || ldaplist.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0) == null)
                     {
                         item = new ListViewItem(findstr);
                     }
                     else
                     {
                         item = ldaplist.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0);
+                        FoundinLDAP = true;
                     }
 
                     LastLDAPContact = item;
-                    FoundinLDAP = true;
                 }));
             }
             return item;
@@ -877,9 +875,8 @@ namespace SolmeLix
                         else
                         {
                             item = lvContactsOutlook.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0).Text;
+                            FoundinOutlook = true;
                         }
-
-                        FoundinOutlook = true;
                     }));
                 }
 
