@@ -542,7 +542,7 @@ namespace SolmeLix
                 lv.ImageIndex = 0;
                 olvHubSpotCompanies.Items.Add(lv);
 
-                if (addCont.txtEmail.Text == "" || addCont.txtEmail.Text == null)
+                if (addCont.txtLast.Text == "" || addCont.txtLast.Text == null)
                 {
                     var newContact = api.Company.Create<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(new HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel()
                     {
@@ -569,6 +569,7 @@ namespace SolmeLix
             olvHubSpotCompanies.Items.Clear();
             olvHubSpotContacts.Items.Clear();
             LoadingHubSpot = true;
+            LoadingHubSpotComp = true;
             LoadContactsHubSpot();
         }
 
