@@ -165,6 +165,7 @@ namespace SolmeLix
                 txtDialerNumber.SelectionStart = txtDialerNumber.Text.Length;
                 btnCloseTransferSearch.Visible = true;
                 TransferListFull.Items.AddRange((from ListViewItem item in lvStatus.Items select item.CopyItem()).ToArray());
+                olvContactsAllFull.SetObjects(allContactInstance.AllContactsList);
             }
 
             if (this.txtDialerNumber.Text != null
@@ -488,14 +489,14 @@ namespace SolmeLix
         {
             try
             {
-                if (this.lvStatus.SelectedItems.Count == 0)
+                if (this.lvStatus.SelectedItems.Count == 0 && this.txtDialerNumber.Text != "Search...")
                 {
 
                     mainfrm.Transfer(mainfrm.LastChannel, this.txtDialerNumber.Text);
                 }
                 else
                 {
-                    if(this.olvAllContacts.FocusedItem != null)
+                    if(this.olvAllContacts.FocusedItem != null && this.olvAllContacts.FocusedItem.SubItems[1].Text == this.txtDialerNumber.Text)
                     {
                         mainfrm.Transfer(mainfrm.LastChannel, this.olvAllContacts.FocusedItem.SubItems[1].Text);
                     }
@@ -553,6 +554,7 @@ namespace SolmeLix
             if (this.olvAllContacts.FocusedItem != null)
             {
                 this.txtDialerNumber.Text = this.olvAllContacts.FocusedItem.SubItems[1].Text;
+                lvStatus.SelectedItems.Clear();
             }
         }
 

@@ -160,8 +160,8 @@ namespace SolmeLix
                         lvMyStatus.Items[0].SubItems[1].Text = " ";
                         lvMyStatus.Items[0].SubItems[2].Text = " ";
 
-                        ChangePanelVisiblity(panelNormalStat, true);
-                        ChangePanelVisiblity(panelCallControl, false);
+                        ChangePanelVisiblity(panelNormalStat, false);
+                        ChangePanelVisiblity(panelCallControl, true);
                     }
                     else
                     {
@@ -965,7 +965,7 @@ namespace SolmeLix
 
                 frmac.txtName.Text = olvAllContacts.FocusedItem.Text;
 
-                if (olvAllContacts.FocusedItem.SubItems[1].Text != "")//Has Office Number
+                if (olvAllContacts.FocusedItem.SubItems[2].Text != "")//Has Office Number
                 {
                     frmac.txtOPhone.Text = olvAllContacts.FocusedItem.SubItems[2].Text;
                 }

@@ -222,6 +222,102 @@ namespace SolmeLix.Tests
             }
         }
 
+        // A contact clicked in frmTransfer's list
+        static void PickContact(Form transfer, string name)
+        {
+            var list = Ui.Get<ListView>(transfer, "olvAllContacts");
+            var contact = list.Items.Cast<ListViewItem>().First(i => i.Text == name);
+            list.FocusedItem = contact;
+            contact.Selected = true;
+        }
+
+        // A key typed while frmTransfer's search box has no focus (the window adds it to the box)
+        static void Key(Form transfer, Keys key)
+        {
+            Ui.Run(() => Ui.Call(transfer, "ProcessCmdKey", Message.Create(transfer.Handle, 0x100, (IntPtr)key, IntPtr.Zero), key));
+        }
+
+        // frmTransfer sends the call to the last pick: a contact picked with no search (an extension stays highlighted),
+        // an extension clicked after a contact; typing while the search box is left empty filters the contacts again
+        [Fact]
+        public void TransferGoesToTheLastPickAndTypingFiltersTheContactsAfterTheSearchBoxWasLeft()
+        {
+            using (var pbx = new Pbx(answerAfter: 1).Listen())
+            using (var app = Contacts(Setup(pbx)).Start())
+            {
+                Answered(pbx, app);
+                Form transfer = Transfer(app);
+                Ui.Run(() =>
+                {
+                    PickContact(transfer, "Erin");
+                    Ui.Get<Button>(transfer, "btnTransfer").PerformClick();
+                });
+                pbx.WaitFor("DestCallerIDNum: 5559876");
+                pbx.Send("Action: Hangup\r\nChannel: SIP/5551234");
+                Ui.Until(() => MyStatus(app) == "100|Alice|Available", "My Status available");
+                Answered(pbx, app);
+                transfer = Transfer(app);
+                var box = Ui.Get<TextBox>(transfer, "txtDialerNumber");
+                var contacts = Ui.Get<ListView>(transfer, "olvAllContacts");
+                // the search box entered and left empty, then "er" typed with the focus on the contacts
+                Ui.Run(() => transfer.ActiveControl = box);
+                Ui.Run(() => transfer.ActiveControl = contacts);
+                Assert.Equal("Search...", Ui.Run(() => box.Text));
+                Key(transfer, Keys.E);
+                Key(transfer, Keys.R);
+                Assert.Equal(new[] { "Erin" }, Ui.Run(() => contacts.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()));
+                // the search closed, Erin picked, then extension 102 clicked
+                Ui.Run(() =>
+                {
+                    Ui.Get<Button>(transfer, "btnCloseTransferSearch").PerformClick();
+                    PickContact(transfer, "Erin");
+                    var status = Ui.Get<ListView>(transfer, "lvStatus");
+                    var carol = status.Items.Cast<ListViewItem>().First(i => i.Text == "102");
+                    carol.Selected = true;
+                    Ui.Call(transfer, "lvStatus_MouseClick", status, new MouseEventArgs(MouseButtons.Left, 1, carol.Bounds.X + 2, carol.Bounds.Y + 2, 0));
+                    Ui.Get<Button>(transfer, "btnTransfer").PerformClick();
+                });
+                pbx.WaitFor("DestCallerIDNum: 102");
+            }
+        }
+
+        // With no other extension listed, Transfer with the search box untouched asks for one and keeps the call;
+        // when line 1 ends while line 2 dials, the call-control window keeps its call keys
+        [Fact]
+        public void TransferWithNothingChosenAsksForAnExtensionAndADialingSecondLineKeepsTheCallKeys()
+        {
+            using (var pbx = new Pbx(answerAfter: -1).Listen())
+            using (var app = new App(pbx).Cti("Yeastar").Start())
+            {
+                pbx.Send(Incoming + "100");
+                Ui.Until(() => MyStatus(app).StartsWith("Being Called By|5551234(5551234)"), "the call ringing");
+                Form transfer = Transfer(app);
+                Ui.Post(() =>
+                {
+                    var button = Ui.Get<Button>(transfer, "btnTransfer");
+                    transfer.ActiveControl = button;
+                    button.PerformClick();
+                });
+                Assert.Equal("Please select a extension to transfer the call to.", app.Dismiss());
+                Assert.DoesNotContain("Search...", pbx.Heard);
+                Ui.Run(() => transfer.Close());
+                // 101 dialled on line 2 while line 1 rings, then the caller on line 1 hangs up
+                Ui.Run(() =>
+                {
+                    var page = app.Control<TabPage>("tpDialer");
+                    ((TabControl)page.Parent).SelectedTab = page;
+                    app.Control<TextBox>("txtDialerNumber").Text = "101";
+                    app.Control<Button>("btnDial").PerformClick();
+                });
+                Form control = app.Main.CallControlfrm;
+                var lines = Ui.Get<ListView>(control, "lvMyStatus");
+                Ui.Until(() => lines.Items[1].Text == "Dialing ", "line 2 dialing in the call-control window");
+                pbx.Send("Action: Hangup\r\nChannel: SIP/5551234");
+                Ui.Until(() => control.Visible && lines.Items[0].Text == " ", "line 1 ended, the call-control window shown");
+                Ui.Run(() => Assert.True(Ui.Get<Panel>(control, "panelCallControl").Visible && !Ui.Get<Panel>(control, "panelNormalStat").Visible));
+            }
+        }
+
         // Hang up from the call-control window ends the call; the voicemail key dials the voicemail code
         [Fact]
         public void CallControlWindowHangsUpAndTheVoicemailKeyDialsItsCode()
