@@ -25,7 +25,7 @@ namespace SolmeLix
             frm.txtEmail.Text = contact.Email;
             frm.ActiveControl = new[] { frm.txtName, frm.txtOPhone, frm.txtMPhone, frm.txtEmail }[field];
             frm.StartPosition = FormStartPosition.Manual;
-            frm.Location = new System.Drawing.Point(Cursor.Position.X - 20, Cursor.Position.Y - frm.Width);
+            frm.Location = new System.Drawing.Point(Cursor.Position.X - 20, Cursor.Position.Y - frm.Height);
             while (frm.ShowDialog() == DialogResult.OK)
             {
                 HubSpotContact edited = new HubSpotContact(frm.txtName.Text, frm.txtLast.Text, frm.txtOPhone.Text, frm.txtMPhone.Text, frm.txtEmail.Text, contact.ID);

@@ -58,6 +58,10 @@ namespace SolmeLix
                     contextHubComp.Items[1].Text = "Open " + currentContact.Domain;
                 }
             }
+            else
+            {
+                e.Cancel = true;
+            }
         }
 
         private void contextHubComp_Click(object sender, EventArgs e)

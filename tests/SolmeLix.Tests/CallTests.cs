@@ -315,6 +315,12 @@ namespace SolmeLix.Tests
                 pbx.Send("Action: Hangup\r\nChannel: SIP/5551234");
                 Ui.Until(() => control.Visible && lines.Items[0].Text == " ", "line 1 ended, the call-control window shown");
                 Ui.Run(() => Assert.True(Ui.Get<Panel>(control, "panelCallControl").Visible && !Ui.Get<Panel>(control, "panelNormalStat").Visible));
+                Ui.Run(() =>
+                {
+                    var page = app.Control<TabPage>("tpMystatus");
+                    ((TabControl)page.Parent).SelectedTab = page;
+                    Assert.True(app.Control<Panel>("panelCallControl").Visible && !app.Control<Panel>("panelNormalStat").Visible); // the main window's My Status too
+                });
             }
         }
 

@@ -96,6 +96,15 @@ namespace SolmeLix.Tests
                 Dialog(() => Ui.Call(app.Main, "button15_Click", null, EventArgs.Empty), "frmAddHubContact", "btnSave", "txtName", "Cog", "txtLast", "cog.nz");
                 Ui.Until(() => Names(app, "olvHubSpotCompanies").SequenceEqual(new[] { "Acme", "Bolt", "Cog" }), "the companies with Cog");
                 Assert.Equal("cog.nz", (string)Saved(app, "companies").Single(c => (string)c["name"] == "Cog")["website"]);
+
+                // With no company selected the companies menu does not open, so none of its entries reads a missing row
+                var opening = new System.ComponentModel.CancelEventArgs();
+                Ui.Run(() =>
+                {
+                    app.Control<ListView>("olvHubSpotCompanies").SelectedItems.Clear();
+                    Ui.Call(app.Main, "contextHubComp_Opening", app.Control<ContextMenuStrip>("contextHubComp"), opening);
+                });
+                Assert.True(opening.Cancel);
             }
         }
 

@@ -160,8 +160,8 @@ namespace SolmeLix
                         lvMyStatus.Items[0].Text = " ";
                         lvMyStatus.Items[0].SubItems[1].Text = " ";
                         lvMyStatus.Items[0].SubItems[2].Text = " ";
-                        ChangePanelVisiblity(panelNormalStat, true);
-                        ChangePanelVisiblity(panelCallControl, false);
+                        ChangePanelVisiblity(panelNormalStat, false);
+                        ChangePanelVisiblity(panelCallControl, true);
                     }
                     else
                     {
