@@ -35,6 +35,7 @@ namespace SolmeLix
             _PBXPort = PBXPort;
             _PBXUser = PBXUser;
             _PBXPass = PBXPass;
+            Ready = false;
 
             ysWorker = new BackgroundWorker();
             ysWorker.DoWork += ysWorker_DoWork;
@@ -215,6 +216,7 @@ namespace SolmeLix
             }
             catch 
             {
+                clientSocket.Close();
                 DialogResult dialogResult = MessageBox.Show("Timeout connecting to PBX, check settings or retry connection?", "Could not connect to PBX", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
                 if ((dialogResult == DialogResult.Retry))
                 {
@@ -237,10 +239,14 @@ namespace SolmeLix
             Socket receiveSocket = null;
             try
             {
-                clientSocket.BeginReceive(data, 0, size, SocketFlags.None, new AsyncCallback(OnDataReceive), clientSocket);
                 receiveSocket = (Socket)result.AsyncState;
                 int bytesRead = receiveSocket.EndReceive(result);
+                if (bytesRead == 0)
+                {
+                    throw new SocketException((int)SocketError.ConnectionReset);
+                }
                 string response = Encoding.ASCII.GetString(data, 0, bytesRead);
+                clientSocket.BeginReceive(data, 0, size, SocketFlags.None, new AsyncCallback(OnDataReceive), clientSocket);
                 string[] packets = response.Split(new string[] { "\r\n\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string packet in packets)
                 {
@@ -256,6 +262,7 @@ namespace SolmeLix
                         CurrentStatus = "Invalid Password";
                         caughterror = true;
                         Ready = true;
+                        clientSocket.Close();
                         MessageBox.Show("AMI Password is incorrect, please try again", "Invalid AMI Password", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }            
@@ -265,6 +272,11 @@ namespace SolmeLix
                 if (CurrentStatus == "Connected to PBX")
                 {
                     caughterror = false;
+                    Ready = true;
+                }
+                else
+                {
+                    caughterror = true;
                     Ready = true;
                 }
             }

@@ -81,7 +81,7 @@ namespace SolmeLix
                  AddressFamily.InterNetwork,
                  SocketType.Stream,
                  ProtocolType.Tcp);
-                var endPoint = new IPEndPoint(IPAddress.Parse(PBXIP), Convert.ToInt16(PBXPort));
+                var endPoint = new IPEndPoint(IPAddress.Parse(PBXIP), Convert.ToInt32(PBXPort));
 
                 clientSocket.BeginConnect(endPoint, new AsyncCallback(Connected), clientSocket);
                 ChangeLoadingText("Loading History", 30);
@@ -100,7 +100,7 @@ namespace SolmeLix
                 // There was an error during the operation.
                 return;
             }
-            else
+            else if (manager != null && manager.IsConnected())
             {
                 // The operation completed normally.
                 ChangeLoadingText("Syvivik VoIP Ready", 100);
@@ -191,7 +191,7 @@ namespace SolmeLix
                     if (reply.Status == IPStatus.Success)
                     {
                         ChangeLoadingText("Connected to PBX", 80);
-                        manager = new ManagerConnection(Settings.Default.PBXIP, Convert.ToInt16(Settings.Default.PBXPort), Settings.Default.PBXUser, Settings.Default.PBXPass);
+                        manager = new ManagerConnection(Settings.Default.PBXIP, Convert.ToInt32(Settings.Default.PBXPort), Settings.Default.PBXUser, Settings.Default.PBXPass);
                         manager.Login();
                         ChangeLoadingText("Logging in to PBX", 85);
                         if (manager.IsConnected())
@@ -390,7 +390,7 @@ namespace SolmeLix
                      AddressFamily.InterNetwork,
                      SocketType.Stream,
                      ProtocolType.Tcp);
-                    var endPoint = new IPEndPoint(IPAddress.Parse(PBXIP), Convert.ToInt16(PBXPort));
+                    var endPoint = new IPEndPoint(IPAddress.Parse(PBXIP), Convert.ToInt32(PBXPort));
                     clientSocket.BeginConnect(endPoint, new AsyncCallback(Connected), clientSocket);
                     ChangeLoadingText("Loading History", 30);
                     LoadHistoryList();
@@ -414,11 +414,11 @@ namespace SolmeLix
 
         private void Connected(IAsyncResult iar)
         {
-            ChangeLoadingText("Connected to PBX", 30);
             clientSocket = (Socket)iar.AsyncState;
             try
             {
                 clientSocket.EndConnect(iar);
+                ChangeLoadingText("Connected to PBX", 30);
 
                 clientSocket.BeginReceive(data, 0, size, SocketFlags.None, new AsyncCallback(OnDataReceive), clientSocket);
                 try
@@ -428,13 +428,14 @@ namespace SolmeLix
                 catch
                 {
                     MessageBox.Show("Error Connecting to PBX");
-                    this.Close();
+                    CrossThreadClose(true);
                 }
 
 
             }
             catch (Exception ex)
             {
+                MessageBox.Show("Error Connecting to PBX");
             }
         }
 
@@ -442,10 +443,20 @@ namespace SolmeLix
         private void OnDataReceive(IAsyncResult result)
         {
             Socket s = null;
+            string[] events;
             try
             {
-                clientSocket.BeginReceive(data, 0, size, SocketFlags.None, new AsyncCallback(OnDataReceive), clientSocket);
                 s = (Socket)result.AsyncState;
+                int bytesRead = s.EndReceive(result);
+                if (bytesRead == 0)
+                {
+                    throw new SocketException((int)SocketError.ConnectionReset);
+                }
+                //An event not yet ended by its blank line waits in buffer for the rest of it from the next read
+                events = (buffer + Encoding.ASCII.GetString(data, 0, bytesRead)).Split(new[] { "\r\n\r\n" }, StringSplitOptions.None);
+                buffer = events[events.Length - 1];
+                events[events.Length - 1] = "";
+                clientSocket.BeginReceive(data, 0, size, SocketFlags.None, new AsyncCallback(OnDataReceive), clientSocket);
             }
             catch
             {
@@ -453,9 +464,6 @@ namespace SolmeLix
                 Application.Exit();
                 return;
             }
-            int bytesRead = s.EndReceive(result);
-            string text = Encoding.ASCII.GetString(data, 0, bytesRead);
-            string[] events = text.Split(new[] { "\r\n\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (var item in events)
             {
@@ -902,7 +910,7 @@ namespace SolmeLix
                     {
                         CallerID31Normal = AreaCode + CallerID31Normal;
                     }
-                    TimeSpan t = TimeSpan.FromSeconds(Convert.ToInt16(result2));
+                    TimeSpan t = TimeSpan.FromSeconds(Convert.ToInt32(result2));
                     string callDuration = t.ToString(@"hh\:mm\:ss");
 
                     if (CallerID31 != "s")

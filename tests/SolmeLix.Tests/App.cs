@@ -17,6 +17,7 @@ namespace SolmeLix.Tests
 
         readonly Pbx pbx;
         readonly int port;
+        bool pbxEnded;
 
         // The PBX the program is set up for: the stand-in, or a port where nothing listens
         public App(Pbx pbx = null)
@@ -112,11 +113,25 @@ namespace SolmeLix.Tests
             }));
         }
 
+        // Ends the PBX stand-in under the program's own connection (MyPBX path): the program says so and calls Application.Exit, refused here; returns what it said
+        public string EndPbx()
+        {
+            string text = null;
+            pbxEnded = true;
+            Ui.UntilExit(() =>
+            {
+                pbx.Dispose();
+                text = Dismiss();
+            });
+            return text;
+        }
+
         // The program keeps running in this process after a test: its PBX connection is left silent and its windows hidden
         public void Dispose()
         {
             if (Main != null && Main.clientSocket != null)
             {
+                if (pbx != null && !pbxEnded && Main.clientSocket.Connected) EndPbx();
                 Main.clientSocket = Silent();
             }
             if (pbx != null) pbx.Dispose();

@@ -1,4 +1,10 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,6 +17,27 @@ namespace SolmeLix.Tests
         static int Icon(App app, string extension)
         {
             return app.Control<ListView>("lvStatus").Items.Cast<ListViewItem>().First(i => i.Text == extension).ImageIndex;
+        }
+
+        // A PBX of the test's own on a loopback port: each connection the program makes is handed to serve
+        static TcpListener Peer(Action<TcpClient> serve)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() => { try { while (true) serve(listener.AcceptTcpClient()); } catch (Exception) { } }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        static App At(App app, TcpListener peer)
+        {
+            new IniFile(app.CtiIni).Write("PBXPort", ((IPEndPoint)peer.LocalEndpoint).Port.ToString());
+            return app;
+        }
+
+        static void Write(NetworkStream stream, string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            stream.Write(bytes, 0, bytes.Length);
         }
 
         [Fact]
@@ -39,9 +66,38 @@ namespace SolmeLix.Tests
                 Ui.Until(() => Icon(app, "101") == 1 && Icon(app, "102") == 3, "101 in use and 102 ringing");
                 pbx.Send("Action: Hangup\r\nChannel: SIP/101");
                 Ui.Until(() => Icon(app, "101") == 0 && Icon(app, "102") == 0, "both idle again");
+                Assert.Contains("Lost connection to PBX", app.EndPbx());
             }
         }
     
+        // The PBX sends an event in two pieces, its end a moment later, as a busy link delivers it: the program reads it whole
+        [Fact]
+        public void MyPbxPathReadsAnEventSentInTwoPieces()
+        {
+            TcpClient connection = null;
+            TcpListener peer = Peer(c =>
+            {
+                connection = c;
+                var reader = new StreamReader(c.GetStream());
+                Write(c.GetStream(), "Asterisk Call Manager/2.8.0\r\n");
+                while (reader.ReadLine() != "") { }
+                Write(c.GetStream(), "Response: Success\r\nActionID: 1\r\nMessage: Authentication accepted\r\n\r\n"
+                    + "Response: Success\r\nActionID: 1\r\nMessage: Extension Status\r\nExten: 101\r\nContext: default\r\nHint: SIP/101\r\nSta");
+                Thread.Sleep(500);
+                Write(c.GetStream(), "tus: 1\r\n\r\n");
+            });
+            using (var app = At(new App().Cti("MyPBX", extensions: "101|Bob"), peer).Start())
+            {
+                Ui.Until(() => Icon(app, "101") == 1, "101 in use");
+                Ui.UntilExit(() =>
+                {
+                    connection.Close();
+                    Assert.Contains("Lost connection to PBX", app.Dismiss());
+                });
+            }
+            peer.Stop();
+        }
+
         [Fact]
         public void WrongPasswordGetsTheCodesMessageAndTheWindowStaysUsable()
         {
@@ -57,6 +113,19 @@ namespace SolmeLix.Tests
                     Assert.Equal("1", app.Control<TextBox>("txtDialerNumber").Text);
                 });
             }
+            // A PBX that ends the connection before the login is answered: the window is not held waiting
+            TcpListener closing = Peer(c => c.Close());
+            using (var app = At(new App().Cti("Yeastar"), closing))
+            {
+                app.Start(waitReady: false);
+                Ui.Until(() => app.Main != null && app.Main.Visible, "the main window");
+                Ui.Run(() =>
+                {
+                    Ui.Get<Button>(app.Main, "btnNumber1").PerformClick();
+                    Assert.Equal("1", app.Control<TextBox>("txtDialerNumber").Text);
+                });
+            }
+            closing.Stop();
         }
 
         [Fact]
@@ -67,6 +136,11 @@ namespace SolmeLix.Tests
                 app.Start(waitReady: false);
                 Assert.Contains("retry connection", app.Dismiss(DialogResult.Cancel));
                 Ui.Until(() => app.Setup.Visible, "the setup screen");
+            }
+            using (var app = new App().Cti("MyPBX"))
+            {
+                app.Start(waitReady: false);
+                Assert.Equal("Error Connecting to PBX", app.Dismiss());
             }
         }
     }

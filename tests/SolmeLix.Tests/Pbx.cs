@@ -18,7 +18,7 @@ namespace SolmeLix.Tests
 
         public Pbx(string extensions = "100=Alice,101=Bob,102=Carol", int answerAfter = 1)
         {
-            // The program keeps the port in an Int16
+            // A free port on loopback for the stand-in
             Port = FreePort(20000, 32000);
             string exe = Path.Combine(Path.GetDirectoryName(typeof(Pbx).Assembly.Location), "PbxStandIn.exe");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + Port + " --extensions " + extensions + " --answer-after " + answerAfter)
