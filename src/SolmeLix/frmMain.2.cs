@@ -740,7 +740,7 @@ namespace SolmeLix
                                 returnValue = CallerIDname;
                             }
                             LastName = returnValue;
-                            CallerIDCentralController(new CallArgs() { CallerIDname = returnValue, CallerIDnum = CallerIDnum, ContactID = FoundinHubspotID }, false);
+                            CallerIDCentralController(new CallArgs() { CallerIDname = returnValue, CallerIDnum = CallerIDnum, ContactID = FoundinHubspotID, Channel = CallerID23Normal }, false);
                             LastChannel = CallerID23Normal;
                             if (!_timerRunning)
                             {

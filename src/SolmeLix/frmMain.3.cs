@@ -170,15 +170,15 @@ namespace SolmeLix
                     {
                         CallerIDname = this.SearchLDAP(number, lvContactsLDAP).Text;
                     }
-                    if (userSettings.LDAPEnable2)
+                    if (userSettings.LDAPEnable2 && (CallerIDname == number || CallerIDname == ""))
                     {
                         CallerIDname = this.SearchLDAP(number, lvContactsLDAP2).Text;
                     }
-                    if (userSettings.LDAPEnable3)
+                    if (userSettings.LDAPEnable3 && (CallerIDname == number || CallerIDname == ""))
                     {
                         CallerIDname = this.SearchLDAP(number, lvContactsLDAP3).Text;
                     }
-                    if (userSettings.LDAPEnable4)
+                    if (userSettings.LDAPEnable4 && (CallerIDname == number || CallerIDname == ""))
                     {
                         CallerIDname = this.SearchLDAP(number, lvContactsLDAP4).Text;
                     }
@@ -213,7 +213,7 @@ namespace SolmeLix
 
                 foreach (string lineEntry in lineEntries)
                 {
-                    string[] EntrySplit = lineEntry.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] EntrySplit = lineEntry.Split(new string[] { ":" }, StringSplitOptions.None);
                     if (EntrySplit[0].Contains("destcalleridnum"))
                     {
                         destintation = EntrySplit[1].ToString();
@@ -249,7 +249,7 @@ namespace SolmeLix
                 this.CallerIDCentralController(new CallArgs { CallerIDname = "", CallerIDnum = destintation, ContactID = FoundinHubspotID }, true);
                 if (destintation != null && destintation != connectednumber)
                 {
-                    if (e.CallerIdNum != null && destintation == Properties.Settings.Default.UserDDI || destintation == Properties.Settings.Default.UserExtension)
+                    if (e.CallerIdNum != null && (destintation == Properties.Settings.Default.UserDDI || destintation == Properties.Settings.Default.UserExtension))
                     {
                         LastChannel = e.Channel;
                         LastNumber = e.CallerIdNum;

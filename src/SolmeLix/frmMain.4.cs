@@ -81,7 +81,7 @@ namespace SolmeLix
                 {
                     if (Call1.InUse || Call2.InUse)
                     {
-                        if (contextMenuStrip1.Items.Contains(transferToOfficeToolStripMenuItem)) { }
+                        if (contextMenuStrip1.Items.Contains(transferCallToolStripMenuItem)) { }
                         else
                         {
                             contextMenuStrip1.Items.Add(transferCallToolStripMenuItem);
@@ -146,7 +146,10 @@ namespace SolmeLix
                 SetImageIndex(UserExtension, "8");
                 SetTabPageBottom(1);
             }
-            catch { }
+            catch
+            {
+                MessageBox.Show("Error connecting to PBX", "Unable to dial", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         internal void GetExtensionState(bool hidedisconnected)
@@ -197,7 +200,7 @@ namespace SolmeLix
             else if (PBXType == "MyPBX")
             {
                 clientSocket.Send(Encoding.ASCII.GetBytes("Action: Hangup\r\n" +
-  "Channel: " + LastChannel + "\r\n" + "\r\n"));
+  "Channel: " + channel + "\r\n" + "\r\n"));
             }
         }
 
@@ -210,7 +213,7 @@ namespace SolmeLix
             else if (PBXType == "MyPBX")
             {
                 clientSocket.Send(Encoding.ASCII.GetBytes("Action: Redirect\r\n" +
-"Channel: " + LastChannel + "\r\n" +
+"Channel: " + channel + "\r\n" +
 "Context: default\r\n" + "Priority: 1" + "\r\n" + "Exten: **" + UserExtension + "\r\n" + "ActionID: 1" + "\r\n\r\n"));
             }
         }

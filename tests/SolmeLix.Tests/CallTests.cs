@@ -64,11 +64,12 @@ namespace SolmeLix.Tests
             return Ui.Open("frmTransfer");
         }
 
-        // Job 3: the dialer keys make the number, Dial sends the Originate, My Status and the call-control panel follow the call and its timer
+        // Job 3: the dialer keys make the number, Dial sends the Originate, My Status and the call-control panel follow the call and its timer;
+        // an extension the PBX knows by no name is followed as well
         [Fact]
         public void DialerKeysDialAnExtensionAndMyStatusFollowsTheCall()
         {
-            using (var pbx = new Pbx(answerAfter: 2).Listen())
+            using (var pbx = new Pbx("100=Alice,101=Bob,102=", answerAfter: 2).Listen())
             using (var app = Setup(pbx).Start())
             {
                 Click(app, "btnNumber1");
@@ -80,6 +81,16 @@ namespace SolmeLix.Tests
                 Ui.Until(() => MyStatus(app).StartsWith("Call in progress: |Bob(101)"), "the call in progress");
                 Ui.Until(() => TimeSpan.Parse(MyStatus(app).Split('|')[2]) > TimeSpan.Zero, "the timer running");
                 Ui.Run(() => Assert.True(app.Control<Panel>("panelCallControl").Visible));
+                pbx.Send("Action: Hangup\r\nChannel: SIP/100");
+                Ui.Until(() => MyStatus(app) == "100|Alice|Available", "My Status available");
+                Ui.Run(() =>
+                {
+                    var page = app.Control<TabPage>("tpDialer");
+                    ((TabControl)page.Parent).SelectedTab = page;
+                    app.Control<TextBox>("txtDialerNumber").Text = "102";
+                });
+                Click(app, "btnDial");
+                Ui.Until(() => MyStatus(app).StartsWith("Call in progress: |(102)"), "the call to 102 in progress");
             }
         }
 
@@ -121,6 +132,23 @@ namespace SolmeLix.Tests
                     Ui.Call(app.Main, "contextStarCodes_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => i.Text.Contains("(*74)"))));
                 });
                 pbx.WaitFor("Dialstring: SIP/*74");
+            }
+        }
+
+        // Job 4 on the MyPBX path: of two callers ringing, the first one's popup sends it, not the later one, to voicemail
+        [Fact]
+        public void IgnoreOnTheMyPbxPathSendsItsOwnCallerToVoicemail()
+        {
+            using (var pbx = new Pbx(answerAfter: -1).Listen())
+            using (var app = Setup(pbx, "MyPBX").Start())
+            {
+                pbx.Send(Incoming + "100");
+                Ui.Until(() => Popup() == "5551234|095551234", "the first caller's popup");
+                Form first = Ui.Open("frmCallerID");
+                pbx.Send("Action: Originate\r\nChannel: SIP/5550000\r\nExten: 100");
+                Ui.Until(() => Ui.Run(() => Application.OpenForms.OfType<frmCallerID>().Count(f => f.Visible)) == 2, "the second caller's popup");
+                Ui.Run(() => Ui.Get<Button>(first, "btnIgnore").PerformClick());
+                pbx.WaitFor("Channel: SIP/5551234-00000001\r\nDestination: SIP/**100");
             }
         }
 

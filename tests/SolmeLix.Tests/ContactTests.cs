@@ -195,16 +195,22 @@ namespace SolmeLix.Tests
             }
         }
     
+        // A second directory, a part of the tree with no one in it, does not hide a caller the first one names
         [Fact]
         public void LdapPeopleAreListedSearchedAndCalled()
         {
             using (var slapd = Slapd())
-            using (var pbx = new Pbx().Listen())
-            using (var app = Ldap(new App(pbx).Cti("Yeastar"), slapd.Port).Start())
+            using (var pbx = new Pbx(answerAfter: -1).Listen())
+            using (var app = Ldap(new App(pbx).Cti("Yeastar"), slapd.Port).Set("LDAPEnabled2", "True").Set("LDAPName2", "Staff").Set("LDAPIP2", "127.0.0.1:" + slapd.Port)
+                .Set("LDAPDN2", "ou=Staff," + Dn).Set("LDAPUser2", Admin).Set("LDAPPass2", "secret").Start())
             {
                 var lv = app.Control<ListView>("lvContactsLDAP");
                 Show(app, "tpLDAP");
                 Assert.Equal(new[] { "Dana Fox|095553000|095553000||0215553001|dana@example.com", "Eli Moss|0215554001|||0215554001|", "Fay Lin|095555002||095555002||" }, Rows(lv).OrderBy(r => r).ToArray());
+                pbx.Send("Action: Originate\r\nChannel: SIP/095553000\r\nExten: 100");
+                Ui.Until(() => Ui.Open("frmCallerID") != null && Ui.Run(() => Ui.Get<Label>(Ui.Open("frmCallerID"), "lblCallerIDname").Text) == "Dana Fox", "Dana Fox in the caller-ID popup");
+                pbx.Send("Action: Hangup\r\nChannel: SIP/095553000");
+                Ui.Until(() => Ui.Open("frmCallerID") == null, "the popup closed");
                 Assert.Equal("Office", Ui.Run(() => app.Control<TabPage>("tpLDAP1").Text));
                 Ui.Run(() => app.Main.ActiveControl = app.Control<TextBox>("txtSearchLDAP1"));
                 Type(app, "txtSearchLDAP1", "mo");
