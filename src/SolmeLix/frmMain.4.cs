@@ -448,7 +448,10 @@ namespace SolmeLix
             Thread.Sleep(100);
             foreach (Process proc in Process.GetProcessesByName("SolmeLix"))
             {
-                proc.Kill();
+                if (proc.Id == Process.GetCurrentProcess().Id)
+                {
+                    proc.Kill();
+                }
             }
         }
 
@@ -496,7 +499,10 @@ namespace SolmeLix
 
                     foreach (Process proc in Process.GetProcessesByName("SolmeLix"))
                     {
-                        proc.Kill();
+                        if (proc.Id == Process.GetCurrentProcess().Id)
+                        {
+                            proc.Kill();
+                        }
                     }
                 }
 

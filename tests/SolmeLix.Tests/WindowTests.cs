@@ -94,11 +94,21 @@ namespace SolmeLix.Tests
             Raise(c, "OnMouseUp", e);
         }
 
-        // The code also kills the processes named SolmeLix: none may run beside the tests
+        // On exit the code kills its own process among those named SolmeLix (the tests' process has another name): none may run but the test's own
         static void Exiting(Action test)
         {
             Assert.Empty(Process.GetProcessesByName("SolmeLix"));
             Ui.UntilExit(test);
+        }
+
+        // Another instance of the program, as another user may run on the same machine: a process named SolmeLix that waits
+        static Process OtherInstance(App app)
+        {
+            string exe = Path.Combine(app.Home, "SolmeLix");
+            File.Copy("/bin/sleep", exe);
+            Process other = Process.Start(new ProcessStartInfo(exe, "600") { UseShellExecute = false });
+            Ui.Until(() => Process.GetProcessesByName("SolmeLix").Any(), "a process named SolmeLix");
+            return other;
         }
 
         // Job 13
@@ -222,11 +232,15 @@ namespace SolmeLix.Tests
                     main.FormClosing += (s, e) => e.Cancel = true; // keeps the window of the shared UI thread
                 });
                 File.Delete(app.CtiIni);
+                Process other = null;
                 Exiting(() =>
                 {
+                    other = OtherInstance(app);
                     Ui.Post(() => app.Control<Button>("btnClose").PerformClick());
                     Assert.Equal("Are you sure you want to exit?", app.Dismiss());
                 });
+                Assert.False(other.WaitForExit(1000));
+                other.Kill();
                 Assert.Contains("Extension1=102|Carol", File.ReadAllText(app.CtiIni));
                 Assert.Contains("ContactCount=0", File.ReadAllText(app.AppData + @"\TricomVOIP\Local.ini"));
                 Assert.Contains("LocationX=" + moved.X + "\n", File.ReadAllText(app.UserSettingsIni));
@@ -246,7 +260,10 @@ namespace SolmeLix.Tests
                 Assert.False(File.Exists(app.UserSettingsIni));
                 Assert.Empty(Process.GetProcessesByName("SolmeLix"));
                 File.Delete(app.CtiIni);
+                Process other = OtherInstance(app);
                 Ui.Run(() => app.Control<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick());
+                Assert.False(other.WaitForExit(1000));
+                other.Kill();
                 Assert.Contains("Extension0=101|Bob", File.ReadAllText(app.CtiIni));
                 Assert.Contains("formMainHeight=", File.ReadAllText(app.UserSettingsIni));
             }
