@@ -544,7 +544,7 @@ namespace SolmeLix
 
         private void cdr_Event(object sender, CdrEvent e)
         {
-            TimeSpan timespent = TimeSpan.FromSeconds(Convert.ToInt16(e.Duration));
+            TimeSpan timespent = TimeSpan.FromSeconds(Convert.ToInt32(e.Duration));
             string myduration = timespent.ToString(@"hh\:mm\:ss");
 
             string[] histdateAndTime = e.StartTime.Split(' ');
