@@ -240,10 +240,7 @@ namespace SolmeLix.Tests
                 Ui.Run(() =>
                 {
                     Ui.Get<TextBox>(transfer, "txtDialerNumber").Focus();
-                    var list = Ui.Get<ListView>(transfer, "olvAllContacts");
-                    var erin = list.Items.Cast<ListViewItem>().First(i => i.Text == "Erin");
-                    list.FocusedItem = erin;
-                    erin.Selected = true;
+                    PickContact(transfer, "Erin");
                     Ui.Get<Button>(transfer, "btnTransfer").PerformClick();
                 });
                 pbx.WaitFor("DestCallerIDNum: 5559876");
