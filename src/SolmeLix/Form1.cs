@@ -79,10 +79,8 @@ namespace SolmeLix
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (mainfrm == null)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(IniPath));
-            }
+            // The global folder too, when the main window keeps its settings there (under Mono the global path is a file name in the current folder)
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(IniPath)));
             IniFile CallerIDini = new IniFile(IniPath);
             CallerIDini.Write("PBXType", cbPBXType.Text);
             CallerIDini.Write("PBXIP", txtPBXIP.Text);
