@@ -104,7 +104,7 @@ namespace SolmeLix
                     {
                         frmAddHubContact frmAddHubContact = new frmAddHubContact();
                         frmAddHubContact.userSettings = userSettings;
-                        Int64 convertedn = Convert.ToInt64(olvHubSpotCompanies.SelectedItems[0].SubItems[5].Text);
+                        Int64 convertedn = Convert.ToInt64(olvHubSpotCompanies.SelectedItems[0].SubItems[3].Text);
                         string[] splitted = olvHubSpotCompanies.SelectedItems[0].Text.Split(' ');
 
                         frmAddHubContact.txtName.Text = splitted[0];
@@ -115,8 +115,8 @@ namespace SolmeLix
                         }
 
                         frmAddHubContact.txtOPhone.Text = olvHubSpotCompanies.SelectedItems[0].SubItems[1].Text;
-                        frmAddHubContact.txtMPhone.Text = olvHubSpotCompanies.SelectedItems[0].SubItems[2].Text;
-                        frmAddHubContact.txtEmail.Text = olvHubSpotCompanies.SelectedItems[0].SubItems[3].Text;
+                        frmAddHubContact.txtMPhone.Text = ((Contacts.HubSpotCompany)olvHubSpotCompanies.SelectedObject).MobileNumber;
+                        frmAddHubContact.txtEmail.Text = "";
 
 
                         frmAddHubContact.StartPosition = FormStartPosition.Manual;
@@ -126,17 +126,17 @@ namespace SolmeLix
                         if (frmAddHubContact.ShowDialog() == DialogResult.OK)
                         {
 
-                            olvHubSpotContacts.Items.Remove(olvHubSpotContacts.SelectedItem);
+                            Contacts.HubSpotCompany company = (Contacts.HubSpotCompany)olvHubSpotCompanies.SelectedObject;
+                            olvHubSpotCompanies.RemoveObject(company);
 
-                            ListViewItem itm = new ListViewItem(new[] { frmAddHubContact.txtName.Text + " " + frmAddHubContact.txtLast.Text, ExtraFunctions.NumberNormal(frmAddHubContact.txtOPhone.Text, userSettings), ExtraFunctions.NumberNormal(frmAddHubContact.txtMPhone.Text, userSettings), frmAddHubContact.txtEmail.Text, convertedn.ToString() });
-                            itm.ImageIndex = 0;
-                            olvHubSpotContacts.Items.Add(itm);
+                            company.PhoneNumber = ExtraFunctions.NumberNormal(frmAddHubContact.txtOPhone.Text, userSettings);
+                            company.MobileNumber = ExtraFunctions.NumberNormal(frmAddHubContact.txtMPhone.Text, userSettings);
+                            olvHubSpotCompanies.AddObject(company);
                             HubSpotApi hubSpotApi = new HubSpotApi(userSettings.HubSpotAPI);
-                            ContactHubSpotModel Unknowncontact = hubSpotApi.Contact.GetById<ContactHubSpotModel>(convertedn);
-                            Unknowncontact.MobilePhone = ExtraFunctions.NumberNormal(frmAddHubContact.txtMPhone.Text, userSettings);
-                            Unknowncontact.Phone =  ExtraFunctions.NumberNormal(frmAddHubContact.txtOPhone.Text, userSettings);
-                            Unknowncontact.Email = frmAddHubContact.txtEmail.Text;
-                            hubSpotApi.Contact.Update<ContactHubSpotModel>(Unknowncontact);
+                            HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel Unknowncompany = hubSpotApi.Company.GetById<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(convertedn);
+                            Unknowncompany.MobilePhone = company.MobileNumber;
+                            Unknowncompany.Phone = company.PhoneNumber;
+                            hubSpotApi.Company.Update<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(Unknowncompany);
 
                         }
 

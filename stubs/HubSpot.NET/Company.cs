@@ -54,6 +54,16 @@ namespace HubSpot.NET.Api.Company
             return store.Create("companies", entity);
         }
 
+        public T GetById<T>(long companyId) where T : CompanyHubSpotModel
+        {
+            return store.Get<T>("companies", companyId);
+        }
+
+        public void Update<T>(T company) where T : CompanyHubSpotModel
+        {
+            store.Update("companies", company);
+        }
+
         public CompanyListHubSpotModel<T> List<T>(ListRequestOptions opts) where T : CompanyHubSpotModel
         {
             List<T> page = store.Page<T>("companies", opts, out bool more);
