@@ -23,7 +23,7 @@ namespace SolmeLix
             this.columnHeader9 = new System.Windows.Forms.ColumnHeader();
             this.btnGetExt = new System.Windows.Forms.Button();
             this.btnAdd = new System.Windows.Forms.Button();
-            this.button8 = new System.Windows.Forms.Button();
+            this.btnEdit = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
             this.cbHide = new System.Windows.Forms.CheckBox();
             this.checkBox6 = new System.Windows.Forms.CheckBox();
@@ -205,7 +205,7 @@ namespace SolmeLix
             this.udAddNumber = new System.Windows.Forms.NumericUpDown();
             this.label27 = new System.Windows.Forms.Label();
             this.tabPage4 = new System.Windows.Forms.TabPage();
-            this.linkLabel3 = new System.Windows.Forms.LinkLabel();
+            this.llHelpHubSpot = new System.Windows.Forms.LinkLabel();
             this.tpCapsule = new System.Windows.Forms.TabPage();
             this.label44 = new System.Windows.Forms.Label();
             this.checkBox2 = new System.Windows.Forms.CheckBox();
@@ -223,7 +223,7 @@ namespace SolmeLix
             this.llinstallgoogle = new System.Windows.Forms.LinkLabel();
             this.label40 = new System.Windows.Forms.Label();
             this.llInstallFire = new System.Windows.Forms.LinkLabel();
-            this.linkLabel5 = new System.Windows.Forms.LinkLabel();
+            this.llHelpClick2Dial = new System.Windows.Forms.LinkLabel();
             this.tpYealink = new System.Windows.Forms.TabPage();
             this.cbYealinkIntegration = new System.Windows.Forms.CheckBox();
             this.label48 = new System.Windows.Forms.Label();
@@ -237,7 +237,7 @@ namespace SolmeLix
             this.cbYealinkAutoAnswer = new System.Windows.Forms.CheckBox();
             this.cbYealinkAnswerButton = new System.Windows.Forms.CheckBox();
             this.btnTestYealink = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnPhoneWebPage = new System.Windows.Forms.Button();
             this.label46 = new System.Windows.Forms.Label();
             this.lblUsersIPAddress = new System.Windows.Forms.Label();
             this.tabPage5 = new System.Windows.Forms.TabPage();
@@ -309,8 +309,8 @@ namespace SolmeLix
             this.label47 = new System.Windows.Forms.Label();
             this.checkBox7 = new System.Windows.Forms.CheckBox();
             this.btnOutlookGet = new System.Windows.Forms.Button();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.button10 = new System.Windows.Forms.Button();
+            this.comboOutlookFolders = new System.Windows.Forms.ComboBox();
+            this.btnOutlookLoad = new System.Windows.Forms.Button();
             this.tpDebugger = new System.Windows.Forms.TabPage();
             this.label41 = new System.Windows.Forms.Label();
             this.btnStartStop = new System.Windows.Forms.Button();
@@ -469,7 +469,7 @@ namespace SolmeLix
             this.tpPBX.Controls.Add(this.lvStatus);
             this.tpPBX.Controls.Add(this.btnGetExt);
             this.tpPBX.Controls.Add(this.btnAdd);
-            this.tpPBX.Controls.Add(this.button8);
+            this.tpPBX.Controls.Add(this.btnEdit);
             this.tpPBX.Controls.Add(this.btnDelete);
             this.tpPBX.Controls.Add(this.cbHide);
             this.tpPBX.Controls.Add(this.checkBox6);
@@ -556,16 +556,16 @@ namespace SolmeLix
             this.btnAdd.Text = "Add...";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
-            // button8
+            // btnEdit
             // 
-            this.button8.Image = global::SolmeLix.Properties.Resources.User_Edit_02_WF;
-            this.button8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.button8.Location = new System.Drawing.Point(318, 95);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(160, 28);
-            this.button8.TabIndex = 4;
-            this.button8.Text = "Edit...";
-            this.button8.Click += new System.EventHandler(this.button8_Click_1);
+            this.btnEdit.Image = global::SolmeLix.Properties.Resources.User_Edit_02_WF;
+            this.btnEdit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnEdit.Location = new System.Drawing.Point(318, 95);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(160, 28);
+            this.btnEdit.TabIndex = 4;
+            this.btnEdit.Text = "Edit...";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
             // 
@@ -1988,7 +1988,7 @@ namespace SolmeLix
             this.btnDebugger.TabIndex = 5;
             this.btnDebugger.Text = "Debugger";
             this.btnDebugger.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnDebugger.Click += new System.EventHandler(this.button8_Click);
+            this.btnDebugger.Click += new System.EventHandler(this.btnDebugger_Click);
             // 
             // btnRequest
             // 
@@ -2228,21 +2228,21 @@ namespace SolmeLix
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.linkLabel3);
+            this.tabPage4.Controls.Add(this.llHelpHubSpot);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Size = new System.Drawing.Size(476, 304);
             this.tabPage4.TabIndex = 3;
             this.tabPage4.Text = "Help";
             // 
-            // linkLabel3
+            // llHelpHubSpot
             // 
-            this.linkLabel3.AutoSize = true;
-            this.linkLabel3.Location = new System.Drawing.Point(6, 9);
-            this.linkLabel3.Name = "linkLabel3";
-            this.linkLabel3.TabIndex = 0;
-            this.linkLabel3.Text = "How to enable the HubSpot integration";
-            this.linkLabel3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel3_LinkClicked);
+            this.llHelpHubSpot.AutoSize = true;
+            this.llHelpHubSpot.Location = new System.Drawing.Point(6, 9);
+            this.llHelpHubSpot.Name = "llHelpHubSpot";
+            this.llHelpHubSpot.TabIndex = 0;
+            this.llHelpHubSpot.Text = "How to enable the HubSpot integration";
+            this.llHelpHubSpot.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llHelpHubSpot_LinkClicked);
             // 
             // tpCapsule
             // 
@@ -2340,7 +2340,7 @@ namespace SolmeLix
             this.tpClick2Dial.Controls.Add(this.llinstallgoogle);
             this.tpClick2Dial.Controls.Add(this.label40);
             this.tpClick2Dial.Controls.Add(this.llInstallFire);
-            this.tpClick2Dial.Controls.Add(this.linkLabel5);
+            this.tpClick2Dial.Controls.Add(this.llHelpClick2Dial);
             this.tpClick2Dial.Location = new System.Drawing.Point(4, 22);
             this.tpClick2Dial.Name = "tpClick2Dial";
             this.tpClick2Dial.Size = new System.Drawing.Size(484, 330);
@@ -2397,14 +2397,14 @@ namespace SolmeLix
             this.llInstallFire.Text = "Install the add-on";
             this.llInstallFire.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llInstallFire_LinkClicked);
             // 
-            // linkLabel5
+            // llHelpClick2Dial
             // 
-            this.linkLabel5.AutoSize = true;
-            this.linkLabel5.Location = new System.Drawing.Point(6, 113);
-            this.linkLabel5.Name = "linkLabel5";
-            this.linkLabel5.TabIndex = 6;
-            this.linkLabel5.Text = "How to use Click 2 Dial";
-            this.linkLabel5.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel5_LinkClicked);
+            this.llHelpClick2Dial.AutoSize = true;
+            this.llHelpClick2Dial.Location = new System.Drawing.Point(6, 113);
+            this.llHelpClick2Dial.Name = "llHelpClick2Dial";
+            this.llHelpClick2Dial.TabIndex = 6;
+            this.llHelpClick2Dial.Text = "How to use Click 2 Dial";
+            this.llHelpClick2Dial.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llHelpClick2Dial_LinkClicked);
             // 
             // tpYealink
             // 
@@ -2420,7 +2420,7 @@ namespace SolmeLix
             this.tpYealink.Controls.Add(this.cbYealinkAutoAnswer);
             this.tpYealink.Controls.Add(this.cbYealinkAnswerButton);
             this.tpYealink.Controls.Add(this.btnTestYealink);
-            this.tpYealink.Controls.Add(this.button1);
+            this.tpYealink.Controls.Add(this.btnPhoneWebPage);
             this.tpYealink.Controls.Add(this.label46);
             this.tpYealink.Controls.Add(this.lblUsersIPAddress);
             this.tpYealink.Location = new System.Drawing.Point(4, 22);
@@ -2525,14 +2525,14 @@ namespace SolmeLix
             this.btnTestYealink.Text = "Test";
             this.btnTestYealink.Click += new System.EventHandler(this.btnTestYealink_Click);
             // 
-            // button1
+            // btnPhoneWebPage
             // 
-            this.button1.Location = new System.Drawing.Point(280, 61);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(120, 25);
-            this.button1.TabIndex = 12;
-            this.button1.Text = "Open phone web page";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnPhoneWebPage.Location = new System.Drawing.Point(280, 61);
+            this.btnPhoneWebPage.Name = "btnPhoneWebPage";
+            this.btnPhoneWebPage.Size = new System.Drawing.Size(120, 25);
+            this.btnPhoneWebPage.TabIndex = 12;
+            this.btnPhoneWebPage.Text = "Open phone web page";
+            this.btnPhoneWebPage.Click += new System.EventHandler(this.btnPhoneWebPage_Click);
             // 
             // label46
             // 
@@ -2633,7 +2633,7 @@ namespace SolmeLix
             this.tcLDAP.Name = "tcLDAP";
             this.tcLDAP.Size = new System.Drawing.Size(472, 250);
             this.tcLDAP.TabIndex = 1;
-            this.tcLDAP.SelectedIndexChanged += new System.EventHandler(this.tabLDAP_SelectedIndexChanged);
+            this.tcLDAP.SelectedIndexChanged += new System.EventHandler(this.tcLDAP_SelectedIndexChanged);
             // 
             // tpLDAPCon1
             // 
@@ -3126,8 +3126,8 @@ namespace SolmeLix
             this.tpOutlook.Controls.Add(this.label47);
             this.tpOutlook.Controls.Add(this.checkBox7);
             this.tpOutlook.Controls.Add(this.btnOutlookGet);
-            this.tpOutlook.Controls.Add(this.comboBox1);
-            this.tpOutlook.Controls.Add(this.button10);
+            this.tpOutlook.Controls.Add(this.comboOutlookFolders);
+            this.tpOutlook.Controls.Add(this.btnOutlookLoad);
             this.tpOutlook.Location = new System.Drawing.Point(4, 22);
             this.tpOutlook.Name = "tpOutlook";
             this.tpOutlook.Size = new System.Drawing.Size(484, 330);
@@ -3159,21 +3159,21 @@ namespace SolmeLix
             this.btnOutlookGet.Text = "Get folders";
             this.btnOutlookGet.Click += new System.EventHandler(this.btnOutlookGet_Click);
             // 
-            // comboBox1
+            // comboOutlookFolders
             // 
-            this.comboBox1.Location = new System.Drawing.Point(132, 62);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(250, 21);
-            this.comboBox1.TabIndex = 3;
+            this.comboOutlookFolders.Location = new System.Drawing.Point(132, 62);
+            this.comboOutlookFolders.Name = "comboOutlookFolders";
+            this.comboOutlookFolders.Size = new System.Drawing.Size(250, 21);
+            this.comboOutlookFolders.TabIndex = 3;
             // 
-            // button10
+            // btnOutlookLoad
             // 
-            this.button10.Location = new System.Drawing.Point(388, 60);
-            this.button10.Name = "button10";
-            this.button10.Size = new System.Drawing.Size(90, 25);
-            this.button10.TabIndex = 4;
-            this.button10.Text = "Load";
-            this.button10.Click += new System.EventHandler(this.button10_Click);
+            this.btnOutlookLoad.Location = new System.Drawing.Point(388, 60);
+            this.btnOutlookLoad.Name = "btnOutlookLoad";
+            this.btnOutlookLoad.Size = new System.Drawing.Size(90, 25);
+            this.btnOutlookLoad.TabIndex = 4;
+            this.btnOutlookLoad.Text = "Load";
+            this.btnOutlookLoad.Click += new System.EventHandler(this.btnOutlookLoad_Click);
             // 
             // tpDebugger
             // 
@@ -3204,7 +3204,7 @@ namespace SolmeLix
             this.btnStartStop.Size = new System.Drawing.Size(90, 25);
             this.btnStartStop.TabIndex = 1;
             this.btnStartStop.Text = "Start";
-            this.btnStartStop.Click += new System.EventHandler(this.button4_Click);
+            this.btnStartStop.Click += new System.EventHandler(this.btnStartStop_Click);
             // 
             // btnResetLog
             // 

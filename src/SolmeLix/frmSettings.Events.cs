@@ -186,7 +186,7 @@ namespace SolmeLix
 
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void btnStartStop_Click(object sender, EventArgs e)
         {
             if (!mainfrm.isDeugging)
             {
@@ -203,7 +203,7 @@ namespace SolmeLix
         }
 
        
-        private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void llHelpHubSpot_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("https://www.syvivik.example/support-forum/how-to-guides/3-how-to-enable-hubspot-integration");
         }
@@ -240,7 +240,7 @@ namespace SolmeLix
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnPhoneWebPage_Click(object sender, EventArgs e)
         {
             Process.Start("http://" + txtYealinkIPAddress.Text);
         }
@@ -270,7 +270,7 @@ namespace SolmeLix
             }
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void btnDebugger_Click(object sender, EventArgs e)
         {
             tabAddons.SelectedIndex = 8;
         }
@@ -295,7 +295,7 @@ namespace SolmeLix
             }
         }
 
-        private void linkLabel5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void llHelpClick2Dial_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("https://www.syvivik.example/support-forum/how-to-guides/11-how-to-click-2-dial");
         }
@@ -512,7 +512,7 @@ namespace SolmeLix
             }
         }
 
-        private void tabLDAP_SelectedIndexChanged(object sender, EventArgs e)
+        private void tcLDAP_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (tcLDAP.SelectedTab == tpAddLDAP)
             {
@@ -543,7 +543,7 @@ namespace SolmeLix
             foreach (Microsoft.Office.Interop.Outlook.MAPIFolder folder in outlookNamespace.Folders)
             {
                 storedid = folder.StoreID;
-                comboBox1.Items.Add(folder.Name + " " + folder.StoreID);
+                comboOutlookFolders.Items.Add(folder.Name + " " + folder.StoreID);
             }
 
             var contactsFolder = outlookNamespace.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderContacts);
@@ -551,7 +551,7 @@ namespace SolmeLix
 
         }
 
-        private void button10_Click(object sender, EventArgs e)
+        private void btnOutlookLoad_Click(object sender, EventArgs e)
         {
             Microsoft.Office.Interop.Outlook.Application outlookApplication = new Microsoft.Office.Interop.Outlook.Application();
             Microsoft.Office.Interop.Outlook.NameSpace outlookNamespace = outlookApplication.GetNamespace("MAPI");
@@ -661,7 +661,7 @@ namespace SolmeLix
             }
         }
 
-        private void button8_Click_1(object sender, EventArgs e)
+        private void btnEdit_Click(object sender, EventArgs e)
         {
             frmAddExt frmAdd = new frmAddExt();
             if (lvStatus.SelectedItems.Count > 0)

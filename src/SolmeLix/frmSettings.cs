@@ -333,7 +333,7 @@ namespace SolmeLix
         internal TextBox txtLDAPuser;
         internal CheckBox cbLDAPint;
         private Label label35;
-        private LinkLabel linkLabel3;
+        private LinkLabel llHelpHubSpot;
         private Label label37;
         internal CheckBox cbHSLogOut;
         internal CheckBox cbHSLogInc;
@@ -342,7 +342,7 @@ namespace SolmeLix
         private Label label40;
         private LinkLabel llinstallgoogle;
         private Label label39;
-        private LinkLabel linkLabel5;
+        private LinkLabel llHelpClick2Dial;
         internal CheckBox checkBox8;
         private Label label38;
         private TabPage tpDebugger;
@@ -386,7 +386,7 @@ namespace SolmeLix
         internal CheckBox cbYealinkAutoAnswer;
         internal CheckBox cbYealinkAnswerButton;
         private Button btnTestYealink;
-        private Button button1;
+        private Button btnPhoneWebPage;
         internal CheckBox cbYealinkIntegration;
         internal Button button3;
         private GroupBox groupBox1;
@@ -512,8 +512,8 @@ namespace SolmeLix
         internal CheckBox checkBox7;
         private Label label47;
         private Button btnOutlookGet;
-        private ComboBox comboBox1;
-        private Button button10;
+        private ComboBox comboOutlookFolders;
+        private Button btnOutlookLoad;
         internal TabPage tpLDAPCon2;
         internal TabPage tpLDAPCon3;
         internal TabPage tpLDAPCon4;
@@ -564,7 +564,7 @@ namespace SolmeLix
         private Label label105;
         internal TextBox txtYealinkDelay;
         internal CheckBox cbApplySettingsAll;
-        private Button button8;
+        private Button btnEdit;
         private Label label106;
         #endregion
 
@@ -572,7 +572,7 @@ namespace SolmeLix
         {
 			InitializeComponent();
 
-			tabControlSettings.DrawItem += new DrawItemEventHandler(this.tabControl1_DrawItem);
+			tabControlSettings.DrawItem += new DrawItemEventHandler(this.tabControlSettings_DrawItem);
 		
         }
 
@@ -623,7 +623,7 @@ namespace SolmeLix
             lblUsersIPAddress.Text = ExtraFunctions.GetLocalIPAddress().ToString();
         }
 
-        private void tabControl1_DrawItem(Object sender, DrawItemEventArgs e)
+        private void tabControlSettings_DrawItem(Object sender, DrawItemEventArgs e)
         {
             //Place Icons and Text in the tabs
             Graphics g = e.Graphics;
