@@ -582,7 +582,7 @@ namespace SolmeLix
 
         }
 
-        internal delegate void StringArgReturningVoidDelegate3(string item);
+        internal delegate void StringDelegate(string item);
 
       
 
@@ -597,7 +597,7 @@ namespace SolmeLix
         {
             if (txtDebugger.InvokeRequired)
             {
-                StringArgReturningVoidDelegate3 d = new StringArgReturningVoidDelegate3(DebuggerUpdate);
+                StringDelegate d = new StringDelegate(DebuggerUpdate);
                 txtDebugger.Invoke(d, new object[] { item });
                 return;
             }
