@@ -22,7 +22,7 @@ namespace SolmeLix
 	{
 
 
-        #region "Publics / CaptureEngine"
+        #region "Publics"
         // private instance variables for this class
         //
         internal string _CompanyID;
@@ -362,8 +362,6 @@ namespace SolmeLix
         private Button btnHome;
         private Button btnSaveAddons;
 
-        #region Nat
-
         private LinkLabel linkLabel2;
         private Label label44;
         private Label label42;
@@ -374,7 +372,6 @@ namespace SolmeLix
         private LinkLabel linkLabel4;
         private Label label45;
         private Button btnSave;
-        #endregion
 
         private Label label46;
         private Label label50;
@@ -399,13 +396,11 @@ namespace SolmeLix
         internal TextBox txtLDAPip;
         private Label label51;
         private TabPage tabPage5;
-        #region 7002
         private NumericUpDown numericUpDown2;
         internal CheckBox checkBox3;
         private Label label53;
         private LinkLabel linkLabel6;
         private Label label54;
-        #endregion
         private Button btnDebugger;
         private TabPage tpStarCodes;
         internal TextBox textBox1;
