@@ -195,7 +195,7 @@ namespace SolmeLix
         //Begin Functions for HubSpot
         private void LoadContactsHubSpot()
         {
-            HubSpotApi test = new HubSpotApi(userSettings.HubSpotAPI);
+            HubSpotApi api = new HubSpotApi(userSettings.HubSpotAPI);
             long ContactsContinuationOffset = 0;
             long CompaniesContinuationOffset = 0;
             bool ContactsContinue = true;
@@ -210,7 +210,7 @@ namespace SolmeLix
                 {
                     try
                     {
-                        ContactListHubSpotModel<ContactHubSpotModel> page = test.Contact.List<ContactHubSpotModel>(new ListRequestOptions { Offset = ContactsContinuationOffset, Limit = 100, PropertiesToInclude = new List<string> { "firstname", "lastname", "email", "phone", "mobilephone" } });
+                        ContactListHubSpotModel<ContactHubSpotModel> page = api.Contact.List<ContactHubSpotModel>(new ListRequestOptions { Offset = ContactsContinuationOffset, Limit = 100, PropertiesToInclude = new List<string> { "firstname", "lastname", "email", "phone", "mobilephone" } });
 
                         ContactsContinue = page.MoreResultsAvailable;
                         foreach (ContactHubSpotModel contact in page.Contacts)
@@ -254,7 +254,7 @@ namespace SolmeLix
                 while (CompaniesContinue && LoadingHubSpotComp)
                 {
 
-                    CompanyListHubSpotModel<CompanyHubSpotModel> companypage = test.Company.List<CompanyHubSpotModel>(new ListRequestOptions { Offset = CompaniesContinuationOffset, Limit = 100, PropertiesToInclude = new List<string> { "name", "domain", "phone", "mobilephone" } });
+                    CompanyListHubSpotModel<CompanyHubSpotModel> companypage = api.Company.List<CompanyHubSpotModel>(new ListRequestOptions { Offset = CompaniesContinuationOffset, Limit = 100, PropertiesToInclude = new List<string> { "name", "domain", "phone", "mobilephone" } });
                     CompaniesContinue = companypage.MoreResultsAvailable;
 
                     try
@@ -302,14 +302,14 @@ namespace SolmeLix
                     {
                         var outlook = new Outlook.Application();
                         var ns = outlook.GetNamespace("MAPI");
-                        Outlook.MAPIFolder Inbox = ns.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderContacts);
-                        Outlook.Items fi = Inbox.Items;
+                        Outlook.MAPIFolder contactsFolder = ns.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderContacts);
+                        Outlook.Items fi = contactsFolder.Items;
                         foreach (object item in fi)
                         {
                             if (item is Outlook.ContactItem)
                             {
-                                Outlook.ContactItem mail;
-                                mail = (Outlook.ContactItem)item;
+                                Outlook.ContactItem contact;
+                                contact = (Outlook.ContactItem)item;
 
                                 string number = "";
                                 string businessPhone = "";
@@ -320,7 +320,7 @@ namespace SolmeLix
 
                                 try
                                 {
-                                    emailAddress = mail.Email1Address;
+                                    emailAddress = contact.Email1Address;
                                 }
                                 catch
                                 { }
@@ -328,27 +328,27 @@ namespace SolmeLix
 
                                 try
                                 {
-                                    businessPhone = ExtraFunctions.NumberNormal(mail.BusinessTelephoneNumber, userSettings);
+                                    businessPhone = ExtraFunctions.NumberNormal(contact.BusinessTelephoneNumber, userSettings);
                                 }
                                 catch
                                 { }
 
                                 try
                                 {
-                                    homePhone = ExtraFunctions.NumberNormal(mail.HomeTelephoneNumber, userSettings);
+                                    homePhone = ExtraFunctions.NumberNormal(contact.HomeTelephoneNumber, userSettings);
                                 }
                                 catch
                                 { }
 
                                 try
                                 {
-                                    mobilePhone = ExtraFunctions.NumberNormal(mail.MobileTelephoneNumber, userSettings);
+                                    mobilePhone = ExtraFunctions.NumberNormal(contact.MobileTelephoneNumber, userSettings);
                                 }
                                 catch
                                 { }
                                 try
                                 {
-                                    fileAs = mail.FileAs;
+                                    fileAs = contact.FileAs;
                                 }
                                 catch { }
 
