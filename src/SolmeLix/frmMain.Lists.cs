@@ -81,7 +81,6 @@ namespace SolmeLix
             }
 
             IniFile Preferrences = new IniFile(file);
-            int counter = 0;
 
             string encuser = StringCipher.Encrypt(PBXUser, "<CIPHER_PASSPHRASE>");
             string encpass = StringCipher.Encrypt(PBXPass, "<CIPHER_PASSPHRASE>");
@@ -289,8 +288,6 @@ namespace SolmeLix
 
         private void LoadOutlookContacts()
         {
-            bool bypass = false;
-
             if (CheckOutlookRunning())
             {
                 aTimer.Stop();
@@ -384,7 +381,6 @@ namespace SolmeLix
                     }
                     catch (COMException)
                     {
-                        bypass = true;
                         ReloadContactsOutlookButton(true);
 
                         if (aTimer.Enabled)

@@ -41,7 +41,6 @@ namespace SolmeLix
         {
             try
             {
-                frmMain frm = this;
                 SetSettings.mainfrm = this;
                 SetSettings.managerinstance = manager;
 
