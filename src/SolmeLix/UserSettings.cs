@@ -931,7 +931,7 @@ namespace SolmeLix
             }
         }
 
-        public int LvformMainHeight
+        public int FormMainHeight
         {
             get
             {
