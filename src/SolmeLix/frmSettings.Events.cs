@@ -230,8 +230,7 @@ namespace SolmeLix
 
         private void btnTestYealink_Click(object sender, EventArgs e)
         {
-            YealinkControl y = new YealinkControl();
-            if (y.YealinkTest(txtYealinkIPAddress.Text, txtPhoneUser.Text, txtPhonePass.Text) == true)
+            if (new YealinkControl().YealinkTest(txtYealinkIPAddress.Text, txtPhoneUser.Text, txtPhonePass.Text) == true)
             {
             }
             else
@@ -420,12 +419,12 @@ namespace SolmeLix
                                 foreach (int iLine in Config.Lines(i).Keys)
                                 {
                                     // Iterate through the lines of the category, if it contains our full name record then turn the Items list into an array 
-                                    if (Config.Lines(i)[iLine].ToString().Contains("fullname"))
+                                    if (Config.Lines(i)[iLine].Contains("fullname"))
                                     {
                                         FullNames = Config.Lines(i)[iLine].Split('=');
                                     }
                                     // another check against CID record, when you add a new user in Asterisk it needs to be recorded as a phone number so this should be null if its from a SIP trunk for example.
-                                    if (Config.Lines(i)[iLine].ToString().Contains("cid_number"))
+                                    if (Config.Lines(i)[iLine].Contains("cid_number"))
                                     {
                                         CidNumbers = Config.Lines(i)[iLine].Split('=');
                                         ListViewItem lv = new ListViewItem(new string[] { CidNumbers[1], FullNames[1], "Available" });

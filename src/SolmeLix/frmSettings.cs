@@ -615,7 +615,7 @@ namespace SolmeLix
             this.Location = new System.Drawing.Point(Cursor.Position.X, Cursor.Position.Y);
             EnsureVisible(this);
             tabAddons.ItemSize = new Size(1, 1);
-            lblUsersIPAddress.Text = ExtraFunctions.GetLocalIPAddress().ToString();
+            lblUsersIPAddress.Text = ExtraFunctions.GetLocalIPAddress();
         }
 
         private void tabControlSettings_DrawItem(Object sender, DrawItemEventArgs e)
