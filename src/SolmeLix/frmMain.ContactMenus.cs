@@ -588,7 +588,7 @@ namespace SolmeLix
             }
         }
 
-        private void btnSearchExt_Click(object sender, EventArgs e)
+        private void btnCloseSearchExt_Click(object sender, EventArgs e)
         {
             txtSearchExt.Text = "Search...";
             btnCloseSearchExt.Visible = false;

@@ -1126,7 +1126,7 @@ namespace SolmeLix
             this.btnCloseSearchExt.TabIndex = 0;
             this.btnCloseSearchExt.UseVisualStyleBackColor = false;
             this.btnCloseSearchExt.Visible = false;
-            this.btnCloseSearchExt.Click += new System.EventHandler(this.btnSearchExt_Click);
+            this.btnCloseSearchExt.Click += new System.EventHandler(this.btnCloseSearchExt_Click);
             // 
             // txtSearchExt
             // 
@@ -2059,7 +2059,7 @@ namespace SolmeLix
             this.btnLocalCloseOutlook.TabIndex = 1;
             this.btnLocalCloseOutlook.UseVisualStyleBackColor = false;
             this.btnLocalCloseOutlook.Visible = false;
-            this.btnLocalCloseOutlook.Click += new System.EventHandler(this.button16_Click_1);
+            this.btnLocalCloseOutlook.Click += new System.EventHandler(this.btnLocalCloseOutlook_Click);
             // 
             // btnSearchCloseOutlook
             // 
@@ -2207,7 +2207,7 @@ namespace SolmeLix
             this.txtSearchHubCont.Size = new System.Drawing.Size(174, 20);
             this.txtSearchHubCont.TabIndex = 1;
             this.txtSearchHubCont.Text = "Search...";
-            this.txtSearchHubCont.TextChanged += new System.EventHandler(this.tx_TextChanged);
+            this.txtSearchHubCont.TextChanged += new System.EventHandler(this.txtSearchHubCont_TextChanged);
             this.txtSearchHubCont.Enter += new System.EventHandler(this.txtSearchHubCont_Enter);
             this.txtSearchHubCont.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearchHubCont_KeyDown);
             this.txtSearchHubCont.Leave += new System.EventHandler(this.txtSearchHubCont_Leave);

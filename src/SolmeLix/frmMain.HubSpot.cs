@@ -339,7 +339,7 @@ namespace SolmeLix
 
             }
         }
-        private void tx_TextChanged(object sender, EventArgs e)
+        private void txtSearchHubCont_TextChanged(object sender, EventArgs e)
         {
             if (txtSearchHubCont.Text != null && txtSearchHubCont.Text != "" && txtSearchHubCont.Text != "Search..." && txtSearchHubCont.Text.Length >= 3)
             {
@@ -499,7 +499,7 @@ namespace SolmeLix
             }
         }
 
-        private void button16_Click_1(object sender, EventArgs e)
+        private void btnLocalCloseOutlook_Click(object sender, EventArgs e)
         {
             if (userSettings.ContactsOutlook)
             {
