@@ -206,7 +206,7 @@ namespace SolmeLix
             this.tsOpenInHubSpot = new System.Windows.Forms.ToolStripMenuItem();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.btnCloseSearchHubComp = new System.Windows.Forms.Button();
-            this.button15 = new System.Windows.Forms.Button();
+            this.btnAddHubComp = new System.Windows.Forms.Button();
             this.txtSearchHubComp = new System.Windows.Forms.TextBox();
             this.olvHubSpotCompFull = new BrightIdeasSoftware.FastObjectListView();
             this.olvColumn4 = new BrightIdeasSoftware.OLVColumn();
@@ -305,7 +305,7 @@ namespace SolmeLix
             this.btnAdvRefresh = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnAdvSettings = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
+            this.btnMonitor = new System.Windows.Forms.Button();
             this.btnAdvance = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
             this.button10 = new System.Windows.Forms.Button();
@@ -2457,7 +2457,7 @@ namespace SolmeLix
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnCloseSearchHubComp);
-            this.tabPage4.Controls.Add(this.button15);
+            this.tabPage4.Controls.Add(this.btnAddHubComp);
             this.tabPage4.Controls.Add(this.txtSearchHubComp);
             this.tabPage4.Controls.Add(this.olvHubSpotCompFull);
             this.tabPage4.Controls.Add(this.olvHubSpotCompanies);
@@ -2488,20 +2488,20 @@ namespace SolmeLix
             this.btnCloseSearchHubComp.Visible = false;
             this.btnCloseSearchHubComp.Click += new System.EventHandler(this.btnCloseSearchHubComp_Click);
             // 
-            // button15
+            // btnAddHubComp
             // 
-            this.button15.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button15.BackColor = System.Drawing.Color.Transparent;
-            this.button15.BackgroundImage = global::SolmeLix.Properties.Resources.Add_New;
-            this.button15.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.button15.FlatAppearance.BorderSize = 0;
-            this.button15.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button15.Location = new System.Drawing.Point(155, 2);
-            this.button15.Name = "button15";
-            this.button15.Size = new System.Drawing.Size(22, 22);
-            this.button15.TabIndex = 1;
-            this.button15.UseVisualStyleBackColor = false;
-            this.button15.Click += new System.EventHandler(this.button15_Click);
+            this.btnAddHubComp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddHubComp.BackColor = System.Drawing.Color.Transparent;
+            this.btnAddHubComp.BackgroundImage = global::SolmeLix.Properties.Resources.Add_New;
+            this.btnAddHubComp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.btnAddHubComp.FlatAppearance.BorderSize = 0;
+            this.btnAddHubComp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnAddHubComp.Location = new System.Drawing.Point(155, 2);
+            this.btnAddHubComp.Name = "btnAddHubComp";
+            this.btnAddHubComp.Size = new System.Drawing.Size(22, 22);
+            this.btnAddHubComp.TabIndex = 1;
+            this.btnAddHubComp.UseVisualStyleBackColor = false;
+            this.btnAddHubComp.Click += new System.EventHandler(this.btnAddHubComp_Click);
             // 
             // txtSearchHubComp
             // 
@@ -3280,7 +3280,7 @@ namespace SolmeLix
             this.tabPage7.Controls.Add(this.btnAdvRefresh);
             this.tabPage7.Controls.Add(this.btnEdit);
             this.tabPage7.Controls.Add(this.btnAdvSettings);
-            this.tabPage7.Controls.Add(this.button5);
+            this.tabPage7.Controls.Add(this.btnMonitor);
             this.tabPage7.Controls.Add(this.btnAdvance);
             this.tabPage7.Controls.Add(this.button4);
             this.tabPage7.Controls.Add(this.button10);
@@ -3403,15 +3403,15 @@ namespace SolmeLix
             this.btnAdvSettings.UseVisualStyleBackColor = true;
             this.btnAdvSettings.Click += new System.EventHandler(this.btnAdvSettings_Click);
             // 
-            // button5
+            // btnMonitor
             // 
-            this.button5.Location = new System.Drawing.Point(8, 178);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(180, 28);
-            this.button5.TabIndex = 9;
-            this.button5.Text = "Monitor";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click_2Async);
+            this.btnMonitor.Location = new System.Drawing.Point(8, 178);
+            this.btnMonitor.Name = "btnMonitor";
+            this.btnMonitor.Size = new System.Drawing.Size(180, 28);
+            this.btnMonitor.TabIndex = 9;
+            this.btnMonitor.Text = "Monitor";
+            this.btnMonitor.UseVisualStyleBackColor = true;
+            this.btnMonitor.Click += new System.EventHandler(this.btnMonitor_Click);
             // 
             // btnAdvance
             // 

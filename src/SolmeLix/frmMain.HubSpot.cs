@@ -431,7 +431,7 @@ namespace SolmeLix
             catch { }
         }
 
-        private void button5_Click_2Async(object sender, EventArgs e)
+        private void btnMonitor_Click(object sender, EventArgs e)
         {
             frmMonitor frm = new frmMonitor();
             frm.Show();
@@ -522,7 +522,7 @@ namespace SolmeLix
             }
         }
 
-        private void button15_Click(object sender, EventArgs e)
+        private void btnAddHubComp_Click(object sender, EventArgs e)
         {
             HubSpot.NET.Core.HubSpotApi api = new HubSpot.NET.Core.HubSpotApi(userSettings.HubSpotAPI);
 

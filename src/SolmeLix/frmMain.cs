@@ -468,7 +468,7 @@ namespace SolmeLix
         private TabPage tpHistoryIn;
         private ToolStripMenuItem addToFavoritesToolStripMenuItem;
         private ToolStripMenuItem tsAddtoFav;
-        private Button button5;
+        private Button btnMonitor;
         private TabControl tcLDAP;
         private TabPage tpLDAP1;
         private TabPage tpLDAP2;
@@ -536,7 +536,7 @@ namespace SolmeLix
         private TextBox txtSearchLDAP3;
         private Button btnCancelLDAP4;
         private TextBox txtSearchLDAP4;
-        private Button button15;
+        private Button btnAddHubComp;
         private Label label9;
         private Button btnHistoryMissedCancel;
         private TextBox txtSearchHistoryMissed;

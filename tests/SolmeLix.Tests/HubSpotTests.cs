@@ -93,7 +93,7 @@ namespace SolmeLix.Tests
                 Ui.Run(() => Assert.Contains("Olive Owner|7", Ui.Get<ComboBox>(settings, "comboOwners").Items.Cast<string>()));
 
                 // A company added with a website and no e-mail keeps its website, and the companies list loads again with it
-                Dialog(() => Ui.Call(app.Main, "button15_Click", null, EventArgs.Empty), "frmAddHubContact", "btnSave", "txtName", "Cog", "txtLast", "cog.nz");
+                Dialog(() => Ui.Call(app.Main, "btnAddHubComp_Click", null, EventArgs.Empty), "frmAddHubContact", "btnSave", "txtName", "Cog", "txtLast", "cog.nz");
                 Ui.Until(() => Names(app, "olvHubSpotCompanies").SequenceEqual(new[] { "Acme", "Bolt", "Cog" }), "the companies with Cog");
                 Assert.Equal("cog.nz", (string)Saved(app, "companies").Single(c => (string)c["name"] == "Cog")["website"]);
 
