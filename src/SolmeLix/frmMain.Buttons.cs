@@ -45,7 +45,7 @@ namespace SolmeLix
             }
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void callToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var name = "";
             var number = "";

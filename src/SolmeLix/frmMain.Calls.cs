@@ -807,7 +807,7 @@ namespace SolmeLix
             catch { }
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void removeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

@@ -257,10 +257,10 @@ namespace SolmeLix
             this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader14 = new System.Windows.Forms.ColumnHeader();
             this.contextHistory = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.callToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToFavoritesToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMIHubSpot = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.removeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listView2 = new System.Windows.Forms.ListView();
             this.columnHeader49 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader50 = new System.Windows.Forms.ColumnHeader();
@@ -2977,20 +2977,20 @@ namespace SolmeLix
             // contextHistory
             // 
             this.contextHistory.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.callToolStripMenuItem,
             this.addToFavoritesToolStripMenuItem1,
             this.toolStripMIHubSpot,
-            this.toolStripMenuItem3});
+            this.removeToolStripMenuItem});
             this.contextHistory.Name = "contextHistory";
             this.contextHistory.Size = new System.Drawing.Size(166, 92);
             this.contextHistory.Opening += new System.ComponentModel.CancelEventHandler(this.contextHistory_Opening);
             // 
-            // toolStripMenuItem1
+            // callToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(165, 22);
-            this.toolStripMenuItem1.Text = "Call";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.callToolStripMenuItem.Name = "callToolStripMenuItem";
+            this.callToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.callToolStripMenuItem.Text = "Call";
+            this.callToolStripMenuItem.Click += new System.EventHandler(this.callToolStripMenuItem_Click);
             // 
             // addToFavoritesToolStripMenuItem1
             // 
@@ -3005,12 +3005,12 @@ namespace SolmeLix
             this.toolStripMIHubSpot.Size = new System.Drawing.Size(165, 22);
             this.toolStripMIHubSpot.Text = "Add to HubSpot";
             // 
-            // toolStripMenuItem3
+            // removeToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(165, 22);
-            this.toolStripMenuItem3.Text = "Remove";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.removeToolStripMenuItem.Name = "removeToolStripMenuItem";
+            this.removeToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.removeToolStripMenuItem.Text = "Remove";
+            this.removeToolStripMenuItem.Click += new System.EventHandler(this.removeToolStripMenuItem_Click);
             // 
             // listView2
             // 

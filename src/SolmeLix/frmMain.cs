@@ -230,7 +230,7 @@ namespace SolmeLix
 
         private System.ComponentModel.IContainer components = null;
         private ImageList ilContacts;
-        private ToolStripMenuItem toolStripMenuItem3;
+        private ToolStripMenuItem removeToolStripMenuItem;
         private ImageList ilHistory;
         public TabPage tabPage5;
         private Button btnEdit;
@@ -254,7 +254,7 @@ namespace SolmeLix
         private Button btnHide;
         public TabPage tabPage7;
         private Button btnAdvRefresh;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem callToolStripMenuItem;
         private ColumnHeader columnHeader5;
         private Button button12;
         public TabPage tpMystatus;

@@ -201,7 +201,7 @@ namespace SolmeLix.Tests
                     app.Control<TabControl>("tcHistory").SelectedTab = app.Control<TabPage>("tpHistoryAll");
                     var all = app.Control<ListView>("lvHistory");
                     all.Items[0].Selected = true;
-                    app.Control<ToolStripMenuItem>("toolStripMenuItem3").PerformClick();
+                    app.Control<ToolStripMenuItem>("removeToolStripMenuItem").PerformClick();
                 });
                 Assert.Equal(new[] { "(Dana)5551234|1", "(<unknown>)5559999|2" }, Rows(app, "lvHistory"));
             }
