@@ -81,16 +81,16 @@ namespace SolmeLix
                 {
                     if (Call1.InUse || Call2.InUse)
                     {
-                        if (contextMenuStrip1.Items.Contains(transferCallToolStripMenuItem)) { }
+                        if (contextStatus.Items.Contains(transferCallToolStripMenuItem)) { }
                         else
                         {
-                            contextMenuStrip1.Items.Add(transferCallToolStripMenuItem);
+                            contextStatus.Items.Add(transferCallToolStripMenuItem);
                         }
 
 
                     }
-                    else { contextMenuStrip1.Items.Remove(transferCallToolStripMenuItem); }
-                    contextMenuStrip1.Show(Cursor.Position);
+                    else { contextStatus.Items.Remove(transferCallToolStripMenuItem); }
+                    contextStatus.Show(Cursor.Position);
                 }
             }
         }

@@ -318,7 +318,7 @@ namespace SolmeLix
             this.ilSettings = new System.Windows.Forms.ImageList(this.components);
             this.ilSettingsButtons = new System.Windows.Forms.ImageList(this.components);
             this.ilUpdate = new System.Windows.Forms.ImageList(this.components);
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextStatus = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripDial = new System.Windows.Forms.ToolStripMenuItem();
             this.transferCallToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsAddtoFav = new System.Windows.Forms.ToolStripMenuItem();
@@ -391,7 +391,7 @@ namespace SolmeLix
             this.tabPage7.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbUpdateGood)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbUpdateAv)).BeginInit();
-            this.contextMenuStrip1.SuspendLayout();
+            this.contextStatus.SuspendLayout();
             this.contextContacts.SuspendLayout();
             this.contextMenuTrayIcon.SuspendLayout();
             this.SuspendLayout();
@@ -3511,16 +3511,16 @@ namespace SolmeLix
             this.ilUpdate.ImageSize = new System.Drawing.Size(16, 16);
             this.ilUpdate.TransparentColor = System.Drawing.Color.Transparent;
             // 
-            // contextMenuStrip1
+            // contextStatus
             // 
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.contextStatus.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripDial,
             this.transferCallToolStripMenuItem,
             this.tsAddtoFav,
             this.tsCallController,
             this.toolStripMenuRemove});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(161, 114);
+            this.contextStatus.Name = "contextStatus";
+            this.contextStatus.Size = new System.Drawing.Size(161, 114);
             // 
             // toolStripDial
             // 
@@ -3817,7 +3817,7 @@ namespace SolmeLix
             this.tabPage7.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbUpdateGood)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbUpdateAv)).EndInit();
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.contextStatus.ResumeLayout(false);
             this.contextContacts.ResumeLayout(false);
             this.contextMenuTrayIcon.ResumeLayout(false);
             this.ResumeLayout(false);

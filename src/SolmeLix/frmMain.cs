@@ -320,7 +320,7 @@ namespace SolmeLix
         private Label lblSyvivikVoIP;
         private Button btnExtStat;
         private TextBox txtPort;
-        private ContextMenuStrip contextMenuStrip1;
+        private ContextMenuStrip contextStatus;
         private Button btnCallAdd;
         private Button btnCallTrans;
         private Label lblMove;
