@@ -404,7 +404,7 @@ namespace SolmeLix
             frmMain_Resize(this, new EventArgs());
         }
 
-        private void lblMove_Click(object sender, EventArgs e)
+        private void lblWebsite_Click(object sender, EventArgs e)
         {
             try { System.Diagnostics.Process.Start("https://www.voipvendor.example"); } catch { }
         }

@@ -8,7 +8,7 @@ namespace SolmeLix
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.btnClose = new System.Windows.Forms.Button();
             this.btnHide = new System.Windows.Forms.Button();
-            this.lblMove = new System.Windows.Forms.Label();
+            this.lblWebsite = new System.Windows.Forms.Label();
             this.lblSyvivikVoIP = new System.Windows.Forms.Label();
             this.pbLogo = new System.Windows.Forms.PictureBox();
             this.tabBottom2 = new System.Windows.Forms.TabControl();
@@ -427,19 +427,19 @@ namespace SolmeLix
             this.btnHide.UseVisualStyleBackColor = false;
             this.btnHide.Click += new System.EventHandler(this.btnHide_Click);
             // 
-            // lblMove
+            // lblWebsite
             // 
-            this.lblMove.AutoSize = true;
-            this.lblMove.BackColor = System.Drawing.Color.Transparent;
-            this.lblMove.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblMove.Font = new System.Drawing.Font("Segoe UI", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMove.ForeColor = System.Drawing.Color.White;
-            this.lblMove.Location = new System.Drawing.Point(29, 16);
-            this.lblMove.Name = "lblMove";
-            this.lblMove.Size = new System.Drawing.Size(62, 12);
-            this.lblMove.TabIndex = 4;
-            this.lblMove.Text = "Visit website";
-            this.lblMove.Click += new System.EventHandler(this.lblMove_Click);
+            this.lblWebsite.AutoSize = true;
+            this.lblWebsite.BackColor = System.Drawing.Color.Transparent;
+            this.lblWebsite.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblWebsite.Font = new System.Drawing.Font("Segoe UI", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWebsite.ForeColor = System.Drawing.Color.White;
+            this.lblWebsite.Location = new System.Drawing.Point(29, 16);
+            this.lblWebsite.Name = "lblWebsite";
+            this.lblWebsite.Size = new System.Drawing.Size(62, 12);
+            this.lblWebsite.TabIndex = 4;
+            this.lblWebsite.Text = "Visit website";
+            this.lblWebsite.Click += new System.EventHandler(this.lblWebsite_Click);
             // 
             // lblSyvivikVoIP
             // 
@@ -3730,7 +3730,7 @@ namespace SolmeLix
             this.ClientSize = new System.Drawing.Size(208, 600);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnHide);
-            this.Controls.Add(this.lblMove);
+            this.Controls.Add(this.lblWebsite);
             this.Controls.Add(this.lblSyvivikVoIP);
             this.Controls.Add(this.pbLogo);
             this.Controls.Add(this.tabBottom2);

@@ -323,7 +323,7 @@ namespace SolmeLix
         private ContextMenuStrip contextStatus;
         private Button btnCallAdd;
         private Button btnCallTrans;
-        private Label lblMove;
+        private Label lblWebsite;
         public ListView lvStatus;
         private Button btnAdvance;
         private Button btnContactSource;
