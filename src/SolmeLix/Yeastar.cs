@@ -161,13 +161,13 @@ namespace SolmeLix
             }
         }
 
-        private delegate void StringArgReturningVoidDelegate7(ListViewItem lvstatusItem, int status, frmMain main);
+        private delegate void ListViewItemStatusDelegate(ListViewItem lvstatusItem, int status, frmMain main);
 
         private void UpdateSatus(ListViewItem lvstatusItem, int status, frmMain main)
         {
             if (main.lvStatus.InvokeRequired)
             {
-                StringArgReturningVoidDelegate7 d = new StringArgReturningVoidDelegate7(UpdateSatus);
+                ListViewItemStatusDelegate d = new ListViewItemStatusDelegate(UpdateSatus);
                 main.lvStatus.Invoke(d, new object[] { lvstatusItem, status, main });
             }
             else
