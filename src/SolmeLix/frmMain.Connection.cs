@@ -644,18 +644,18 @@ namespace SolmeLix
                         var CallerIDnum = ExtraFunctions.Between(item, "CallerIDNum: ", "CallerIDName: ");
                         var CallerIDname = ExtraFunctions.Between(item2, "CallerIDName: ", "UniqueID: ");
 
-                        var CallerID23Normal = ExtraFunctions.Between(item, "Channel: ", "Destination: ");
+                        var SourceChannel = ExtraFunctions.Between(item, "Channel: ", "Destination: ");
                         var Dialstring = ExtraFunctions.After(item, "Dialstring: ");
                         var DialstringNormal = ExtraFunctions.NumberNormal(Dialstring, userSettings);
                         var DialstringSplit = Dialstring.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
 
                         string DialstringLocal = "";
 
-                        string Dialstring2 = "";
+                        string DialedName = "";
                         if (DialstringSplit.Count() == 2) //To ensure the correct DIaling string is present in the split
                         {
                             DialstringLocal = DialstringSplit[1];
-                            Dialstring2 = DialstringSplit[1];
+                            DialedName = DialstringSplit[1];
                         }
                             
                         CallerIDnum = ExtraFunctions.NumberNormal(CallerIDnum, userSettings);
@@ -668,9 +668,9 @@ namespace SolmeLix
                             {
                                 DialstringLocal = AreaCode + DialstringLocal;
                             }
-                            if(Dialstring2 == "")
+                            if(DialedName == "")
                             {
-                                Dialstring2 = "unkown";
+                                DialedName = "unkown";
                             }
                             if (DialstringLocal == "")
                             {
@@ -678,30 +678,30 @@ namespace SolmeLix
                             }
                             if (userSettings.ContactsLocal)
                             {
-                                Dialstring2 = SearchLocal(DialstringLocal);
+                                DialedName = SearchLocal(DialstringLocal);
                             }
                             if (userSettings.ContactsOutlook && !FoundinLocal)
                             {
-                                Dialstring2 = SearchOutlook(DialstringLocal);
+                                DialedName = SearchOutlook(DialstringLocal);
                                 
                             }
                             if (userSettings.ContactsHubSpot && !FoundinOutlook)
                             {
-                                Dialstring2 = SearchHubSpot(DialstringLocal)[0];
+                                DialedName = SearchHubSpot(DialstringLocal)[0];
                                 
                             }
-                            LastName = Dialstring2;
+                            LastName = DialedName;
 
                             SetImageIndex(UserExtension, "8");
                             SetTabPageBottom(1);
                             ClearLVPage(lvMyStatus);
                             var myExtension = new ListViewItem(new[] { UserExtension + " - " + UserName, "Dialing" });
                             myExtension.ImageIndex = 3;
-                            var myExtension12 = new ListViewItem(new[] { "-> " + Dialstring2, DialstringLocal, "", "" });
-                            myExtension12.ImageIndex = 9;
+                            var otherParty = new ListViewItem(new[] { "-> " + DialedName, DialstringLocal, "", "" });
+                            otherParty.ImageIndex = 9;
                             this.MyStatusUpdate( myExtension);
-                            LastChannel = CallerID23Normal;
-                            this.MyStatusUpdate( myExtension12);
+                            LastChannel = SourceChannel;
+                            this.MyStatusUpdate( otherParty);
                             
 
                         }
@@ -740,8 +740,8 @@ namespace SolmeLix
                                 returnValue = CallerIDname;
                             }
                             LastName = returnValue;
-                            CallerIDCentralController(new CallArgs() { CallerIDname = returnValue, CallerIDnum = CallerIDnum, ContactID = FoundinHubspotID, Channel = CallerID23Normal }, false);
-                            LastChannel = CallerID23Normal;
+                            CallerIDCentralController(new CallArgs() { CallerIDname = returnValue, CallerIDnum = CallerIDnum, ContactID = FoundinHubspotID, Channel = SourceChannel }, false);
+                            LastChannel = SourceChannel;
                             if (!_timerRunning)
                             {
                                 SetImageIndex(UserExtension, "8");
@@ -749,16 +749,16 @@ namespace SolmeLix
                                 ClearLVPage(lvMyStatus);
                                 var myExtension = new ListViewItem(new[] { UserExtension + " - " + UserName, "Being called by" });
                                 myExtension.ImageIndex = 3;
-                                var myExtension12 = new ListViewItem(new[] { "-> " + returnValue, CallerIDnum, "", "" });
-                                myExtension12.ImageIndex = 9;
+                                var otherParty = new ListViewItem(new[] { "-> " + returnValue, CallerIDnum, "", "" });
+                                otherParty.ImageIndex = 9;
                                 this.MyStatusUpdate(myExtension);
                                
-                                this.MyStatusUpdate(myExtension12);
+                                this.MyStatusUpdate(otherParty);
                                
                             }
                             else
                             {
-                                LastChannel2 = CallerID23Normal;
+                                LastChannel2 = SourceChannel;
                             }
 
 
@@ -773,72 +773,72 @@ namespace SolmeLix
                 }
                 else if (item.Contains("Event: Hangup"))
                 {
-                    var CallerID23 = ExtraFunctions.Between(item, "Channel: ", "UniqueID: ");
+                    var HangupChannel = ExtraFunctions.Between(item, "Channel: ", "UniqueID: ");
                     var Cause = ExtraFunctions.Between(item, "Cause: ", "Cause-txt:");
                     var hangupReason = ExtraFunctions.After(item, "DialStatus: ");
-                    if (CallerID23 == LastChannel)
+                    if (HangupChannel == LastChannel)
                     {
                         
                     }
                 }
                 else if (item.Contains("Event: Bridge"))
                 {
-                    var CallerID25 = ExtraFunctions.Between(item, "Channel1: ", "Channel2: ");
-                    var CallerID26 = ExtraFunctions.Between(item, "Channel2: ", "Uniqueid1: ");
-                    var CallerID27 = ExtraFunctions.Between(item, "CallerID1: ", "CallerID2: ");
-                    var CallerID28 = ExtraFunctions.After(item, "CallerID2: ");
+                    var Channel1 = ExtraFunctions.Between(item, "Channel1: ", "Channel2: ");
+                    var Channel2 = ExtraFunctions.Between(item, "Channel2: ", "Uniqueid1: ");
+                    var CallerID1 = ExtraFunctions.Between(item, "CallerID1: ", "CallerID2: ");
+                    var CallerID2 = ExtraFunctions.After(item, "CallerID2: ");
                     try
                     {
-                        if (CallerID27.Length == 7 && CallerID27 != "unknown")
+                        if (CallerID1.Length == 7 && CallerID1 != "unknown")
                         {
-                            CallerID27 = AreaCode + CallerID27;
+                            CallerID1 = AreaCode + CallerID1;
                         }
-                        if (CallerID28.Length == 7 && CallerID28 != "unknown")
+                        if (CallerID2.Length == 7 && CallerID2 != "unknown")
                         {
-                            CallerID28 = AreaCode + CallerID28;
+                            CallerID2 = AreaCode + CallerID2;
                         }
-                        if (CallerID27 == "")
+                        if (CallerID1 == "")
                         {
-                            CallerID27 = "unknown";
+                            CallerID1 = "unknown";
                         }
-                        if (CallerID28 == "")
+                        if (CallerID2 == "")
                         {
-                            CallerID28 = "unknown";
+                            CallerID2 = "unknown";
                         }
 
                     }
                     catch { }
 
-                    if (CallerID27 != CallerID28)
+                    if (CallerID1 != CallerID2)
                     {
 
-                        if (CallerID25 == LastChannel || CallerID27 == UserExtension)
+                        if (Channel1 == LastChannel || CallerID1 == UserExtension)
                         {
                             CallerIDCloseAll();
                             var returnValue = LastName;
-                            if (CallerID27 != UserExtension && CallerID26.Contains(UserExtension))
+                            if (CallerID1 != UserExtension && Channel2.Contains(UserExtension))
                             {
                                 if (userSettings.ContactsLocal)
                                 {
-                                    if (returnValue == CallerID27)
+                                    if (returnValue == CallerID1)
                                     {
-                                        returnValue = SearchLocal(CallerID27);
+                                        returnValue = SearchLocal(CallerID1);
                                     }
                                     
                                     
                                 }
                                 if (userSettings.ContactsOutlook)
                                 {
-                                    if (returnValue == CallerID27)
+                                    if (returnValue == CallerID1)
                                     {
-                                        returnValue = SearchOutlook(CallerID27);
+                                        returnValue = SearchOutlook(CallerID1);
                                     }
                                 }
                                 if (userSettings.ContactsHubSpot && !FoundinOutlook)
                                 {
-                                    returnValue = SearchHubSpot(CallerID27)[0];
+                                    returnValue = SearchHubSpot(CallerID1)[0];
                                 }
-                                if(returnValue == CallerID27)
+                                if(returnValue == CallerID1)
                                 {
                                     returnValue = LastName;
                                 }
@@ -851,19 +851,19 @@ namespace SolmeLix
                                 myExtension.ImageIndex = 1;
                                 myExtension.Checked = true;
                                 this.MyStatusUpdate(myExtension);
-                                ListViewItem myExtension12;
-                                if (CallerID27 == UserExtension)
+                                ListViewItem otherParty;
+                                if (CallerID1 == UserExtension)
                                 {
-                                    myExtension12 = new ListViewItem(new[] { "-> " + returnValue, CallerID28, "00:00:00", "" });
+                                    otherParty = new ListViewItem(new[] { "-> " + returnValue, CallerID2, "00:00:00", "" });
                                 }
                                 else
                                 {
-                                    myExtension12 = new ListViewItem(new[] { "-> " + returnValue, CallerID27, "00:00:00", "" });
+                                    otherParty = new ListViewItem(new[] { "-> " + returnValue, CallerID1, "00:00:00", "" });
                                 }
 
-                                myExtension12.ImageIndex = 9;
-                                myExtension12.Checked = true;
-                                this.MyStatusUpdate( myExtension12);
+                                otherParty.ImageIndex = 9;
+                                otherParty.Checked = true;
+                                this.MyStatusUpdate( otherParty);
                                 _startTime = DateTime.Now;
                                 _totalElapsedTime = TimeSpan.Zero;
                                 _timer.Start();
@@ -881,103 +881,103 @@ namespace SolmeLix
                 else if (item.Contains("Event: Cdr"))
                 {
                     GetExtensionState(userSettings.HideDisconnected);
-                    var CallerID29 = ExtraFunctions.Between(item.Replace("DestinationChannel:", ""), "CallerID: ", "Channel: ");
-                    string CallerID29normal = CallerID29;
-                    int indexFirst = CallerID29normal.IndexOf("\"") + 1;
-                    int indexLast = CallerID29normal.LastIndexOf("\"") - indexFirst;
-                    string CallerID29Fromtion = "";
+                    var CdrCallerID = ExtraFunctions.Between(item.Replace("DestinationChannel:", ""), "CallerID: ", "Channel: ");
+                    string CdrCallerIDNormal = CdrCallerID;
+                    int indexFirst = CdrCallerIDNormal.IndexOf("\"") + 1;
+                    int indexLast = CdrCallerIDNormal.LastIndexOf("\"") - indexFirst;
+                    string CdrCallerIDName = "";
                     if (indexLast == -1 || indexFirst == -1) { }
-                    else { CallerID29Fromtion = CallerID29normal.Substring(indexFirst, indexLast); }
-                    var CallerID30 = ExtraFunctions.Between(item, "Source: ", "Destination: ");
-                    var CallerID31 = ExtraFunctions.Between(item, "Destination: ", "DestinationContext: ");
-                    var CallerID31Normal = "";
-                    if (CallerID31.Contains("("))
+                    else { CdrCallerIDName = CdrCallerIDNormal.Substring(indexFirst, indexLast); }
+                    var Source = ExtraFunctions.Between(item, "Source: ", "Destination: ");
+                    var Destination = ExtraFunctions.Between(item, "Destination: ", "DestinationContext: ");
+                    var DestinationNormal = "";
+                    if (Destination.Contains("("))
                     {
-                        CallerID31Normal = ExtraFunctions.Between(CallerID31, "(", ")");
+                        DestinationNormal = ExtraFunctions.Between(Destination, "(", ")");
                     }
-                    else if (!CallerID31.Contains("("))
+                    else if (!Destination.Contains("("))
                     {
-                        CallerID31Normal = ExtraFunctions.NumberNormal(CallerID31, userSettings);
+                        DestinationNormal = ExtraFunctions.NumberNormal(Destination, userSettings);
                     }
-                    var result1 = ExtraFunctions.Between(item, "Disposition: ", "AMAFlags: ");
-                    var result2 = ExtraFunctions.Between(item, "Duration: ", "BillableSeconds: ");
-                    var result3 = ExtraFunctions.Between(item, "StartTime: ", "AnswerTime: ");
-                    if (CallerID30.Length == 7)
+                    var Disposition = ExtraFunctions.Between(item, "Disposition: ", "AMAFlags: ");
+                    var Duration = ExtraFunctions.Between(item, "Duration: ", "BillableSeconds: ");
+                    var StartTime = ExtraFunctions.Between(item, "StartTime: ", "AnswerTime: ");
+                    if (Source.Length == 7)
                     {
-                        CallerID30 = AreaCode + CallerID30;
+                        Source = AreaCode + Source;
                     }
-                    if (CallerID31Normal.Length == 7)
+                    if (DestinationNormal.Length == 7)
                     {
-                        CallerID31Normal = AreaCode + CallerID31Normal;
+                        DestinationNormal = AreaCode + DestinationNormal;
                     }
-                    TimeSpan t = TimeSpan.FromSeconds(Convert.ToInt32(result2));
+                    TimeSpan t = TimeSpan.FromSeconds(Convert.ToInt32(Duration));
                     string callDuration = t.ToString(@"hh\:mm\:ss");
 
-                    if (CallerID31 != "s")
+                    if (Destination != "s")
                     {
-                        if (CallerID30 == UserExtension || CallerID30 == UserDDI)
+                        if (Source == UserExtension || Source == UserDDI)
                         {
 
-                            var myExtension = new ListViewItem(new[] { result3, CallerID30 + " -> " + CallerID31Normal, callDuration });
-                            if (result1 == "BUSY")
+                            var myExtension = new ListViewItem(new[] { StartTime, Source + " -> " + DestinationNormal, callDuration });
+                            if (Disposition == "BUSY")
                             {
                                 myExtension.ImageIndex = 0;
                                
                             }
-                            else if (result1 == "NO ANSWER")
+                            else if (Disposition == "NO ANSWER")
                             {
                                 myExtension.ImageIndex = 0;
 
                             }
-                            else if (result1 == "ANSWERED")
+                            else if (Disposition == "ANSWERED")
                             {
                                 myExtension.ImageIndex = 0;
 
                             }
                             if (FoundinHubspot && SetSettings.hSLogOutgoing)
                             {
-                                if (CallerID31Normal == FoundinHubspotNumber)
+                                if (DestinationNormal == FoundinHubspotNumber)
                                 {
-                                    HubSpotLogger(FoundinHubspotNumber, FoundinHubspotName, FoundinHubspotID, callDuration, result1, "out", (Convert.ToInt64(result2) * 1000).ToString());
+                                    HubSpotLogger(FoundinHubspotNumber, FoundinHubspotName, FoundinHubspotID, callDuration, Disposition, "out", (Convert.ToInt64(Duration) * 1000).ToString());
                                 }
                             }
                             else if (!FoundinHubspot && SetSettings.hSLogOutgoing && SetSettings.hSUnkown)
                             {
-                                CallUnknownArgs CallUnkownArgs = new CallUnknownArgs() { CallDirection = "out", CallerIDnum = CallerID31Normal, CallerIDname = CallerID31Normal, CallOutcome = result1, CallTimeTotal = callDuration, CallTimeMili = (Convert.ToInt64(result2) * 1000).ToString() };
-                                HSUnkownLogger(CallerID31Normal, CallerID31Normal, CallUnkownArgs);
+                                CallUnknownArgs CallUnkownArgs = new CallUnknownArgs() { CallDirection = "out", CallerIDnum = DestinationNormal, CallerIDname = DestinationNormal, CallOutcome = Disposition, CallTimeTotal = callDuration, CallTimeMili = (Convert.ToInt64(Duration) * 1000).ToString() };
+                                HSUnkownLogger(DestinationNormal, DestinationNormal, CallUnkownArgs);
                             }
                             HistoryUpdate(lvHistory, myExtension);
                             SaveHistoryList();
                         }
-                        else if (CallerID31Normal == UserExtension || CallerID31Normal == UserDDI)
+                        else if (DestinationNormal == UserExtension || DestinationNormal == UserDDI)
                         {
-                            var myExtension = new ListViewItem(new[] { result3, CallerID30 + " -> " + CallerID31Normal, callDuration });
-                            if (result1 == "BUSY")
+                            var myExtension = new ListViewItem(new[] { StartTime, Source + " -> " + DestinationNormal, callDuration });
+                            if (Disposition == "BUSY")
                             {
                                 myExtension.ImageIndex = 2;
                                 
                             }
-                            else if (result1 == "NO ANSWER")
+                            else if (Disposition == "NO ANSWER")
                             {
                                 myExtension.ImageIndex = 2;
 
                             }
-                            else if (result1 == "ANSWERED")
+                            else if (Disposition == "ANSWERED")
                             {
                                 myExtension.ImageIndex = 1;
 
                             }
                             if (FoundinHubspot && SetSettings.hSLogIncomming)
                             {
-                                if (CallerID30 == FoundinHubspotNumber)
+                                if (Source == FoundinHubspotNumber)
                                 {
-                                    HubSpotLogger(FoundinHubspotNumber, FoundinHubspotName, FoundinHubspotID, callDuration, result1, "in", (Convert.ToInt64(result2) * 1000).ToString());
+                                    HubSpotLogger(FoundinHubspotNumber, FoundinHubspotName, FoundinHubspotID, callDuration, Disposition, "in", (Convert.ToInt64(Duration) * 1000).ToString());
                                 }
                             }
                             else if (!FoundinHubspot && SetSettings.hSLogIncomming && SetSettings.hSUnkown)
                             {
-                            CallUnknownArgs ohboy = new CallUnknownArgs() {CallDirection = "in",CallerIDnum=CallerID30,CallerIDname=LastName,CallOutcome = result1,CallTimeTotal = callDuration,CallTimeMili = (Convert.ToInt64(result2) * 1000).ToString() };
-                                HSUnkownLogger(LastName, CallerID30, ohboy);
+                            CallUnknownArgs CallUnkownArgs = new CallUnknownArgs() {CallDirection = "in",CallerIDnum=Source,CallerIDname=LastName,CallOutcome = Disposition,CallTimeTotal = callDuration,CallTimeMili = (Convert.ToInt64(Duration) * 1000).ToString() };
+                                HSUnkownLogger(LastName, Source, CallUnkownArgs);
                             }
                             HistoryUpdate(lvHistory, myExtension);
                             SaveHistoryList();
