@@ -270,10 +270,8 @@ namespace SolmeLix
             TimeWorker.WorkerSupportsCancellation = true;
 
 
-            ListViewItem myExtension3 = new ListViewItem(new[] { " ", " ", " " });
-            lvMyStatus.Items.Add(myExtension3);
-            ListViewItem myExtension4 = new ListViewItem(new[] { " ", " ", " " });
-            lvMyStatus.Items.Add(myExtension4);
+            lvMyStatus.Items.Add(new ListViewItem(new[] { " ", " ", " " }));
+            lvMyStatus.Items.Add(new ListViewItem(new[] { " ", " ", " " }));
             CallControlfrm = new frmCallControl();
             CallControlfrm.Show();
             CallControlfrm.Mainfrm = this;
