@@ -160,8 +160,7 @@ namespace SolmeLix
                 }
                 if (userSettings.ContactsHubSpot && FoundinOutlook == false)
                 {
-                    string[] Hub = SearchHubSpot(number);
-                    CallerIDname = Hub[0];
+                    CallerIDname = SearchHubSpot(number)[0];
 
                 }
                 if (userSettings.ContactsLDAP && (CallerIDname == number || CallerIDname == ""))
@@ -216,7 +215,7 @@ namespace SolmeLix
                     string[] EntrySplit = lineEntry.Split(new string[] { ":" }, StringSplitOptions.None);
                     if (EntrySplit[0].Contains("destcalleridnum"))
                     {
-                        destintation = EntrySplit[1].ToString();
+                        destintation = EntrySplit[1];
                     }
                     else if (EntrySplit[0].Contains("destcalleridname"))
                     {
@@ -654,7 +653,7 @@ namespace SolmeLix
             #endregion
 
             //FORM SETTINGS
-            this.Opacity = Convert.ToDouble(userSettings.Opacity / 100d);
+            this.Opacity = userSettings.Opacity / 100d;
             if (userSettings.AlwaysOnTop) { this.TopMost = true; } else { this.TopMost = false; }
             if (userSettings.Close2Tray) { this.ShowInTaskbar = false; } else { this.ShowInTaskbar = true; }
 
