@@ -356,103 +356,103 @@ namespace SolmeLix
                         string[] datesplit = (Date.Split(new char[] { ' ' }));
                         string justdate = datesplit[0];
 
-                        string[] date23 = justdate.Split(new char[] { '-' });
-                        int year = Convert.ToInt16(date23[0]);
-                        int month = Convert.ToInt16(date23[1]);
-                        int day = Convert.ToInt16(date23[2]);
+                        string[] dateParts = justdate.Split(new char[] { '-' });
+                        int year = Convert.ToInt16(dateParts[0]);
+                        int month = Convert.ToInt16(dateParts[1]);
+                        int day = Convert.ToInt16(dateParts[2]);
 
                         DateTime date = new DateTime(year, month, day);
 
-                        ListViewGroup Group1 = new ListViewGroup(date.ToLongDateString());
-                        ListViewGroup Group2 = new ListViewGroup(date.ToLongDateString());
-                        ListViewGroup Group3 = new ListViewGroup(date.ToLongDateString());
-                        ListViewGroup Group4 = new ListViewGroup(date.ToLongDateString());
+                        ListViewGroup GroupAll = new ListViewGroup(date.ToLongDateString());
+                        ListViewGroup GroupIn = new ListViewGroup(date.ToLongDateString());
+                        ListViewGroup GroupMissed = new ListViewGroup(date.ToLongDateString());
+                        ListViewGroup GroupOut = new ListViewGroup(date.ToLongDateString());
 
                         bool GroupExists = false;
                         foreach (ListViewGroup grp in this.lvHistory.Groups)
                         {
                             // Determine whether the group already exists.
-                            if (grp.Header == Group1.Header)
+                            if (grp.Header == GroupAll.Header)
                             {
 
-                                Group1 = grp;
+                                GroupAll = grp;
                                 GroupExists = true;
                                 break;
                             }
                         }
                         if (!GroupExists)
                         {
-                            this.HistoryGroup(this.lvHistory, Group1);
+                            this.HistoryGroup(this.lvHistory, GroupAll);
                         }
                         GroupExists = false;
                         foreach (ListViewGroup grp in this.lvHistopryIn.Groups)
                         {
                             // Determine whether the group already exists.
-                            if (grp.Header == Group2.Header)
+                            if (grp.Header == GroupIn.Header)
                             {
 
-                                Group2 = grp;
+                                GroupIn = grp;
                                 GroupExists = true;
                                 break;
                             }
                         }
                         if (!GroupExists)
                         {
-                            this.HistoryGroup(this.lvHistopryIn, Group2);
+                            this.HistoryGroup(this.lvHistopryIn, GroupIn);
                         }
                         GroupExists = false;
                         foreach (ListViewGroup grp in this.lvHistoryMissed.Groups)
                         {
                             // Determine whether the group already exists.
-                            if (grp.Header == Group3.Header)
+                            if (grp.Header == GroupMissed.Header)
                             {
 
-                                Group3 = grp;
+                                GroupMissed = grp;
                                 GroupExists = true;
                                 break;
                             }
                         }
                         if (!GroupExists)
                         {
-                            this.HistoryGroup(this.lvHistoryMissed, Group3);
+                            this.HistoryGroup(this.lvHistoryMissed, GroupMissed);
                         }
                         GroupExists = false;
                         foreach (ListViewGroup grp in this.lvHistoryOut.Groups)
                         {
                             // Determine whether the group already exists.
-                            if (grp.Header == Group4.Header)
+                            if (grp.Header == GroupOut.Header)
                             {
 
-                                Group4 = grp;
+                                GroupOut = grp;
                                 GroupExists = true;
                                 break;
                             }
                         }
                         if (!GroupExists)
                         {
-                            this.HistoryGroup(this.lvHistoryOut, Group4);
+                            this.HistoryGroup(this.lvHistoryOut, GroupOut);
                         }
 
-                        ListViewItem Item1 = new ListViewItem(new string[] { Date, NamePhone, Owners }, Convert.ToInt16(Icon), Group1);
-                        Item1.Text = Date;
-                        ListViewItem Item2 = new ListViewItem(new string[] { Date, NamePhone, Owners }, Convert.ToInt16(Icon), Group2);
-                        ListViewItem Item3 = new ListViewItem(new string[] { Date, NamePhone, Owners }, Convert.ToInt16(Icon), Group3);
-                        ListViewItem Item4 = new ListViewItem(new string[] { Date, NamePhone, Owners }, Convert.ToInt16(Icon), Group4);
-                        Item1.Checked = true;
+                        ListViewItem ItemAll = new ListViewItem(new string[] { Date, NamePhone, Owners }, Convert.ToInt16(Icon), GroupAll);
+                        ItemAll.Text = Date;
+                        ListViewItem ItemIn = new ListViewItem(new string[] { Date, NamePhone, Owners }, Convert.ToInt16(Icon), GroupIn);
+                        ListViewItem ItemMissed = new ListViewItem(new string[] { Date, NamePhone, Owners }, Convert.ToInt16(Icon), GroupMissed);
+                        ListViewItem ItemOut = new ListViewItem(new string[] { Date, NamePhone, Owners }, Convert.ToInt16(Icon), GroupOut);
+                        ItemAll.Checked = true;
 
-                        this.HistoryUpdate(this.lvHistory, Item1);
-                        if (Item1.ImageIndex == 2)
+                        this.HistoryUpdate(this.lvHistory, ItemAll);
+                        if (ItemAll.ImageIndex == 2)
                         {
-                            this.HistoryUpdate(this.lvHistoryMissed, Item3);
-                            this.HistoryUpdate(this.lvHistopryIn, Item2);
+                            this.HistoryUpdate(this.lvHistoryMissed, ItemMissed);
+                            this.HistoryUpdate(this.lvHistopryIn, ItemIn);
                         }
                         else if (Icon == "1")
                         {
-                            this.HistoryUpdate(this.lvHistopryIn, Item2);
+                            this.HistoryUpdate(this.lvHistopryIn, ItemIn);
                         }
                         else if (Icon == "0")
                         {
-                            this.HistoryUpdate(this.lvHistoryOut, Item4);
+                            this.HistoryUpdate(this.lvHistoryOut, ItemOut);
                         }
                         count++;
                         if (count == 500)
