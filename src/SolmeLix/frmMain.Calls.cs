@@ -81,16 +81,16 @@ namespace SolmeLix
                 {
                     if (Call1.InUse || Call2.InUse)
                     {
-                        if (contextMenuStrip1.Items.Contains(transferCallToolStripMenuItem)) { }
+                        if (contextStatus.Items.Contains(transferCallToolStripMenuItem)) { }
                         else
                         {
-                            contextMenuStrip1.Items.Add(transferCallToolStripMenuItem);
+                            contextStatus.Items.Add(transferCallToolStripMenuItem);
                         }
 
 
                     }
-                    else { contextMenuStrip1.Items.Remove(transferCallToolStripMenuItem); }
-                    contextMenuStrip1.Show(Cursor.Position);
+                    else { contextStatus.Items.Remove(transferCallToolStripMenuItem); }
+                    contextStatus.Show(Cursor.Position);
                 }
             }
         }
@@ -404,7 +404,7 @@ namespace SolmeLix
             frmMain_Resize(this, new EventArgs());
         }
 
-        private void lblMove_Click(object sender, EventArgs e)
+        private void lblWebsite_Click(object sender, EventArgs e)
         {
             try { System.Diagnostics.Process.Start("https://www.voipvendor.example"); } catch { }
         }
@@ -807,7 +807,7 @@ namespace SolmeLix
             catch { }
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void removeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

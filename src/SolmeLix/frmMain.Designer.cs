@@ -8,7 +8,7 @@ namespace SolmeLix
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.btnClose = new System.Windows.Forms.Button();
             this.btnHide = new System.Windows.Forms.Button();
-            this.lblMove = new System.Windows.Forms.Label();
+            this.lblWebsite = new System.Windows.Forms.Label();
             this.lblSyvivikVoIP = new System.Windows.Forms.Label();
             this.pbLogo = new System.Windows.Forms.PictureBox();
             this.tabBottom2 = new System.Windows.Forms.TabControl();
@@ -206,7 +206,7 @@ namespace SolmeLix
             this.tsOpenInHubSpot = new System.Windows.Forms.ToolStripMenuItem();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.btnCloseSearchHubComp = new System.Windows.Forms.Button();
-            this.button15 = new System.Windows.Forms.Button();
+            this.btnAddHubComp = new System.Windows.Forms.Button();
             this.txtSearchHubComp = new System.Windows.Forms.TextBox();
             this.olvHubSpotCompFull = new BrightIdeasSoftware.FastObjectListView();
             this.olvColumn4 = new BrightIdeasSoftware.OLVColumn();
@@ -257,10 +257,10 @@ namespace SolmeLix
             this.columnHeader13 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader14 = new System.Windows.Forms.ColumnHeader();
             this.contextHistory = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.callToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToFavoritesToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMIHubSpot = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.removeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listView2 = new System.Windows.Forms.ListView();
             this.columnHeader49 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader50 = new System.Windows.Forms.ColumnHeader();
@@ -305,7 +305,7 @@ namespace SolmeLix
             this.btnAdvRefresh = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnAdvSettings = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
+            this.btnMonitor = new System.Windows.Forms.Button();
             this.btnAdvance = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
             this.button10 = new System.Windows.Forms.Button();
@@ -318,7 +318,7 @@ namespace SolmeLix
             this.ilSettings = new System.Windows.Forms.ImageList(this.components);
             this.ilSettingsButtons = new System.Windows.Forms.ImageList(this.components);
             this.ilUpdate = new System.Windows.Forms.ImageList(this.components);
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextStatus = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripDial = new System.Windows.Forms.ToolStripMenuItem();
             this.transferCallToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsAddtoFav = new System.Windows.Forms.ToolStripMenuItem();
@@ -391,7 +391,7 @@ namespace SolmeLix
             this.tabPage7.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbUpdateGood)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbUpdateAv)).BeginInit();
-            this.contextMenuStrip1.SuspendLayout();
+            this.contextStatus.SuspendLayout();
             this.contextContacts.SuspendLayout();
             this.contextMenuTrayIcon.SuspendLayout();
             this.SuspendLayout();
@@ -427,19 +427,19 @@ namespace SolmeLix
             this.btnHide.UseVisualStyleBackColor = false;
             this.btnHide.Click += new System.EventHandler(this.btnHide_Click);
             // 
-            // lblMove
+            // lblWebsite
             // 
-            this.lblMove.AutoSize = true;
-            this.lblMove.BackColor = System.Drawing.Color.Transparent;
-            this.lblMove.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblMove.Font = new System.Drawing.Font("Segoe UI", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMove.ForeColor = System.Drawing.Color.White;
-            this.lblMove.Location = new System.Drawing.Point(29, 16);
-            this.lblMove.Name = "lblMove";
-            this.lblMove.Size = new System.Drawing.Size(62, 12);
-            this.lblMove.TabIndex = 4;
-            this.lblMove.Text = "Visit website";
-            this.lblMove.Click += new System.EventHandler(this.lblMove_Click);
+            this.lblWebsite.AutoSize = true;
+            this.lblWebsite.BackColor = System.Drawing.Color.Transparent;
+            this.lblWebsite.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblWebsite.Font = new System.Drawing.Font("Segoe UI", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblWebsite.ForeColor = System.Drawing.Color.White;
+            this.lblWebsite.Location = new System.Drawing.Point(29, 16);
+            this.lblWebsite.Name = "lblWebsite";
+            this.lblWebsite.Size = new System.Drawing.Size(62, 12);
+            this.lblWebsite.TabIndex = 4;
+            this.lblWebsite.Text = "Visit website";
+            this.lblWebsite.Click += new System.EventHandler(this.lblWebsite_Click);
             // 
             // lblSyvivikVoIP
             // 
@@ -1126,7 +1126,7 @@ namespace SolmeLix
             this.btnCloseSearchExt.TabIndex = 0;
             this.btnCloseSearchExt.UseVisualStyleBackColor = false;
             this.btnCloseSearchExt.Visible = false;
-            this.btnCloseSearchExt.Click += new System.EventHandler(this.btnSearchExt_Click);
+            this.btnCloseSearchExt.Click += new System.EventHandler(this.btnCloseSearchExt_Click);
             // 
             // txtSearchExt
             // 
@@ -2059,7 +2059,7 @@ namespace SolmeLix
             this.btnLocalCloseOutlook.TabIndex = 1;
             this.btnLocalCloseOutlook.UseVisualStyleBackColor = false;
             this.btnLocalCloseOutlook.Visible = false;
-            this.btnLocalCloseOutlook.Click += new System.EventHandler(this.button16_Click_1);
+            this.btnLocalCloseOutlook.Click += new System.EventHandler(this.btnLocalCloseOutlook_Click);
             // 
             // btnSearchCloseOutlook
             // 
@@ -2207,7 +2207,7 @@ namespace SolmeLix
             this.txtSearchHubCont.Size = new System.Drawing.Size(174, 20);
             this.txtSearchHubCont.TabIndex = 1;
             this.txtSearchHubCont.Text = "Search...";
-            this.txtSearchHubCont.TextChanged += new System.EventHandler(this.tx_TextChanged);
+            this.txtSearchHubCont.TextChanged += new System.EventHandler(this.txtSearchHubCont_TextChanged);
             this.txtSearchHubCont.Enter += new System.EventHandler(this.txtSearchHubCont_Enter);
             this.txtSearchHubCont.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearchHubCont_KeyDown);
             this.txtSearchHubCont.Leave += new System.EventHandler(this.txtSearchHubCont_Leave);
@@ -2457,7 +2457,7 @@ namespace SolmeLix
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnCloseSearchHubComp);
-            this.tabPage4.Controls.Add(this.button15);
+            this.tabPage4.Controls.Add(this.btnAddHubComp);
             this.tabPage4.Controls.Add(this.txtSearchHubComp);
             this.tabPage4.Controls.Add(this.olvHubSpotCompFull);
             this.tabPage4.Controls.Add(this.olvHubSpotCompanies);
@@ -2488,20 +2488,20 @@ namespace SolmeLix
             this.btnCloseSearchHubComp.Visible = false;
             this.btnCloseSearchHubComp.Click += new System.EventHandler(this.btnCloseSearchHubComp_Click);
             // 
-            // button15
+            // btnAddHubComp
             // 
-            this.button15.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button15.BackColor = System.Drawing.Color.Transparent;
-            this.button15.BackgroundImage = global::SolmeLix.Properties.Resources.Add_New;
-            this.button15.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.button15.FlatAppearance.BorderSize = 0;
-            this.button15.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button15.Location = new System.Drawing.Point(155, 2);
-            this.button15.Name = "button15";
-            this.button15.Size = new System.Drawing.Size(22, 22);
-            this.button15.TabIndex = 1;
-            this.button15.UseVisualStyleBackColor = false;
-            this.button15.Click += new System.EventHandler(this.button15_Click);
+            this.btnAddHubComp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddHubComp.BackColor = System.Drawing.Color.Transparent;
+            this.btnAddHubComp.BackgroundImage = global::SolmeLix.Properties.Resources.Add_New;
+            this.btnAddHubComp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.btnAddHubComp.FlatAppearance.BorderSize = 0;
+            this.btnAddHubComp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnAddHubComp.Location = new System.Drawing.Point(155, 2);
+            this.btnAddHubComp.Name = "btnAddHubComp";
+            this.btnAddHubComp.Size = new System.Drawing.Size(22, 22);
+            this.btnAddHubComp.TabIndex = 1;
+            this.btnAddHubComp.UseVisualStyleBackColor = false;
+            this.btnAddHubComp.Click += new System.EventHandler(this.btnAddHubComp_Click);
             // 
             // txtSearchHubComp
             // 
@@ -2977,20 +2977,20 @@ namespace SolmeLix
             // contextHistory
             // 
             this.contextHistory.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.callToolStripMenuItem,
             this.addToFavoritesToolStripMenuItem1,
             this.toolStripMIHubSpot,
-            this.toolStripMenuItem3});
+            this.removeToolStripMenuItem});
             this.contextHistory.Name = "contextHistory";
             this.contextHistory.Size = new System.Drawing.Size(166, 92);
             this.contextHistory.Opening += new System.ComponentModel.CancelEventHandler(this.contextHistory_Opening);
             // 
-            // toolStripMenuItem1
+            // callToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(165, 22);
-            this.toolStripMenuItem1.Text = "Call";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.callToolStripMenuItem.Name = "callToolStripMenuItem";
+            this.callToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.callToolStripMenuItem.Text = "Call";
+            this.callToolStripMenuItem.Click += new System.EventHandler(this.callToolStripMenuItem_Click);
             // 
             // addToFavoritesToolStripMenuItem1
             // 
@@ -3005,12 +3005,12 @@ namespace SolmeLix
             this.toolStripMIHubSpot.Size = new System.Drawing.Size(165, 22);
             this.toolStripMIHubSpot.Text = "Add to HubSpot";
             // 
-            // toolStripMenuItem3
+            // removeToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(165, 22);
-            this.toolStripMenuItem3.Text = "Remove";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.removeToolStripMenuItem.Name = "removeToolStripMenuItem";
+            this.removeToolStripMenuItem.Size = new System.Drawing.Size(165, 22);
+            this.removeToolStripMenuItem.Text = "Remove";
+            this.removeToolStripMenuItem.Click += new System.EventHandler(this.removeToolStripMenuItem_Click);
             // 
             // listView2
             // 
@@ -3280,7 +3280,7 @@ namespace SolmeLix
             this.tabPage7.Controls.Add(this.btnAdvRefresh);
             this.tabPage7.Controls.Add(this.btnEdit);
             this.tabPage7.Controls.Add(this.btnAdvSettings);
-            this.tabPage7.Controls.Add(this.button5);
+            this.tabPage7.Controls.Add(this.btnMonitor);
             this.tabPage7.Controls.Add(this.btnAdvance);
             this.tabPage7.Controls.Add(this.button4);
             this.tabPage7.Controls.Add(this.button10);
@@ -3403,15 +3403,15 @@ namespace SolmeLix
             this.btnAdvSettings.UseVisualStyleBackColor = true;
             this.btnAdvSettings.Click += new System.EventHandler(this.btnAdvSettings_Click);
             // 
-            // button5
+            // btnMonitor
             // 
-            this.button5.Location = new System.Drawing.Point(8, 178);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(180, 28);
-            this.button5.TabIndex = 9;
-            this.button5.Text = "Monitor";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click_2Async);
+            this.btnMonitor.Location = new System.Drawing.Point(8, 178);
+            this.btnMonitor.Name = "btnMonitor";
+            this.btnMonitor.Size = new System.Drawing.Size(180, 28);
+            this.btnMonitor.TabIndex = 9;
+            this.btnMonitor.Text = "Monitor";
+            this.btnMonitor.UseVisualStyleBackColor = true;
+            this.btnMonitor.Click += new System.EventHandler(this.btnMonitor_Click);
             // 
             // btnAdvance
             // 
@@ -3511,16 +3511,16 @@ namespace SolmeLix
             this.ilUpdate.ImageSize = new System.Drawing.Size(16, 16);
             this.ilUpdate.TransparentColor = System.Drawing.Color.Transparent;
             // 
-            // contextMenuStrip1
+            // contextStatus
             // 
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.contextStatus.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripDial,
             this.transferCallToolStripMenuItem,
             this.tsAddtoFav,
             this.tsCallController,
             this.toolStripMenuRemove});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(161, 114);
+            this.contextStatus.Name = "contextStatus";
+            this.contextStatus.Size = new System.Drawing.Size(161, 114);
             // 
             // toolStripDial
             // 
@@ -3730,7 +3730,7 @@ namespace SolmeLix
             this.ClientSize = new System.Drawing.Size(208, 600);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnHide);
-            this.Controls.Add(this.lblMove);
+            this.Controls.Add(this.lblWebsite);
             this.Controls.Add(this.lblSyvivikVoIP);
             this.Controls.Add(this.pbLogo);
             this.Controls.Add(this.tabBottom2);
@@ -3817,7 +3817,7 @@ namespace SolmeLix
             this.tabPage7.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbUpdateGood)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbUpdateAv)).EndInit();
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.contextStatus.ResumeLayout(false);
             this.contextContacts.ResumeLayout(false);
             this.contextMenuTrayIcon.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -339,7 +339,7 @@ namespace SolmeLix
 
             }
         }
-        private void tx_TextChanged(object sender, EventArgs e)
+        private void txtSearchHubCont_TextChanged(object sender, EventArgs e)
         {
             if (txtSearchHubCont.Text != null && txtSearchHubCont.Text != "" && txtSearchHubCont.Text != "Search..." && txtSearchHubCont.Text.Length >= 3)
             {
@@ -431,7 +431,7 @@ namespace SolmeLix
             catch { }
         }
 
-        private void button5_Click_2Async(object sender, EventArgs e)
+        private void btnMonitor_Click(object sender, EventArgs e)
         {
             frmMonitor frm = new frmMonitor();
             frm.Show();
@@ -499,7 +499,7 @@ namespace SolmeLix
             }
         }
 
-        private void button16_Click_1(object sender, EventArgs e)
+        private void btnLocalCloseOutlook_Click(object sender, EventArgs e)
         {
             if (userSettings.ContactsOutlook)
             {
@@ -522,7 +522,7 @@ namespace SolmeLix
             }
         }
 
-        private void button15_Click(object sender, EventArgs e)
+        private void btnAddHubComp_Click(object sender, EventArgs e)
         {
             HubSpot.NET.Core.HubSpotApi api = new HubSpot.NET.Core.HubSpotApi(userSettings.HubSpotAPI);
 

@@ -230,7 +230,7 @@ namespace SolmeLix
 
         private System.ComponentModel.IContainer components = null;
         private ImageList ilContacts;
-        private ToolStripMenuItem toolStripMenuItem3;
+        private ToolStripMenuItem removeToolStripMenuItem;
         private ImageList ilHistory;
         public TabPage tabPage5;
         private Button btnEdit;
@@ -254,7 +254,7 @@ namespace SolmeLix
         private Button btnHide;
         public TabPage tabPage7;
         private Button btnAdvRefresh;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem callToolStripMenuItem;
         private ColumnHeader columnHeader5;
         private Button button12;
         public TabPage tpMystatus;
@@ -320,10 +320,10 @@ namespace SolmeLix
         private Label lblSyvivikVoIP;
         private Button btnExtStat;
         private TextBox txtPort;
-        private ContextMenuStrip contextMenuStrip1;
+        private ContextMenuStrip contextStatus;
         private Button btnCallAdd;
         private Button btnCallTrans;
-        private Label lblMove;
+        private Label lblWebsite;
         public ListView lvStatus;
         private Button btnAdvance;
         private Button btnContactSource;
@@ -468,7 +468,7 @@ namespace SolmeLix
         private TabPage tpHistoryIn;
         private ToolStripMenuItem addToFavoritesToolStripMenuItem;
         private ToolStripMenuItem tsAddtoFav;
-        private Button button5;
+        private Button btnMonitor;
         private TabControl tcLDAP;
         private TabPage tpLDAP1;
         private TabPage tpLDAP2;
@@ -536,7 +536,7 @@ namespace SolmeLix
         private TextBox txtSearchLDAP3;
         private Button btnCancelLDAP4;
         private TextBox txtSearchLDAP4;
-        private Button button15;
+        private Button btnAddHubComp;
         private Label label9;
         private Button btnHistoryMissedCancel;
         private TextBox txtSearchHistoryMissed;
