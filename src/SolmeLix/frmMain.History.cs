@@ -412,13 +412,13 @@ namespace SolmeLix
             }
         }
 
-        private delegate void StringArgReturningVoidDelegate32();
+        private delegate void AllContactsRefreshDelegate();
 
         private void olvAllRefresh()
         {
             if (olvAllContacts.InvokeRequired)
             {
-                StringArgReturningVoidDelegate32 d = new StringArgReturningVoidDelegate32(olvAllRefresh);
+                AllContactsRefreshDelegate d = new AllContactsRefreshDelegate(olvAllRefresh);
                 olvAllContacts.Invoke(d, new object[] {});
             }
             else

@@ -27,14 +27,14 @@ namespace SolmeLix
     public partial class frmMain : Form, ISharpUpdatable
     {
         #region LookupsandSwith
-        delegate void LookupTextDelegate1(string text);
+        delegate void LookupTextDelegate(string text);
         internal void LookupTextSwitch(string text)
         {
             //Call to lblLookupSwitch
             if (lblLookupSwitch.InvokeRequired)
             {
-                LookupTextDelegate1 
-                    d = new LookupTextDelegate1(LookupTextSwitch);
+                LookupTextDelegate 
+                    d = new LookupTextDelegate(LookupTextSwitch);
                 lblLookupSwitch.Invoke(d, new object[] { text });
             }
             else
@@ -43,14 +43,14 @@ namespace SolmeLix
             }
         }
 
-        delegate void LookupDelegate1();
+        delegate void LookupSwitchDelegate();
         internal void LookupSwitch()
         {
             //Call to btnCallLookup
             if (btnCallLookup.InvokeRequired)
             {
-                LookupDelegate1 
-                    d = new LookupDelegate1(LookupSwitch);
+                LookupSwitchDelegate 
+                    d = new LookupSwitchDelegate(LookupSwitch);
                 btnCallLookup.Invoke(d, new object[] { });
             }
             else
@@ -71,14 +71,14 @@ namespace SolmeLix
         
         #region Area-51SafeMethods
         #region MyStatus
-        delegate void MyStatusDelegate1();
+        delegate void MyStatusHoldDelegate();
         internal void MyStatusHold()
         {
             //Call to lvMyStatus
             if (InvokeRequired)
             {
-                MyStatusDelegate1 
-                    d = new MyStatusDelegate1(MyStatusHold);
+                MyStatusHoldDelegate 
+                    d = new MyStatusHoldDelegate(MyStatusHold);
                 Invoke(d, new object[] { });
             }
             else
@@ -238,15 +238,15 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate3(ListViewItem item);
+        delegate void MyStatusItemDelegate(ListViewItem item);
         private void MyStatusUpdate(ListViewItem item)
         {
             //Call to lvMyStatus
 
             if (InvokeRequired)
             {
-                StringArgReturningVoidDelegate3 
-                    d = new StringArgReturningVoidDelegate3(MyStatusUpdate);
+                MyStatusItemDelegate 
+                    d = new MyStatusItemDelegate(MyStatusUpdate);
                 Invoke(d, new object[] { item });
             }
             else
@@ -257,14 +257,14 @@ namespace SolmeLix
         #endregion MyStatus
         
         #region General
-        delegate void StringArgReturningVoidDelegate4(int page);
+        delegate void TabPageIndexDelegate(int page);
         private void SetTabPageBottom(int page)
         {
                 //Change tab control on the bottom
             if (tabControlBottom.InvokeRequired)
             {
-                StringArgReturningVoidDelegate4 
-                    d = new StringArgReturningVoidDelegate4(SetTabPageBottom);
+                TabPageIndexDelegate 
+                    d = new TabPageIndexDelegate(SetTabPageBottom);
                 Invoke(d, new object[] { page });
             }
             else
@@ -284,15 +284,15 @@ namespace SolmeLix
         {
         }
 
-        delegate void StringArgReturningVoidDelegate34(ProgressBar pan, bool visible);
+        delegate void ProgressBarVisibilityDelegate(ProgressBar pan, bool visible);
         internal void ChangeProgresssVisiblity(ProgressBar pan, bool visible)
         {
             //Call to set callstatus
 
             if (pan.InvokeRequired)
             {
-                StringArgReturningVoidDelegate34 
-                    d = new StringArgReturningVoidDelegate34(ChangeProgresssVisiblity);
+                ProgressBarVisibilityDelegate 
+                    d = new ProgressBarVisibilityDelegate(ChangeProgresssVisiblity);
                 Invoke(d, new object[] { pan, visible});
             }
             else
@@ -310,15 +310,15 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate6(Panel pan, bool visible);
+        delegate void PanelVisibilityDelegate(Panel pan, bool visible);
         private void ChangePanelVisiblity(Panel pan, bool visible)
         {
             //Call to change panel visibility on left
 
             if (InvokeRequired)
             {
-                StringArgReturningVoidDelegate6 
-                    d = new StringArgReturningVoidDelegate6(ChangePanelVisiblity);
+                PanelVisibilityDelegate 
+                    d = new PanelVisibilityDelegate(ChangePanelVisiblity);
                 Invoke(d, new object[] { pan , visible});
             }
             else
@@ -334,7 +334,7 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate7(ListViewItem item);
+        delegate void OutlookContactItemDelegate(ListViewItem item);
         private void OutlookUpdate(ListViewItem item)
         {
             //Call to lvContactsOutlook
@@ -343,8 +343,8 @@ namespace SolmeLix
             {
                 if (lvContactsOutlook.InvokeRequired)
                 {
-                    StringArgReturningVoidDelegate7 
-                        d = new StringArgReturningVoidDelegate7(OutlookUpdate);
+                    OutlookContactItemDelegate 
+                        d = new OutlookContactItemDelegate(OutlookUpdate);
                     Invoke(d, new object[] { item});
                 }
                 else
@@ -358,15 +358,15 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate18(string text);
+        delegate void LogTextDelegate(string text);
         private void LogText(string text)
         {
             //Call to debug page SetSettings
 
             if (lvMyStatus.InvokeRequired)
             {
-                StringArgReturningVoidDelegate18 
-                    d = new StringArgReturningVoidDelegate18(LogText);
+                LogTextDelegate 
+                    d = new LogTextDelegate(LogText);
                 Invoke(d, new object[] { text });
             }
             else
@@ -382,15 +382,15 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate33(string text, int percent);
+        delegate void LoadingTextDelegate(string text, int percent);
         private void ChangeLoadingText(string text, int percent)
         {
             try
             {
                 if (InvokeRequired)
                 {
-                    StringArgReturningVoidDelegate33 
-                        d = new StringArgReturningVoidDelegate33(ChangeLoadingText);
+                    LoadingTextDelegate 
+                        d = new LoadingTextDelegate(ChangeLoadingText);
                     Invoke(d, new object[] { text, percent });
                 }
                 else
@@ -412,13 +412,13 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate8(string text, int item);
+        delegate void CallTimeDelegate(string text, int item);
         private void ChangeTime(string text, int item)
         {
             if (InvokeRequired)
             {
-                StringArgReturningVoidDelegate8 
-                    d = new StringArgReturningVoidDelegate8(ChangeTime);
+                CallTimeDelegate 
+                    d = new CallTimeDelegate(ChangeTime);
                 Invoke(d, new object[] { text, item });
             }
             else
@@ -435,7 +435,7 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate9(string CallerIDnum, string CallerIDname, string ContactID, string timetotal, string outcome, string direction, string timemili);
+        delegate void HubSpotCallLogDelegate(string CallerIDnum, string CallerIDname, string ContactID, string timetotal, string outcome, string direction, string timemili);
         internal void HubSpotLogger(string CallerIDnum, string CallerIDname, string ContactID, string timetotal, string outcome, string direction, string timemili)
         {
             //Call to lbName
@@ -444,8 +444,8 @@ namespace SolmeLix
             {
                 if (HubSpotLoggerfrm.InvokeRequired)
                 {
-                    StringArgReturningVoidDelegate9 
-                        d = new StringArgReturningVoidDelegate9(HubSpotLogger);
+                    HubSpotCallLogDelegate 
+                        d = new HubSpotCallLogDelegate(HubSpotLogger);
                     HubSpotLoggerfrm.Invoke(d,
                         new object[] { CallerIDnum, CallerIDname, ContactID, timetotal, outcome, direction, timemili });
                 }
@@ -511,15 +511,15 @@ namespace SolmeLix
             }
 
         }
-        delegate void StringArgReturningVoidDelegate(string text, string status);
+        delegate void StatusImageByTextDelegate(string text, string status);
         internal void SetImageIndex(string text, string status)
         {
             //Call to lvStatus
 
             if (lvStatus.InvokeRequired)
             {
-                StringArgReturningVoidDelegate 
-                    d = new StringArgReturningVoidDelegate(SetImageIndex);
+                StatusImageByTextDelegate 
+                    d = new StatusImageByTextDelegate(SetImageIndex);
                 Invoke(d, new object[] { text, status });
             }
             else
@@ -536,15 +536,15 @@ namespace SolmeLix
             }
         }
 
-        delegate void IntArgReturningVoidDelegate(int CurrentIndex, int status);
+        delegate void StatusImageByIndexDelegate(int CurrentIndex, int status);
         internal void SetImageByIndex(int CurrentIndex, int status)
         {
             //Call to lvStatus
 
             if (lvStatus.InvokeRequired)
             {
-                IntArgReturningVoidDelegate 
-                    d = new IntArgReturningVoidDelegate(SetImageByIndex);
+                StatusImageByIndexDelegate 
+                    d = new StatusImageByIndexDelegate(SetImageByIndex);
                 Invoke(d, new object[] { CurrentIndex, status });
             }
             else
@@ -605,13 +605,13 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate13(ListView listviewhistory, ListViewItem item);
+        delegate void HistoryItemDelegate(ListView listviewhistory, ListViewItem item);
         private void HistoryUpdate(ListView listviewhistory, ListViewItem item)
         {
             if (listviewhistory.InvokeRequired)
             {
-                StringArgReturningVoidDelegate13 
-                    d = new StringArgReturningVoidDelegate13(HistoryUpdate);
+                HistoryItemDelegate 
+                    d = new HistoryItemDelegate(HistoryUpdate);
                 listviewhistory.Invoke(d, new object[] { listviewhistory, item });
             }
             else
@@ -620,14 +620,14 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate14(bool visibility);
+        delegate void ReloadOutlookVisibilityDelegate(bool visibility);
 
         private void ReloadContactsOutlookButton(bool visibility)
         {
             if (btnReloadOutlook.InvokeRequired)
             {
-                StringArgReturningVoidDelegate14 
-                    d = new StringArgReturningVoidDelegate14(ReloadContactsOutlookButton);
+                ReloadOutlookVisibilityDelegate 
+                    d = new ReloadOutlookVisibilityDelegate(ReloadContactsOutlookButton);
                 btnReloadOutlook.Invoke(d, new object[] { visibility });
             }
             else
@@ -636,13 +636,13 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate15(ListViewItem item);
+        delegate void HubSpotContactItemDelegate(ListViewItem item);
         private void HubSpotContactAdd(ListViewItem item)
         {
             if (lvMyStatus.InvokeRequired)
             {
-                StringArgReturningVoidDelegate15 
-                    d = new StringArgReturningVoidDelegate15(HubSpotContactAdd);
+                HubSpotContactItemDelegate 
+                    d = new HubSpotContactItemDelegate(HubSpotContactAdd);
                 Invoke(d, new object[] { item });
             }
             else
@@ -651,13 +651,13 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate16();
+        delegate void HubSpotRefreshDelegate();
         private void HubSpotRefresh()
         {
             if (olvHubSpotContacts.InvokeRequired)
             {
-                StringArgReturningVoidDelegate16 
-                    d = new StringArgReturningVoidDelegate16(HubSpotRefresh);
+                HubSpotRefreshDelegate 
+                    d = new HubSpotRefreshDelegate(HubSpotRefresh);
                 olvHubSpotContacts.Invoke(d);
             }
             else
@@ -667,13 +667,13 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate17();
+        delegate void HubSpotCompRefreshDelegate();
         private void HubSpotCompRefresh()
         {
             if (olvHubSpotCompanies.InvokeRequired)
             {
-                StringArgReturningVoidDelegate17 
-                    d = new StringArgReturningVoidDelegate17(HubSpotCompRefresh);
+                HubSpotCompRefreshDelegate 
+                    d = new HubSpotCompRefreshDelegate(HubSpotCompRefresh);
                 olvHubSpotCompanies.Invoke(d);
             }
             else
@@ -683,13 +683,13 @@ namespace SolmeLix
             }
         }
 
-        delegate void StringArgReturningVoidDelegate20(CallArgs callargs, bool isClosing);
+        delegate void CallerIDDelegate(CallArgs callargs, bool isClosing);
         internal void CallerIDCentralController(CallArgs callargs, bool isClosing)
         {
             if (InvokeRequired)
             {
-                StringArgReturningVoidDelegate20 
-                    d = new StringArgReturningVoidDelegate20(CallerIDCentralController);
+                CallerIDDelegate 
+                    d = new CallerIDDelegate(CallerIDCentralController);
                 Invoke(d, new object[] { callargs, isClosing});
             }
             else
@@ -706,12 +706,12 @@ namespace SolmeLix
             }
         }
 
-        delegate void UniversalVoidDelegate();
+        delegate void CallerIDCloseAllDelegate();
         private void CallerIDCloseAll()
         {
             if (InvokeRequired)
             {
-                UniversalVoidDelegate d = CallerIDCloseAll;
+                CallerIDCloseAllDelegate d = CallerIDCloseAll;
                 Invoke(d);
             }
             else
@@ -778,15 +778,15 @@ namespace SolmeLix
         #endregion RemoveTabPages
 
         #region LDAP
-        delegate void StringArgReturningVoidDelegate19(int LDAPNumber, ListViewItem item);
+        delegate void LDAPContactItemDelegate(int LDAPNumber, ListViewItem item);
         internal void LDAPContactAdd(int LDAPNumber, ListViewItem item)
         {
             if (LDAPNumber == 1)
             {
                 if (lvContactsLDAP.InvokeRequired)
                 {
-                    StringArgReturningVoidDelegate19 
-                        d = new StringArgReturningVoidDelegate19(LDAPContactAdd);
+                    LDAPContactItemDelegate 
+                        d = new LDAPContactItemDelegate(LDAPContactAdd);
                     lvContactsLDAP.Invoke(d, new object[] { LDAPNumber, item });
                 }
                 else
@@ -798,7 +798,7 @@ namespace SolmeLix
             {
                 if (lvContactsLDAP2.InvokeRequired)
                 {
-                    StringArgReturningVoidDelegate19 d = new StringArgReturningVoidDelegate19(LDAPContactAdd);
+                    LDAPContactItemDelegate d = new LDAPContactItemDelegate(LDAPContactAdd);
                     lvContactsLDAP2.Invoke(d, new object[] { LDAPNumber, item });
                 }
                 else
@@ -810,7 +810,7 @@ namespace SolmeLix
             {
                 if (lvContactsLDAP3.InvokeRequired)
                 {
-                    StringArgReturningVoidDelegate19 d = new StringArgReturningVoidDelegate19(LDAPContactAdd);
+                    LDAPContactItemDelegate d = new LDAPContactItemDelegate(LDAPContactAdd);
                     lvContactsLDAP3.Invoke(d, new object[] { LDAPNumber, item });
                 }
                 else
@@ -822,7 +822,7 @@ namespace SolmeLix
             {
                 if (lvContactsLDAP4.InvokeRequired)
                 {
-                    StringArgReturningVoidDelegate19 d = new StringArgReturningVoidDelegate19(LDAPContactAdd);
+                    LDAPContactItemDelegate d = new LDAPContactItemDelegate(LDAPContactAdd);
                     lvContactsLDAP4.Invoke(d, new object[] { LDAPNumber, item });
                 }
                 else
