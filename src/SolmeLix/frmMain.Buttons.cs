@@ -47,8 +47,8 @@ namespace SolmeLix
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            var name = "";
             var number = "";
+            var name = "";
             try
             {
                 ListView control = new ListView();
@@ -68,10 +68,10 @@ namespace SolmeLix
                 {
                     control = lvHistoryOut;
                 }
-                name = control.SelectedItems[0].SubItems[1].Text;
-                number = name.Between("(", ")");
-                name = name.Replace("(" + number + ")", "").NumberNormal(userSettings);
-                CallNumber(name);
+                number = control.SelectedItems[0].SubItems[1].Text;
+                name = number.Between("(", ")");
+                number = number.Replace("(" + name + ")", "").NumberNormal(userSettings);
+                CallNumber(number);
             }
             catch
             {
@@ -595,7 +595,7 @@ namespace SolmeLix
                         HubSpotContact user = new HubSpotContact(frm.txtName.Text, frm.txtLast.Text, frm.txtOPhone.Text, frm.txtMPhone.Text, frm.txtEmail.Text, 0);
                         string fname = "null";
                         string lname = "null";
-                        string omain = "null";
+                        string phone = "null";
                         string mobile = "null";
                         string email = "null";
                         if (frm.txtName.Text.Length > 0)
@@ -603,32 +603,32 @@ namespace SolmeLix
                         if (frm.txtLast.Text.Length > 0)
                             lname = frm.txtLast.Text;
                         if (frm.txtOPhone.Text.Length > 0)
-                            omain = frm.txtOPhone.Text;
+                            phone = frm.txtOPhone.Text;
                         if (frm.txtMPhone.Text.Length > 0)
                             mobile = frm.txtMPhone.Text;
                         if (frm.txtEmail.Text.Length > 0)
                             email = frm.txtEmail.Text;
-                        if (AddHubSpotContact(fname, lname, omain, mobile, email) == true)
+                        if (AddHubSpotContact(fname, lname, phone, mobile, email) == true)
                         {
                             HubSpotAPI hubSpotAPI = new HubSpotAPI();
-                            long number1 = 0;
-                            long number2 = 0;
-                            number1 = hubSpotAPI.GetIDbyName(userSettings.HubSpotAPI, new HubSpotContact { FirstName = frm.txtName.Text, LastName = frm.txtLast.Text });
-                            number2 = hubSpotAPI.GetIDbyPhone(userSettings.HubSpotAPI, new HubSpotContact { PhoneNumber = frm.txtOPhone.Text, MobileNumber = frm.txtMPhone.Text });
+                            long idByName = 0;
+                            long idByPhone = 0;
+                            idByName = hubSpotAPI.GetIDbyName(userSettings.HubSpotAPI, new HubSpotContact { FirstName = frm.txtName.Text, LastName = frm.txtLast.Text });
+                            idByPhone = hubSpotAPI.GetIDbyPhone(userSettings.HubSpotAPI, new HubSpotContact { PhoneNumber = frm.txtOPhone.Text, MobileNumber = frm.txtMPhone.Text });
 
-                            if (number1 == 0)
+                            if (idByName == 0)
                             {
-                                if (number2 == 0)
+                                if (idByPhone == 0)
                                 {
                                     ;
                                 }
                                 else
                                 {
-                                    number1 = number2;
+                                    idByName = idByPhone;
                                 }
                             }
 
-                            user.ID = number1;
+                            user.ID = idByName;
                             olvHubSpotContacts.AddObject(user);
                             HubSpotContacts.AddContact(user);
                         }

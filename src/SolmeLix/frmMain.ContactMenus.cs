@@ -104,7 +104,7 @@ namespace SolmeLix
                     {
                         frmAddHubContact frmAddHubContact = new frmAddHubContact();
                         frmAddHubContact.userSettings = userSettings;
-                        Int64 convertedn = Convert.ToInt64(olvHubSpotCompanies.SelectedItems[0].SubItems[3].Text);
+                        Int64 companyID = Convert.ToInt64(olvHubSpotCompanies.SelectedItems[0].SubItems[3].Text);
                         string[] splitted = olvHubSpotCompanies.SelectedItems[0].Text.Split(' ');
 
                         frmAddHubContact.txtName.Text = splitted[0];
@@ -133,10 +133,10 @@ namespace SolmeLix
                             company.MobileNumber = ExtraFunctions.NumberNormal(frmAddHubContact.txtMPhone.Text, userSettings);
                             olvHubSpotCompanies.AddObject(company);
                             HubSpotApi hubSpotApi = new HubSpotApi(userSettings.HubSpotAPI);
-                            HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel Unknowncompany = hubSpotApi.Company.GetById<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(convertedn);
-                            Unknowncompany.MobilePhone = company.MobileNumber;
-                            Unknowncompany.Phone = company.PhoneNumber;
-                            hubSpotApi.Company.Update<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(Unknowncompany);
+                            HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel hubSpotCompany = hubSpotApi.Company.GetById<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(companyID);
+                            hubSpotCompany.MobilePhone = company.MobileNumber;
+                            hubSpotCompany.Phone = company.PhoneNumber;
+                            hubSpotApi.Company.Update<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(hubSpotCompany);
 
                         }
 

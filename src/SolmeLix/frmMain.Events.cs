@@ -372,15 +372,15 @@ namespace SolmeLix
                 _controlList = lvHistoryOut;
             }
 
-            string tempEdit = _controlList.SelectedItems[0].SubItems[1].Text;
-            string tempOnly = ExtraFunctions.Between(tempEdit, "(", ")");
+            string number = _controlList.SelectedItems[0].SubItems[1].Text;
+            string name = ExtraFunctions.Between(number, "(", ")");
 
-            tempEdit = ExtraFunctions.NumberNormal(tempEdit.Replace("(" + tempOnly + ")", ""), userSettings); ;
+            number = ExtraFunctions.NumberNormal(number.Replace("(" + name + ")", ""), userSettings); ;
 
             frmAddContact form2 = new frmAddContact();
             form2.userSettings = userSettings;
-            form2.txtName.Text = tempOnly;
-            form2.txtOPhone.Text = tempEdit;
+            form2.txtName.Text = name;
+            form2.txtOPhone.Text = number;
             form2.StartPosition = FormStartPosition.Manual;
             form2.Location = new Point(Cursor.Position.X - 20, Cursor.Position.Y - form2.Height);
             if (form2.ShowDialog() == System.Windows.Forms.DialogResult.OK)

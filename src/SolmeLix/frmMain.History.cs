@@ -168,8 +168,8 @@ namespace SolmeLix
                     lv = lvHistoryOut;
 
                 var number = lv.SelectedItems[0].SubItems[1].Text;
-                var tempNumb = ExtraFunctions.Between(number, "(", ")");
-                number = (number.Replace("(" + tempNumb + ")", ""));
+                var name = ExtraFunctions.Between(number, "(", ")");
+                number = (number.Replace("(" + name + ")", ""));
                 number = ExtraFunctions.NumberNormal(number, userSettings);
                 CallNumber(number);
             }
@@ -193,8 +193,8 @@ namespace SolmeLix
                     lv = lvHistoryOut;
 
                 var number = lv.SelectedItems[0].SubItems[1].Text;
-                var tempNumb = ExtraFunctions.Between(number, "(", ")");
-                number = (number.Replace("(" + tempNumb + ")", ""));
+                var name = ExtraFunctions.Between(number, "(", ")");
+                number = (number.Replace("(" + name + ")", ""));
                 number = ExtraFunctions.NumberNormal(number, userSettings);
                 CallNumber(number);
             }
@@ -218,8 +218,8 @@ namespace SolmeLix
                     lv = lvHistoryOut;
 
                 var number = lv.SelectedItems[0].SubItems[1].Text;
-                var tempNumb = ExtraFunctions.Between(number, "(", ")");
-                number = (number.Replace("(" + tempNumb + ")", ""));
+                var name = ExtraFunctions.Between(number, "(", ")");
+                number = (number.Replace("(" + name + ")", ""));
                 number = ExtraFunctions.NumberNormal(number, userSettings);
                 CallNumber(number);
             }
@@ -243,8 +243,8 @@ namespace SolmeLix
                     lv = lvHistoryOut;
 
                 var number = lv.SelectedItems[0].SubItems[1].Text;
-                var tempNumb = ExtraFunctions.Between(number, "(", ")");
-                number = (number.Replace("(" + tempNumb + ")", ""));
+                var name = ExtraFunctions.Between(number, "(", ")");
+                number = (number.Replace("(" + name + ")", ""));
                 number = ExtraFunctions.NumberNormal(number, userSettings);
                 CallNumber(number);
             }

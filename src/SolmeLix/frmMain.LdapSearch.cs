@@ -62,8 +62,8 @@ namespace SolmeLix
 
         private void btnStarCodes_Click(object sender, EventArgs e)
         {
-            StarCodes ss = new StarCodes();
-            ss.LoadYeastarList(contextStarCodes);
+            StarCodes starCodes = new StarCodes();
+            starCodes.LoadYeastarList(contextStarCodes);
 
             contextStarCodes.Show(Cursor.Position);
         }

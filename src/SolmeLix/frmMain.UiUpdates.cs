@@ -284,22 +284,22 @@ namespace SolmeLix
         {
         }
 
-        delegate void ProgressBarVisibilityDelegate(ProgressBar pan, bool visible);
-        internal void ChangeProgresssVisiblity(ProgressBar pan, bool visible)
+        delegate void ProgressBarVisibilityDelegate(ProgressBar progressBar, bool visible);
+        internal void ChangeProgresssVisiblity(ProgressBar progressBar, bool visible)
         {
             //Call to set callstatus
 
-            if (pan.InvokeRequired)
+            if (progressBar.InvokeRequired)
             {
                 ProgressBarVisibilityDelegate 
                     d = new ProgressBarVisibilityDelegate(ChangeProgresssVisiblity);
-                Invoke(d, new object[] { pan, visible});
+                Invoke(d, new object[] { progressBar, visible});
             }
             else
             {
                 try
                 {
-                    pan.Visible = visible;
+                    progressBar.Visible = visible;
                     lblCurrentStatus.Visible = visible;
                 }
                 catch
