@@ -375,10 +375,10 @@ namespace SolmeLix
         {
             if (txtSearchAll.Text != null && txtSearchAll.Text != "" && txtSearchAll.Text != "Search..." && txtSearchAll.Text.Length >= 2)
             {
-                if (((ObjectListView) olvContactsAllFull).Items.Count > 0)
+                if (olvContactsAllFull.Items.Count > 0)
                 {
                     olvAllContacts.ClearObjects();
-                    foreach (AllContact listitem in ((ObjectListView) olvContactsAllFull).Objects)
+                    foreach (AllContact listitem in olvContactsAllFull.Objects)
                     {
                         if (listitem.Name != null && listitem.Name.ToLower().Contains(txtSearchAll.Text.ToLower()))
                         {
