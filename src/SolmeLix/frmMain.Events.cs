@@ -375,7 +375,7 @@ namespace SolmeLix
             string number = _controlList.SelectedItems[0].SubItems[1].Text;
             string name = ExtraFunctions.Between(number, "(", ")");
 
-            number = ExtraFunctions.NumberNormal(number.Replace("(" + name + ")", ""), userSettings); ;
+            number = ExtraFunctions.NumberNormal(number.Replace("(" + name + ")", ""), userSettings);
 
             frmAddContact form2 = new frmAddContact();
             form2.userSettings = userSettings;

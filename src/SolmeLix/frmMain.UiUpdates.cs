@@ -896,8 +896,7 @@ namespace SolmeLix
             {
                 Invoke(new MethodInvoker(() =>
                 {
-                    var count = lvContactsLocal.Items.Count;
-                    if (count > 0)
+                    if (lvContactsLocal.Items.Count > 0)
                     {
                         if (lvContactsLocal.FindItemWithText(ExtraFunctions.NumberNormal(findstr, userSettings), true, 0) == null)
                         {
