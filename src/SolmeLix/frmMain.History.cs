@@ -168,8 +168,8 @@ namespace SolmeLix
                     lv = lvHistoryOut;
 
                 var number = lv.SelectedItems[0].SubItems[1].Text;
-                var tempNumb = ExtraFunctions.Between(number, "(", ")");
-                number = (number.Replace("(" + tempNumb + ")", ""));
+                var name = ExtraFunctions.Between(number, "(", ")");
+                number = (number.Replace("(" + name + ")", ""));
                 number = ExtraFunctions.NumberNormal(number, userSettings);
                 CallNumber(number);
             }
@@ -193,8 +193,8 @@ namespace SolmeLix
                     lv = lvHistoryOut;
 
                 var number = lv.SelectedItems[0].SubItems[1].Text;
-                var tempNumb = ExtraFunctions.Between(number, "(", ")");
-                number = (number.Replace("(" + tempNumb + ")", ""));
+                var name = ExtraFunctions.Between(number, "(", ")");
+                number = (number.Replace("(" + name + ")", ""));
                 number = ExtraFunctions.NumberNormal(number, userSettings);
                 CallNumber(number);
             }
@@ -218,8 +218,8 @@ namespace SolmeLix
                     lv = lvHistoryOut;
 
                 var number = lv.SelectedItems[0].SubItems[1].Text;
-                var tempNumb = ExtraFunctions.Between(number, "(", ")");
-                number = (number.Replace("(" + tempNumb + ")", ""));
+                var name = ExtraFunctions.Between(number, "(", ")");
+                number = (number.Replace("(" + name + ")", ""));
                 number = ExtraFunctions.NumberNormal(number, userSettings);
                 CallNumber(number);
             }
@@ -243,8 +243,8 @@ namespace SolmeLix
                     lv = lvHistoryOut;
 
                 var number = lv.SelectedItems[0].SubItems[1].Text;
-                var tempNumb = ExtraFunctions.Between(number, "(", ")");
-                number = (number.Replace("(" + tempNumb + ")", ""));
+                var name = ExtraFunctions.Between(number, "(", ")");
+                number = (number.Replace("(" + name + ")", ""));
                 number = ExtraFunctions.NumberNormal(number, userSettings);
                 CallNumber(number);
             }
@@ -375,10 +375,10 @@ namespace SolmeLix
         {
             if (txtSearchAll.Text != null && txtSearchAll.Text != "" && txtSearchAll.Text != "Search..." && txtSearchAll.Text.Length >= 2)
             {
-                if (((ObjectListView) olvContactsAllFull).Items.Count > 0)
+                if (olvContactsAllFull.Items.Count > 0)
                 {
                     olvAllContacts.ClearObjects();
-                    foreach (AllContact listitem in ((ObjectListView) olvContactsAllFull).Objects)
+                    foreach (AllContact listitem in olvContactsAllFull.Objects)
                     {
                         if (listitem.Name != null && listitem.Name.ToLower().Contains(txtSearchAll.Text.ToLower()))
                         {
@@ -412,13 +412,13 @@ namespace SolmeLix
             }
         }
 
-        private delegate void StringArgReturningVoidDelegate32();
+        private delegate void AllContactsRefreshDelegate();
 
         private void olvAllRefresh()
         {
             if (olvAllContacts.InvokeRequired)
             {
-                StringArgReturningVoidDelegate32 d = new StringArgReturningVoidDelegate32(olvAllRefresh);
+                AllContactsRefreshDelegate d = new AllContactsRefreshDelegate(olvAllRefresh);
                 olvAllContacts.Invoke(d, new object[] {});
             }
             else
