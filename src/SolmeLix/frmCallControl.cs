@@ -16,9 +16,9 @@ namespace SolmeLix
         private delegate void LookupDelegate1(Call Call1, Call Call2);
         private delegate void LookupTextDelegate1(string text);
         private delegate void MyStatusDelegate1(Call Call1, Call Call2);
-        private delegate void StringArgReturningVoidDelegate16();
-        private delegate void StringArgReturningVoidDelegate6(Panel pan, bool visible);
-        private delegate void StringArgReturningVoidDelegate8(string text, int item);
+        private delegate void OlvAllRefreshDelegate();
+        private delegate void PanelVisibilityDelegate(Panel pan, bool visible);
+        private delegate void ChangeTimeDelegate(string text, int item);
 
         public frmCallControl()
         {
@@ -32,7 +32,7 @@ namespace SolmeLix
             // If these threads are different, it returns true.
             if (this.lvMyStatus.InvokeRequired)
             {
-                StringArgReturningVoidDelegate8 d = new StringArgReturningVoidDelegate8(ChangeTime);
+                ChangeTimeDelegate d = new ChangeTimeDelegate(ChangeTime);
                 this.Invoke(d, new object[] { text, item });
             }
             else
@@ -232,7 +232,7 @@ namespace SolmeLix
             // If these threads are different, it returns true.
             if (pan.InvokeRequired)
             {
-                StringArgReturningVoidDelegate6 d = new StringArgReturningVoidDelegate6(ChangePanelVisiblity);
+                PanelVisibilityDelegate d = new PanelVisibilityDelegate(ChangePanelVisiblity);
 
                 this.Invoke(d, new object[] { pan, visible });
             }
@@ -803,7 +803,7 @@ namespace SolmeLix
         {
             if (olvAllContacts.InvokeRequired)
             {
-                StringArgReturningVoidDelegate16 d = new StringArgReturningVoidDelegate16(olvAllRefresh);
+                OlvAllRefreshDelegate d = new OlvAllRefreshDelegate(olvAllRefresh);
                 this.olvAllContacts.Invoke(d, new object[] { });
             }
             else
