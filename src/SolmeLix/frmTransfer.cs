@@ -23,7 +23,7 @@ namespace SolmeLix
         {
             if (InvokeRequired)
             {
-                StringArgReturningVoidDelegate2 d = new StringArgReturningVoidDelegate2(CloseThis);
+                CloseThisDelegate d = new CloseThisDelegate(CloseThis);
                 Invoke(d, new object[] { });
             }
             else
@@ -126,7 +126,7 @@ namespace SolmeLix
         {
             if (this.olvAllContacts.InvokeRequired)
             {
-                StringArgReturningVoidDelegate16 d = new StringArgReturningVoidDelegate16(olvAllRefresh);
+                OlvAllRefreshDelegate d = new OlvAllRefreshDelegate(olvAllRefresh);
                 this.olvAllContacts.Invoke(d, new object[] { });
             }
             else
@@ -631,7 +631,7 @@ namespace SolmeLix
             CloseThis();
         }
 
-        private delegate void StringArgReturningVoidDelegate16();
-        private delegate void StringArgReturningVoidDelegate2();
+        private delegate void OlvAllRefreshDelegate();
+        private delegate void CloseThisDelegate();
     }
 }
