@@ -253,10 +253,8 @@ namespace SolmeLix
             this.Left = screen.WorkingArea.Right - this.Width;
             this.Top = screen.WorkingArea.Bottom - this.Height;
 
-            ListViewItem itm = new ListViewItem(new[] { " ", " ", " " });
-            lvMyStatus.Items.Add(itm);
-            ListViewItem itm1 = new ListViewItem(new[] { " ", " ", " " });
-            lvMyStatus.Items.Add(itm1);
+            lvMyStatus.Items.Add(new ListViewItem(new[] { " ", " ", " " }));
+            lvMyStatus.Items.Add(new ListViewItem(new[] { " ", " ", " " }));
         }
 
         private void frmCallControl_FormClosing(object sender, FormClosingEventArgs e)
@@ -918,8 +916,7 @@ namespace SolmeLix
 
         private void btnStarCodes_Click(object sender, EventArgs e)
         {
-            StarCodes sc = new StarCodes();
-             sc.LoadYeastarList(contextStarCodes);
+            new StarCodes().LoadYeastarList(contextStarCodes);
             contextStarCodes.Show(Cursor.Position);
 
         }

@@ -461,9 +461,7 @@ namespace SolmeLix
                             if (this.txtDialerNumber.Text.Length >= 1
                                 && !this.txtDialerNumber.Text.Contains("Search.."))
                             {
-                                string strview = this.txtDialerNumber.Text.Remove(this.txtDialerNumber.Text.Length - 1, 1);
-
-                                this.txtDialerNumber.Text = strview;
+                                this.txtDialerNumber.Text = this.txtDialerNumber.Text.Remove(this.txtDialerNumber.Text.Length - 1, 1);
                             }
                             if (this.txtDialerNumber.Text.Length <= 0)
                             {
