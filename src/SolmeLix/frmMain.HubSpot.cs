@@ -233,8 +233,7 @@ namespace SolmeLix
                 con.MobileNumber = olvHubSpotContacts.SelectedItem.SubItems[3].Text;
                 con.Email = olvHubSpotContacts.SelectedItem.SubItems[4].Text;
                 con.ID = Convert.ToInt64(olvHubSpotContacts.SelectedItem.SubItems[5].Text);
-                HubSpotAPI apii = new HubSpotAPI();
-                apii.EditContact(userSettings.HubSpotAPI, con, this, 1);
+                new HubSpotAPI().EditContact(userSettings.HubSpotAPI, con, this, 1);
             }
         }
 
@@ -433,8 +432,7 @@ namespace SolmeLix
 
         private void button5_Click_2Async(object sender, EventArgs e)
         {
-            frmMonitor frm = new frmMonitor();
-            frm.Show();
+            new frmMonitor().Show();
         }
 
         private void lvStatus_SelectedIndexChanged(object sender, EventArgs e)
@@ -544,7 +542,7 @@ namespace SolmeLix
 
                 if (addCont.txtLast.Text == "" || addCont.txtLast.Text == null)
                 {
-                    var newContact = api.Company.Create<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(new HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel()
+                    api.Company.Create<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(new HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel()
                     {
                         Name = addCont.txtName.Text,
                         Phone = addCont.txtOPhone.Text,
@@ -553,7 +551,7 @@ namespace SolmeLix
                 }
                 else
                 {
-                    var newContact = api.Company.Create<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(new HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel()
+                    api.Company.Create<HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel>(new HubSpot.NET.Api.Company.Dto.CompanyHubSpotModel()
                     {
                         Name = addCont.txtName.Text,
                         Phone = addCont.txtOPhone.Text,
