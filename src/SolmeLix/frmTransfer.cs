@@ -23,7 +23,7 @@ namespace SolmeLix
         {
             if (InvokeRequired)
             {
-                StringArgReturningVoidDelegate2 d = new StringArgReturningVoidDelegate2(CloseThis);
+                CloseThisDelegate d = new CloseThisDelegate(CloseThis);
                 Invoke(d, new object[] { });
             }
             else
@@ -126,7 +126,7 @@ namespace SolmeLix
         {
             if (this.olvAllContacts.InvokeRequired)
             {
-                StringArgReturningVoidDelegate16 d = new StringArgReturningVoidDelegate16(olvAllRefresh);
+                OlvAllRefreshDelegate d = new OlvAllRefreshDelegate(olvAllRefresh);
                 this.olvAllContacts.Invoke(d, new object[] { });
             }
             else
@@ -461,9 +461,7 @@ namespace SolmeLix
                             if (this.txtDialerNumber.Text.Length >= 1
                                 && !this.txtDialerNumber.Text.Contains("Search.."))
                             {
-                                string strview = this.txtDialerNumber.Text.Remove(this.txtDialerNumber.Text.Length - 1, 1);
-
-                                this.txtDialerNumber.Text = strview;
+                                this.txtDialerNumber.Text = this.txtDialerNumber.Text.Remove(this.txtDialerNumber.Text.Length - 1, 1);
                             }
                             if (this.txtDialerNumber.Text.Length <= 0)
                             {
@@ -631,7 +629,7 @@ namespace SolmeLix
             CloseThis();
         }
 
-        private delegate void StringArgReturningVoidDelegate16();
-        private delegate void StringArgReturningVoidDelegate2();
+        private delegate void OlvAllRefreshDelegate();
+        private delegate void CloseThisDelegate();
     }
 }
